@@ -1,0 +1,13 @@
+namespace PRiMAtool
+{
+    /// <summary>
+    /// UNKNOWN is 0, so an unassigned value reads as UNKNOWN.
+    /// </summary>
+    public enum CodeTypes
+    {
+        UNKNOWN,
+        USER,
+        INSTALLER,
+        PAIRING
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Drawing;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace PRiMAtool
+{
+    public partial class CustomSMSConfig : Form
+    {
+        private PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
+        private Color highlightColor = Color.Violet;
+           
+        public CustomSMSConfig()
+        {
+            InitializeComponent();
+            // Loading the boxes after subscribing means every assignment raises TextChanged, so
+            // the TLV values are trimmed, written back and compared with tlvcopy before the dialog
+            // is shown.
+            updateFormsFromTLVArray();
+        }
+
+        /// <summary>
+        /// Copies each SMS reporting field (751 to 762) from the TLV array into the text box named
+        /// after its field number.
+        /// </summary>
+        private void updateFormsFromTLVArray()
+        {
+            // Must run before the assignments below so the initial values go through the same trim
+            // and change-highlight path as user edits.
+            assignChangeNotificationEvents(onChangeEvent.Subscribe);
+
+            // findTLV result is used as an index with no check, so every field from 751 to 762
+            // must exist in the loaded array.
+            textBox_751.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(751, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_752.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(752, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_753.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(753, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_754.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(754, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_755.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(755, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_756.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(756, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_757.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(757, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_758.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(758, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_759.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(759, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_760.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(760, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_761.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(761, PRiMAtoolHelpers.tlv)].fieldvalue;
+            textBox_762.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(762, PRiMAtoolHelpers.tlv)].fieldvalue;
+        }
+
+        // ---------------------------------------------------------------------------------------------------------------------
+        // ************************************************ Value Change Notification *********************************************
+        // ---------------------------------------------------------------------------------------------------------------------
+        private void assignChangeNotificationEvents(onChangeEvent onChange)
+        {
+            try
+            {
+                // Scans the whole TLV array rather than a fixed list, so any STRING field whose
+                // name starts with SMS_REPORTING_ gets wired if a matching box exists.
+                for (int i = 0; i < PRiMAtoolHelpers.tlv.Length; i++)
+                {
+                    if ((PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[i].tEnum, "SMS_REPORTING_")) && (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.STRING))
+                    {
+                        // The control name is built from the field number padded to three digits,
+                        // for example 751 gives "textBox_751". Designer names must follow this
+                        // pattern or the field is silently skipped.
+                        string str = "textBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
+                        MaskedTextBox textBox = (MaskedTextBox)Controls.Find(str, true).FirstOrDefault();
+                        if(textBox != null)
+                        {
+                            // Subscribe and Unsubscribe use the same lookup, so both passes touch
+                            // the same set of boxes.
+                            if (onChange == onChangeEvent.Subscribe)
+                            {
+                                textBox.TextChanged += new EventHandler(control_ValueChanged);
+                            }
+                            else
+                            {
+                                textBox.TextChanged -= new EventHandler(control_ValueChanged);
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+
+                // Any exception during the scan is reported as an incompatible configuration file,
+                // and the remaining fields are left unwired.
+                MessageBox.Show(Properties.Resources.ErrorConfigFileNotCompatibleWithPRiMAtoolVersion);
+            }
+        }
+
+        private void control_ValueChanged(object sender, EventArgs e)
+        {
+            // With DataValidation off, edits are not posted back to the TLV array at all.
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+            {
+                // get the TLV value for the control object
+                string str = ((Control)sender).Name;
+                // The field number is read from the control name after the first underscore.
+                int startIndex = str.IndexOf("_") + 1;
+                int len = 0;
+
+                // For "textBox_751" the tail "751" is 3 characters and is taken whole. A tail
+                // longer than 4 characters loses its last two, so "textBox_75101" also yields 751.
+                if ((str.Length - startIndex) <= 4)
+                {
+                    len = (str.Length - startIndex);
+                }
+                else
+                {
+                    len = (str.Length - startIndex - 2);
+                }
+
+                // Convert.ToInt16 throws if the tail is not numeric or exceeds 32767, so control
+                // names must stay within that range.
+                int num = Convert.ToInt16(str.Substring(startIndex, len));
+
+                // if this control is on the current screen, post the change back to the TLV array
+                int PRiMAtoolHelpers_index = PRiMAtoolHelpers.findTLV(num, PRiMAtoolHelpers.tlv);
+                if (PRiMAtoolHelpers_index >= 0)
+                {
+                    // get the TLV type information
+                    TlvDataType ft = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].fieldtype;
+                    MaskedTextBox mtb;
+                    switch (ft)
+                    {
+                        case TlvDataType.STRING:
+                            mtb = (MaskedTextBox)Controls.Find(str, true).FirstOrDefault();
+                            if(mtb != null)
+                            {
+                                // Trimming and resetting Text raises TextChanged again; the nested
+                                // call finds the text already trimmed and stores the same value.
+                                mtb.Text = mtb.Text.Trim();
+                                // Puts the caret at the end, because reassigning Text would
+                                // otherwise move it to the start while the user is typing.
+                                mtb.Select(mtb.Text.Length, 0);
+                                PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].fieldvalue = mtb.Text;
+                                
+                                if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
+                                {
+                                    // The comparison uses the trimmed text against tlvcopy, the
+                                    // snapshot taken when the configuration was loaded, so undoing
+                                    // an edit clears both the flag and the highlight.
+                                    if (mtb.Text == PRiMAtoolHelpers.tlvcopy[PRiMAtoolHelpers_index])
+                                    {
+                                        PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].valChangedDB = false;
+                                        mtb.BackColor = SystemColors.Window;
+                                    }
+                                    else
+                                    {
+                                        PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].valChangedDB = true;
+                                        mtb.BackColor = highlightColor;
+
+                                    }
+                                }
+                            }
+                            break;
+
+                        default:
+                            break;
+                    }
+
+                }
+            }
+        }
+
+        // ---------------------------------------------------------------------------------------------------------------------
+        // ************************************************* Form Closing Notification ********************************************
+        // ---------------------------------------------------------------------------------------------------------------------
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        { 
+            // Removes the handlers from the same boxes that were subscribed, so closing does not
+            // leave TextChanged wired to this form.
+            assignChangeNotificationEvents(onChangeEvent.Unsubscribe);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+    }
+}
