@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace BraneNex
+namespace PRiMAtool
 {
     public class AppBindCloud : Form
     {
@@ -26,8 +26,8 @@ namespace BraneNex
 
         private void InitAppBinding()
         {
-            BraneNexHelpers.LogEntryEvent -= this.BindResponseHandler;
-            BraneNexHelpers.LogEntryEvent += this.BindResponseHandler;
+            PRiMAtoolHelpers.LogEntryEvent -= this.BindResponseHandler;
+            PRiMAtoolHelpers.LogEntryEvent += this.BindResponseHandler;
         }
 
         private void invokeOnFormThread(MethodInvoker method)
@@ -51,12 +51,12 @@ namespace BraneNex
 
         private void BindResponseHandler(object sender, EventArgs e)
         {
-            if (((BraneNexHelpers.LogEntryEventArgs)e).messageOrigin == 162)
+            if (((PRiMAtoolHelpers.LogEntryEventArgs)e).messageOrigin == 162)
             {
                 int hwIdStringLength = 32;
                 string hwidString = string.Empty;
 
-                hwidString = ((BraneNexHelpers.LogEntryEventArgs)e).logEntry;
+                hwidString = ((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry;
                 try
                 {
                     if (hwidString.Length == hwIdStringLength)
@@ -90,8 +90,8 @@ namespace BraneNex
                             {
                                 this.bindWaitSpinner.Visible = false;
                                 this.buttonBindNew.Enabled = true;
-                                MessageBox.Show(BraneNex.Properties.Resources.CloudConnFailedBody,
-                                    BraneNex.Properties.Resources.CloudConnFailedTitle,
+                                MessageBox.Show(PRiMAtool.Properties.Resources.CloudConnFailedBody,
+                                    PRiMAtool.Properties.Resources.CloudConnFailedTitle,
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                             });
                         }
@@ -102,14 +102,14 @@ namespace BraneNex
                 }
             }
 
-            else if (((BraneNexHelpers.LogEntryEventArgs)e).messageOrigin == 9999)
+            else if (((PRiMAtoolHelpers.LogEntryEventArgs)e).messageOrigin == 9999)
             {
                 invokeOnFormThread(() =>
                 {
                     this.bindWaitSpinner.Visible = false;
                     this.buttonBindNew.Enabled = true;
-                    MessageBox.Show(BraneNex.Properties.Resources.CloudConnFailedBody,
-                        BraneNex.Properties.Resources.CloudConnFailedTitle,
+                    MessageBox.Show(PRiMAtool.Properties.Resources.CloudConnFailedBody,
+                        PRiMAtool.Properties.Resources.CloudConnFailedTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 });
             }
@@ -124,7 +124,7 @@ namespace BraneNex
             });
 
             this.bindWaitSpinner.Visible = true;
-            BraneNexHelpers.panelWrite(BraneNexHelpers.composeTLV(161, string.Empty));
+            PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(161, string.Empty));
         }
 
         private void buttonBindNew_Click(object sender, EventArgs e)
@@ -134,7 +134,7 @@ namespace BraneNex
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            BraneNexHelpers.LogEntryEvent -= this.BindResponseHandler;
+            PRiMAtoolHelpers.LogEntryEvent -= this.BindResponseHandler;
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
@@ -204,7 +204,7 @@ namespace BraneNex
             // bindWaitSpinner
             // 
             resources.ApplyResources(this.bindWaitSpinner, "bindWaitSpinner");
-            this.bindWaitSpinner.Image = global::BraneNex.Properties.Resources.loader_bar;
+            this.bindWaitSpinner.Image = global::PRiMAtool.Properties.Resources.loader_bar;
             this.bindWaitSpinner.Name = "bindWaitSpinner";
             this.bindWaitSpinner.TabStop = false;
             // 

@@ -1,5 +1,4 @@
 using CheckComboBoxControl;
-using DateTimePickerControl;
 using System;
 using System.Data;
 using System.Drawing;
@@ -10,12 +9,12 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Globalization;
-using BraneNex.Properties;
+using PRiMAtool.Properties;
 using BitmaskCtrl;
 
-namespace BraneNex
+namespace PRiMAtool
 {
-    public partial class BraneNexMainWindow : Form
+    public partial class PRiMAtoolMainWindow : Form
     {
         private bool doNotUpdateOutputTriggers = false;
         private bool doNotUpdateTelephonePartitions = false;
@@ -64,15 +63,15 @@ namespace BraneNex
                 if (rowIndex >= 0)
                 {
                     // Output settings are named with a 1-based suffix, so row 0 maps to "...OUT1".
-                    tlvMatch = BraneNexHelpers.findTLVbyName("OUTPUT_TRIGGER_PARTITION_OUT" + (rowIndex + 1).ToString(), BraneNexHelpers.tlv);
+                    tlvMatch = PRiMAtoolHelpers.findTLVbyName("OUTPUT_TRIGGER_PARTITION_OUT" + (rowIndex + 1).ToString(), PRiMAtoolHelpers.tlv);
                     if (tlvMatch >= 0)
                     {
                         // Parsing fails or yields zero when the value is not one hex byte, and
                         // then no partition part is added.
-                        if (byte.TryParse(BraneNexHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmp)
+                        if (byte.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmp)
                             && (tmp > 0))
                         {
-                            str = BraneNex.Properties.Resources.OutputTriggerPartList + ": ";
+                            str = PRiMAtool.Properties.Resources.OutputTriggerPartList + ": ";
                             // Only the low four bits are listed as partitions 1..4; e.g. 0x05
                             // gives "1,3".
                             for (int j = 0; j < 4; j++)
@@ -84,12 +83,12 @@ namespace BraneNex
                         }
                     }
 
-                    tlvMatch = BraneNexHelpers.findTLVbyName("OUTPUT_TRIGGER_ZONES_OUT" + (rowIndex + 1).ToString(), BraneNexHelpers.tlv);
+                    tlvMatch = PRiMAtoolHelpers.findTLVbyName("OUTPUT_TRIGGER_ZONES_OUT" + (rowIndex + 1).ToString(), PRiMAtoolHelpers.tlv);
                     if (tlvMatch >= 0)
                     {
-                        if (ulong.TryParse(BraneNexHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out zones))
+                        if (ulong.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out zones))
                         {
-                            str += BraneNex.Properties.Resources.OutputTriggerZonesList + ": ";
+                            str += PRiMAtool.Properties.Resources.OutputTriggerZonesList + ": ";
                             if (zones > 0)
                             {
                                 // Zones are bits 0..63 of the hex value, printed as 1-based
@@ -142,7 +141,7 @@ namespace BraneNex
                             {
                                 // A zone mask of zero is shown with its own text instead of an
                                 // empty list.
-                                str += BraneNex.Properties.Resources.OutputTriggerAsPartDef;
+                                str += PRiMAtool.Properties.Resources.OutputTriggerAsPartDef;
                             }
                         }
                     }
@@ -168,14 +167,14 @@ namespace BraneNex
             {
                 if (rowIndex >= 0)
                 {
-                    tlvMatch = BraneNexHelpers.findTLVbyName(BraneNexHelpers.telPartAssignEnumList[rowIndex], BraneNexHelpers.tlv);
-                    if ((tlvMatch >= 0) && byte.TryParse(BraneNexHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmp))
+                    tlvMatch = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.telPartAssignEnumList[rowIndex], PRiMAtoolHelpers.tlv);
+                    if ((tlvMatch >= 0) && byte.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmp))
                     {
                         // The prefix reuses the label text of the partition selector so the cell
                         // and the panel read alike.
                         str = labelPartsForNumber.Text + " ";
                         // Bits above MaxPartitionNo are ignored; bit j is listed as partition j+1.
-                        for (int j = 0; j < BraneNexHelpers.MaxPartitionNo; j++)
+                        for (int j = 0; j < PRiMAtoolHelpers.MaxPartitionNo; j++)
                             if (((tmp >> j) & 1) != 0)
                                 str += (j + 1).ToString() + ",";
                     }
@@ -201,26 +200,26 @@ namespace BraneNex
 
                 currentOutput = outputsGridView.CurrentRow.Index + 1;
                 triggerBoxOutputName.Text = generateOutputName(currentOutput);
-                tlvmatch = BraneNexHelpers.findTLVbyName("OUTPUT_TRIGGER_PARTITION_OUT" + currentOutput.ToString(), BraneNexHelpers.tlv);
+                tlvmatch = PRiMAtoolHelpers.findTLVbyName("OUTPUT_TRIGGER_PARTITION_OUT" + currentOutput.ToString(), PRiMAtoolHelpers.tlv);
                 if (tlvmatch >= 0)
                 {
                     ulong val = outputTriggerPartitions.Value;
                     // Only the low byte is kept so the value always fits the two-digit hex form.
                     val &= 255;
-                    BraneNexHelpers.tlv[tlvmatch].fieldvalue = val.ToString("X2").ToUpper();
-                    if (BraneNexHelpers.deviceProperties.TrackChanges)
+                    PRiMAtoolHelpers.tlv[tlvmatch].fieldvalue = val.ToString("X2").ToUpper();
+                    if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                     {
                         // The comparison ignores case so a value that only differs in letter case
                         // from the loaded copy is not marked as changed.
-                        if (BraneNexHelpers.tlv[tlvmatch].fieldvalue.ToUpper() == BraneNexHelpers.tlvcopy[tlvmatch].ToUpper())
+                        if (PRiMAtoolHelpers.tlv[tlvmatch].fieldvalue.ToUpper() == PRiMAtoolHelpers.tlvcopy[tlvmatch].ToUpper())
                         {
-                            BraneNexHelpers.tlv[tlvmatch].valChangedDB = false;
+                            PRiMAtoolHelpers.tlv[tlvmatch].valChangedDB = false;
                             panelOutputTriggerPartitions.BackColor = Color.Transparent;
                         }
                         else
                         {
-                            BraneNexHelpers.tlv[tlvmatch].valChangedDB = true;
-                            panelOutputTriggerPartitions.BackColor = BraneNexHelpers.highlightColor;
+                            PRiMAtoolHelpers.tlv[tlvmatch].valChangedDB = true;
+                            panelOutputTriggerPartitions.BackColor = PRiMAtoolHelpers.highlightColor;
                         }
                     }
                 }
@@ -244,7 +243,7 @@ namespace BraneNex
 
                 currentOutput = outputsGridView.CurrentRow.Index + 1;
                 triggerBoxOutputName.Text = generateOutputName(currentOutput);
-                tlvmatch = BraneNexHelpers.findTLVbyName("OUTPUT_TRIGGER_ZONES_OUT" + currentOutput.ToString(), BraneNexHelpers.tlv);
+                tlvmatch = PRiMAtoolHelpers.findTLVbyName("OUTPUT_TRIGGER_ZONES_OUT" + currentOutput.ToString(), PRiMAtoolHelpers.tlv);
                 if (tlvmatch >= 0)
                 {
                     ulong val = outputTriggerZones.Value;
@@ -255,18 +254,18 @@ namespace BraneNex
                     Array.Reverse(buffer); // Reversing the byte order.
                     // The dashes between bytes are removed to match the plain hex form that
                     // updateTriggersColumn parses back.
-                    BraneNexHelpers.tlv[tlvmatch].fieldvalue = BitConverter.ToString(buffer).Replace("-", "").ToUpper();
-                    if (BraneNexHelpers.deviceProperties.TrackChanges)
+                    PRiMAtoolHelpers.tlv[tlvmatch].fieldvalue = BitConverter.ToString(buffer).Replace("-", "").ToUpper();
+                    if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                     {
-                        if (BraneNexHelpers.tlv[tlvmatch].fieldvalue.ToUpper() == BraneNexHelpers.tlvcopy[tlvmatch].ToUpper())
+                        if (PRiMAtoolHelpers.tlv[tlvmatch].fieldvalue.ToUpper() == PRiMAtoolHelpers.tlvcopy[tlvmatch].ToUpper())
                         {
-                            BraneNexHelpers.tlv[tlvmatch].valChangedDB = false;
+                            PRiMAtoolHelpers.tlv[tlvmatch].valChangedDB = false;
                             panelOutputTriggerZones.BackColor = Color.Transparent;
                         }
                         else
                         {
-                            BraneNexHelpers.tlv[tlvmatch].valChangedDB = true;
-                            panelOutputTriggerZones.BackColor = BraneNexHelpers.highlightColor;
+                            PRiMAtoolHelpers.tlv[tlvmatch].valChangedDB = true;
+                            panelOutputTriggerZones.BackColor = PRiMAtoolHelpers.highlightColor;
                         }
                     }
                 }
@@ -290,25 +289,25 @@ namespace BraneNex
                 selectionTelephoneName.Text = generatePhoneName(currentNumber);
                 // The row index picks the setting name from telPartAssignEnumList; currentNumber
                 // is 1-based, hence the minus one.
-                tlvmatch = BraneNexHelpers.findTLVbyName(BraneNexHelpers.telPartAssignEnumList[currentNumber - 1], BraneNexHelpers.tlv);
+                tlvmatch = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.telPartAssignEnumList[currentNumber - 1], PRiMAtoolHelpers.tlv);
                 if (tlvmatch >= 0)
                 {
                     ulong val = telephonePartsSelector.Value;
                     // Only the low byte is stored, matching the single-byte parse in
                     // updateTelPartsAssignemntColumn.
                     val &= 255;
-                    BraneNexHelpers.tlv[tlvmatch].fieldvalue = val.ToString("X2").ToUpper();
-                    if (BraneNexHelpers.deviceProperties.TrackChanges)
+                    PRiMAtoolHelpers.tlv[tlvmatch].fieldvalue = val.ToString("X2").ToUpper();
+                    if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                     {
-                        if (BraneNexHelpers.tlv[tlvmatch].fieldvalue.ToUpper() == BraneNexHelpers.tlvcopy[tlvmatch].ToUpper())
+                        if (PRiMAtoolHelpers.tlv[tlvmatch].fieldvalue.ToUpper() == PRiMAtoolHelpers.tlvcopy[tlvmatch].ToUpper())
                         {
-                            BraneNexHelpers.tlv[tlvmatch].valChangedDB = false;
+                            PRiMAtoolHelpers.tlv[tlvmatch].valChangedDB = false;
                             panelTelPartitions.BackColor = Color.Transparent;
                         }
                         else
                         {
-                            BraneNexHelpers.tlv[tlvmatch].valChangedDB = true;
-                            panelTelPartitions.BackColor = BraneNexHelpers.highlightColor;
+                            PRiMAtoolHelpers.tlv[tlvmatch].valChangedDB = true;
+                            panelTelPartitions.BackColor = PRiMAtoolHelpers.highlightColor;
                         }
                     }
                 }
@@ -326,7 +325,7 @@ namespace BraneNex
             try
             {
                 // Custom data controls
-                if (onChange == onChangeEvent.register)
+                if (onChange == onChangeEvent.Subscribe)
                 {
                     // Each handler is removed before it is added so repeated registration never
                     // attaches it twice and never fires it twice per change.
@@ -381,15 +380,15 @@ namespace BraneNex
 
                     // The trigger selectors are wired only for these panel types; removal below
                     // runs for all types, which is harmless when nothing was attached.
-                    if (BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.GarroZo64 ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.GarroZo64_GEN2 ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.ZMN32 ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.BOX64 ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.BIGBOX64 ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.BIGBOX64LTE ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.GARROZO64LTEWL ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.GARROZO64LTEWL_GEN3 ||
-                        BraneNexHelpers.braneNexProperties.templateVersion.panelType == PanelType.GARROZO64LTE_GEN3)
+                    if (PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.PRiMA64 ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.PRiMA64_GEN2 ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.ZMN32 ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.BOX64 ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.BIGBOX64 ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.BIGBOX64LTE ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.PRIMA64LTEWL ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.PRIMA64LTEWL_GEN3 ||
+                        PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType == PanelType.PRIMA64LTE_GEN3)
                     {
                         outputTriggerPartitions.ValueChanged -= new EventHandler(this.outputTriggeringPartitionsChanged);
                         outputTriggerPartitions.ValueChanged += new EventHandler(this.outputTriggeringPartitionsChanged);
@@ -429,24 +428,24 @@ namespace BraneNex
                 }
 
                 // Controls in schema
-                for (int i = 0; i < BraneNexHelpers.tlv.Length; i++)
+                for (int i = 0; i < PRiMAtoolHelpers.tlv.Length; i++)
                 {
                     // Settings shown inside grids are handled by the grid events above and are
                     // skipped here.
-                    if (!isTlvHandledAsGridView(BraneNexHelpers.tlv[i].tEnum))
+                    if (!isTlvHandledAsGridView(PRiMAtoolHelpers.tlv[i].tEnum))
                     {
-                        if (BraneNexHelpers.tlv[i].branenexform == BraneNexForm.MAIN || BraneNexHelpers.tlv[i].branenexform == BraneNexForm.SCHEDULERS)
+                        if (PRiMAtoolHelpers.tlv[i].primatoolform == PRiMAtoolForm.MAIN || PRiMAtoolHelpers.tlv[i].primatoolform == PRiMAtoolForm.SCHEDULERS)
                         {
-                            if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.LIST)
+                            if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.LIST)
                             {
                                 // Control names are the field number padded to three digits, e.g.
                                 // field 7 gives "comboBox_007".
-                                string name = "comboBox_" + BraneNexHelpers.tlv[i].tField.ToString("D3");
+                                string name = "comboBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
 
                                 // A missing combo box gives null here, which ends the whole loop
                                 // in the catch and shows the compatibility message.
                                 ComboBox cb = (ComboBox)this.Controls.Find(name, true).FirstOrDefault();
-                                if (onChange == onChangeEvent.register)
+                                if (onChange == onChangeEvent.Subscribe)
                                 {
                                     // Both focus loss and selection change report edits, so a
                                     // typed value is also captured when the user leaves the box.
@@ -462,13 +461,13 @@ namespace BraneNex
                                     cb.SelectedIndexChanged -= new EventHandler(this.control_ValueChanged);
                                 }
                             }
-                            else if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.NUMBER)
+                            else if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.NUMBER)
                             {
-                                string name = "numericUpDown_" + BraneNexHelpers.tlv[i].tField.ToString("D3");
+                                string name = "numericUpDown_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
 
                                 NumericUpDown nmd = (NumericUpDown)this.Controls.Find(name, true).FirstOrDefault();
 
-                                if (onChange == onChangeEvent.register)
+                                if (onChange == onChangeEvent.Subscribe)
                                 {
                                     nmd.ValueChanged -= new EventHandler(this.control_ValueChanged);
                                     nmd.ValueChanged += new EventHandler(this.control_ValueChanged);
@@ -478,12 +477,12 @@ namespace BraneNex
                                     nmd.ValueChanged -= new EventHandler(this.control_ValueChanged);
                                 }
                             }
-                            else if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.STRING)
+                            else if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.STRING)
                             {
-                                string name = "textBox_" + BraneNexHelpers.tlv[i].tField.ToString("D3");
+                                string name = "textBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
                                 MaskedTextBox mtb = (MaskedTextBox)this.Controls.Find(name, true).FirstOrDefault();
 
-                                if (onChange == onChangeEvent.register)
+                                if (onChange == onChangeEvent.Subscribe)
                                 {
                                     mtb.TextChanged -= new EventHandler(this.control_ValueChanged);
                                     mtb.TextChanged += new EventHandler(this.control_ValueChanged);
@@ -493,12 +492,12 @@ namespace BraneNex
                                     mtb.TextChanged -= new EventHandler(this.control_ValueChanged);
                                 }
                             }
-                            else if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.ARRAY && BraneNexHelpers.tlv[i].branenexform == BraneNexForm.SCHEDULERS)
+                            else if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.ARRAY && PRiMAtoolHelpers.tlv[i].primatoolform == PRiMAtoolForm.SCHEDULERS)
                             {
-                                string name = "dateTime_" + BraneNexHelpers.tlv[i].tField.ToString("D3");
+                                string name = "dateTime_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
                                 
                                 System.Windows.Forms.DateTimePicker dateTimeControl = (System.Windows.Forms.DateTimePicker)this.Controls.Find(name, true).FirstOrDefault();
-                                if (onChange == onChangeEvent.register)
+                                if (onChange == onChangeEvent.Subscribe)
                                 {
                                     dateTimeControl.ValueChanged -= new EventHandler(this.control_ValueChanged);
                                     dateTimeControl.ValueChanged += new EventHandler(this.control_ValueChanged);
@@ -508,16 +507,16 @@ namespace BraneNex
                                     dateTimeControl.ValueChanged -= new EventHandler(this.control_ValueChanged);
                                 }
                             }
-                            else if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.BITMASK)
+                            else if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.BITMASK)
                             {
                                 // Each single-byte bitmask is shown as eight check boxes named
                                 // with the bit index 0..7.
                                 for (int idx2 = 0; idx2 < 8; idx2++)
                                 {
-                                    string name = "checkBox_" + BraneNexHelpers.tlv[i].tField.ToString("D3") + "_" + idx2.ToString() + "";
+                                    string name = "checkBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3") + "_" + idx2.ToString() + "";
                                     
                                     System.Windows.Forms.CheckBox cb = (System.Windows.Forms.CheckBox)this.Controls.Find(name, true).FirstOrDefault();
-                                    if (onChange == onChangeEvent.register)
+                                    if (onChange == onChangeEvent.Subscribe)
                                     {
                                         cb.CheckedChanged -= new EventHandler(this.control_ValueChanged);
                                         cb.CheckedChanged += new EventHandler(this.control_ValueChanged);
@@ -528,16 +527,16 @@ namespace BraneNex
                                     }
                                 }
                             }
-                            else if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.BITMASK32)
+                            else if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.BITMASK32)
                             {
-                                string name = "bitmask32_" + BraneNexHelpers.tlv[i].tField.ToString("D3");
+                                string name = "bitmask32_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
                                 CheckedComboBox lb = (CheckedComboBox)this.Controls.Find(name, true).FirstOrDefault();
 
                                 // Unlike the other control kinds, a missing control here is logged
                                 // and the loop carries on.
                                 if (lb != null)
                                 {
-                                    if (onChange == onChangeEvent.register)
+                                    if (onChange == onChangeEvent.Subscribe)
                                     {
                                         lb.DropDownClosed -= new EventHandler(this.control_ValueChanged);
                                         lb.DropDownClosed += new EventHandler(this.control_ValueChanged);
@@ -552,14 +551,14 @@ namespace BraneNex
                                     Log(LogMsgType.Error, "xFailed to locate control " + name + "\n");
                                 }
                             }
-                            else if (BraneNexHelpers.tlv[i].fieldtype == TlvDataType.BITMASK64)
+                            else if (PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.BITMASK64)
                             {
-                                string name = "bitmask64_" + BraneNexHelpers.tlv[i].tField.ToString("D3");
+                                string name = "bitmask64_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
                                 BitmaskCtrl.BitmaskCtrl mtb = (BitmaskCtrl.BitmaskCtrl)this.Controls.Find(name, true).FirstOrDefault();
 
                                 if (mtb != null)
                                 {
-                                    if (onChange == onChangeEvent.register)
+                                    if (onChange == onChangeEvent.Subscribe)
                                     {
                                         mtb.ValueChanged -= new EventHandler(this.control_ValueChanged);
                                         mtb.ValueChanged += new EventHandler(this.control_ValueChanged);
@@ -582,7 +581,7 @@ namespace BraneNex
             {
                 // Any failure, such as a control missing for a setting, is taken as a
                 // configuration file that does not match this program version.
-                MessageBox.Show(BraneNex.Properties.Resources.ErrorConfigFileNotCompatibleWithBraneNexVersion);
+                MessageBox.Show(PRiMAtool.Properties.Resources.ErrorConfigFileNotCompatibleWithPRiMAtoolVersion);
             }
         }
 
@@ -600,15 +599,15 @@ namespace BraneNex
 
                 // A feature set of zero means no firmware version is known, so that part is left
                 // out; otherwise e.g. 3, 12, 1 gives " F/W:03.0012_1".
-                if (BraneNexHelpers.deviceProperties.Version.Featureset > 0)
-                    featurestring = " F/W:" + BraneNexHelpers.deviceProperties.Version.Featureset.ToString("D2")
-                                              + "." + BraneNexHelpers.deviceProperties.Version.Build.ToString("D4")
-                                              + "_" + BraneNexHelpers.deviceProperties.Version.Distrib.ToString();
-                this.Text = BraneNexHelpers.workFile.ShortName
-                                    + " [" + panelTypeFriendlyName(BraneNexHelpers.braneNexProperties.templateVersion.panelType)
+                if (PRiMAtoolHelpers.deviceProperties.Version.Featureset > 0)
+                    featurestring = " F/W:" + PRiMAtoolHelpers.deviceProperties.Version.Featureset.ToString("D2")
+                                              + "." + PRiMAtoolHelpers.deviceProperties.Version.Build.ToString("D4")
+                                              + "_" + PRiMAtoolHelpers.deviceProperties.Version.Distrib.ToString();
+                this.Text = PRiMAtoolHelpers.workFile.ShortName
+                                    + " [" + panelTypeFriendlyName(PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType)
                                     + featurestring + "]"
                                     + (fileChanged ? "*" : "")
-                                    + " - " + BraneNexHelpers.braneNexProperties.Version;
+                                    + " - " + PRiMAtoolHelpers.primaToolProperties.Version;
             }));
         }
     }

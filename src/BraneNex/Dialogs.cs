@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using BraneNex.Properties;
+using PRiMAtool.Properties;
 
-namespace BraneNex
+namespace PRiMAtool
 {
     public class EditRemoteCtrlRights : Form
     {
@@ -71,26 +71,26 @@ namespace BraneNex
                 // changes.
                 if (EditRemoteCtrlRights.TlvIndex >= 0)
                 {
-                    BraneNexHelpers.setTlvBitmaskBit(EditRemoteCtrlRights.TlvIndex, (bool)cell.Value, index - 1);
+                    PRiMAtoolHelpers.setTlvBitmaskBit(EditRemoteCtrlRights.TlvIndex, (bool)cell.Value, index - 1);
 
-                    if (BraneNexHelpers.deviceProperties.TrackChanges)
+                    if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                     {
                         // The live TLV bit is compared with the tlvcopy snapshot. Ticking a box
                         // back to its original state removes the highlight and clears the changed
                         // flag.
-                        if (BraneNexHelpers.getBitValueFromHexString(BraneNexHelpers.tlv[EditRemoteCtrlRights.TlvIndex].fieldvalue, index - 1) == BraneNexHelpers.getBitValueFromHexString(BraneNexHelpers.tlvcopy[EditRemoteCtrlRights.TlvIndex], index - 1))
+                        if (PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlv[EditRemoteCtrlRights.TlvIndex].fieldvalue, index - 1) == PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlvcopy[EditRemoteCtrlRights.TlvIndex], index - 1))
                         {
-                            BraneNexHelpers.tlv[EditRemoteCtrlRights.TlvIndex].valChangedDB = false;
-                            cell.Style.BackColor = BraneNexHelpers.zebraStripesBackColor(index % 2 == 0, false);
-                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = BraneNexHelpers.zebraStripesBackColor(index % 2 == 0, false);
+                            PRiMAtoolHelpers.tlv[EditRemoteCtrlRights.TlvIndex].valChangedDB = false;
+                            cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 == 0, false);
+                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 == 0, false);
                         }
                         else
                         {
-                            BraneNexHelpers.tlv[EditRemoteCtrlRights.TlvIndex].valChangedDB = true;
+                            PRiMAtoolHelpers.tlv[EditRemoteCtrlRights.TlvIndex].valChangedDB = true;
                             // Changed rows use the highlight colour in both cells in place of the
                             // zebra stripe.
-                            cell.Style.BackColor = BraneNexHelpers.zebraStripesBackColor(false, true);
-                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = BraneNexHelpers.zebraStripesBackColor(false, true);
+                            cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
+                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
                         }
                     }
                 }
@@ -101,24 +101,24 @@ namespace BraneNex
         {
             this.labelTelephoneNo.Text = telName;
 
-            for (int index = 0; index < BraneNexHelpers.remoteCtrlRightsList.Count; index++)
+            for (int index = 0; index < PRiMAtoolHelpers.remoteCtrlRightsList.Count; index++)
             {
                 // Each row's checkbox starts from bit n of the TLV bitmask, where n is the row
                 // index, and shows the matching rights description.
-                this.editRightsGridView.Rows.Add(BraneNexHelpers.getBitmaskBitStatus(BraneNexHelpers.tlv[tlvIndex], index), (object)BraneNexHelpers.remoteCtrlRightsList[index]);
+                this.editRightsGridView.Rows.Add(PRiMAtoolHelpers.getBitmaskBitStatus(PRiMAtoolHelpers.tlv[tlvIndex], index), (object)PRiMAtoolHelpers.remoteCtrlRightsList[index]);
                 // Only the checkbox column is editable.
                 this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].ReadOnly = true;
-                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow)].Style.BackColor = BraneNexHelpers.zebraStripesBackColor(index % 2 != 0, false);
-                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = BraneNexHelpers.zebraStripesBackColor(index % 2 != 0, false);
+                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 != 0, false);
+                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 != 0, false);
 
-                if (BraneNexHelpers.deviceProperties.TrackChanges)
+                if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                 {
                     // Rows whose bit already differs from the snapshot are highlighted when the
                     // dialog opens.
-                    if (BraneNexHelpers.getBitValueFromHexString(BraneNexHelpers.tlv[EditRemoteCtrlRights.TlvIndex].fieldvalue, index) != BraneNexHelpers.getBitValueFromHexString(BraneNexHelpers.tlvcopy[EditRemoteCtrlRights.TlvIndex], index))
+                    if (PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlv[EditRemoteCtrlRights.TlvIndex].fieldvalue, index) != PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlvcopy[EditRemoteCtrlRights.TlvIndex], index))
                     {
-                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow)].Style.BackColor = BraneNexHelpers.zebraStripesBackColor(false, true);
-                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = BraneNexHelpers.zebraStripesBackColor(false, true);
+                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
+                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
                     }
                 }
             }
@@ -302,7 +302,7 @@ namespace BraneNex
         /// <summary>
         /// The interval comes from commsTimeout and is read as milliseconds.
         /// </summary>
-        private System.Timers.Timer commsTimeoutTimer = new System.Timers.Timer((double)BraneNexHelpers.commsTimeout);
+        private System.Timers.Timer commsTimeoutTimer = new System.Timers.Timer((double)PRiMAtoolHelpers.commsTimeout);
 
         public AddUserForm(AddEditMode editModeFromParent, UsersManagement.User currentUserFromParent)
         {
@@ -319,13 +319,13 @@ namespace BraneNex
 
             // The event is static on the helper class. Removing first avoids a duplicate handler,
             // and OnFormClosing removes it so a closed form stops receiving replies.
-            BraneNexHelpers.TlvExecStatusEvent -= new EventHandler(tlvExecStatusEventHandler);
-            BraneNexHelpers.TlvExecStatusEvent += new EventHandler(tlvExecStatusEventHandler);
+            PRiMAtoolHelpers.TlvExecStatusEvent -= new EventHandler(tlvExecStatusEventHandler);
+            PRiMAtoolHelpers.TlvExecStatusEvent += new EventHandler(tlvExecStatusEventHandler);
 
             // Item order must match the bit order of the rights value, since item n is read and
             // written as bit n.
-            for (int index = 0; index < BraneNexHelpers.userRightsList.Count; ++index)
-                this.checkedListBoxRights.Items.Add((object)BraneNexHelpers.userRightsList[index]);
+            for (int index = 0; index < PRiMAtoolHelpers.userRightsList.Count; ++index)
+                this.checkedListBoxRights.Items.Add((object)PRiMAtoolHelpers.userRightsList[index]);
 
             if (editMode == AddEditMode.EDIT_MODE)
             {
@@ -370,7 +370,7 @@ namespace BraneNex
             // Rights, name and code TLVs are named with the panel user index minus 3, so index 4
             // looks up "PRIVIL_OF_USER_1". A negative result means no such TLV, and nothing is
             // written.
-            int index1 = BraneNexHelpers.findTLVbyName("PRIVIL_OF_USER_" + (internalUserIndex - 3U).ToString(), BraneNexHelpers.tlv);
+            int index1 = PRiMAtoolHelpers.findTLVbyName("PRIVIL_OF_USER_" + (internalUserIndex - 3U).ToString(), PRiMAtoolHelpers.tlv);
 
             if (index1 >= 0)
             {
@@ -394,8 +394,8 @@ namespace BraneNex
                 var rights = BitConverter.GetBytes(num1);
                 Array.Reverse(rights);
                 str = BitConverter.ToString(rights).Replace("-", "");
-                BraneNexHelpers.tlv[index1].fieldvalue = str;
-                BraneNexHelpers.uploadSingleTlv(BraneNexHelpers.tlv[index1]);
+                PRiMAtoolHelpers.tlv[index1].fieldvalue = str;
+                PRiMAtoolHelpers.uploadSingleTlv(PRiMAtoolHelpers.tlv[index1]);
             }
         }
 
@@ -403,13 +403,13 @@ namespace BraneNex
         {
             var retVal = false;
             // The name goes through sanityCheckName with 16 as the limit before it is stored.
-            var fixedUsername = BraneNexHelpers.sanityCheckName(this.textBoxUsername.Text, 16);
-            int index = BraneNexHelpers.findTLVbyName("NAME_OF_USER_" + (internalUserIndex - 3U).ToString(), BraneNexHelpers.tlv);
+            var fixedUsername = PRiMAtoolHelpers.sanityCheckName(this.textBoxUsername.Text, 16);
+            int index = PRiMAtoolHelpers.findTLVbyName("NAME_OF_USER_" + (internalUserIndex - 3U).ToString(), PRiMAtoolHelpers.tlv);
 
             if (index >= 0)
             {
-                BraneNexHelpers.tlv[index].fieldvalue = fixedUsername;
-                BraneNexHelpers.uploadSingleTlv(BraneNexHelpers.tlv[index]);
+                PRiMAtoolHelpers.tlv[index].fieldvalue = fixedUsername;
+                PRiMAtoolHelpers.uploadSingleTlv(PRiMAtoolHelpers.tlv[index]);
                 retVal = true;
             }
 
@@ -430,16 +430,16 @@ namespace BraneNex
 
             // Removing before adding keeps a single subscription on the shared worker, so one
             // upload never runs the handler twice.
-            BraneNexHelpers.uploadPanelBW.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(uploadOperationComplete);
-            BraneNexHelpers.uploadPanelBW.RunWorkerCompleted += new RunWorkerCompletedEventHandler(uploadOperationComplete);
-            BraneNexHelpers.runPartialUpload();
+            PRiMAtoolHelpers.uploadPanelBW.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(uploadOperationComplete);
+            PRiMAtoolHelpers.uploadPanelBW.RunWorkerCompleted += new RunWorkerCompletedEventHandler(uploadOperationComplete);
+            PRiMAtoolHelpers.runPartialUpload();
         }
 
         private void parseTlvExecStatus(string tlvExecStatusStr)
         {
             ulong tlvExecStatus = 0;
             uint tlvStatusUserId = 0;
-            byte[] bytes = BraneNexHelpers.hexStringToByteArray(tlvExecStatusStr);
+            byte[] bytes = PRiMAtoolHelpers.hexStringToByteArray(tlvExecStatusStr);
             tlvExecStatus = BitConverter.ToUInt64(bytes, 0);
             // Precedence applies the shift before the AND, so the mask is 0x3FC0 and bits 6 to 13
             // become the user id. For example, status 0x141 gives (0x141 & 0x3FC0) >> 6 = 5, and
@@ -472,7 +472,7 @@ namespace BraneNex
 
         private void uploadOperationComplete(object sender, RunWorkerCompletedEventArgs e)
         {
-            BraneNexHelpers.CommProgressBarSendMessage(0);
+            PRiMAtoolHelpers.CommProgressBarSendMessage(0);
             // The worker's result is expected to be a bool. Only true sets OK, and a false result
             // leaves the dialog open.
             if ((bool)e.Result)
@@ -485,7 +485,7 @@ namespace BraneNex
         {
             // A status reply means the panel answered, so the timeout must not fire afterwards.
             commsTimeoutTimer.Stop();
-            string str = ((BraneNexHelpers.LogEntryEventArgs)e).logEntry;
+            string str = ((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry;
             this.parseTlvExecStatus(str);
         }
 
@@ -508,13 +508,13 @@ namespace BraneNex
         private bool setUserCode(uint internalUserIndex, string userCode)
         {
             var retVal = false;
-            int index = BraneNexHelpers.findTLVbyName("CODE_USER_" + (internalUserIndex - 3U).ToString(), BraneNexHelpers.tlv);
+            int index = PRiMAtoolHelpers.findTLVbyName("CODE_USER_" + (internalUserIndex - 3U).ToString(), PRiMAtoolHelpers.tlv);
 
             if (index >= 0)
             {
-                BraneNexHelpers.tlv[index].fieldvalue = userCode;
-                BraneNexHelpers.composeTLV(BraneNexHelpers.tlv[index].tField, userCode);
-                BraneNexHelpers.uploadSingleTlv(BraneNexHelpers.tlv[index]);
+                PRiMAtoolHelpers.tlv[index].fieldvalue = userCode;
+                PRiMAtoolHelpers.composeTLV(PRiMAtoolHelpers.tlv[index].tField, userCode);
+                PRiMAtoolHelpers.uploadSingleTlv(PRiMAtoolHelpers.tlv[index]);
                 retVal = true;
             }
 
@@ -527,7 +527,7 @@ namespace BraneNex
 
             if (editMode == AddEditMode.EDIT_MODE)
             {
-                BraneNexHelpers.panelWrite("{IDN?}"); //better safe than sorry
+                PRiMAtoolHelpers.panelWrite("{IDN?}"); //better safe than sorry
                 // In edit mode the user already has an index, so the name, rights and code are
                 // uploaded directly without waiting for a status reply.
                 this.setUserNameAndRightsAndCode(currentUser.UserIndex, userCode);
@@ -540,11 +540,11 @@ namespace BraneNex
                     commsTimeoutTimer.Stop();
                     commsTimeoutTimer.Start();
                 
-                    BraneNexHelpers.panelWrite("{IDN?}");
+                    PRiMAtoolHelpers.panelWrite("{IDN?}");
                     // The new user code is sent straight to the panel. Name and rights follow only
                     // after the status reply reports the assigned user id.
-                    string tlvStr = BraneNexHelpers.composeTLV(15, userCode);
-                    BraneNexHelpers.panelWrite(tlvStr);
+                    string tlvStr = PRiMAtoolHelpers.composeTLV(15, userCode);
+                    PRiMAtoolHelpers.panelWrite(tlvStr);
                 }
                 else
                 {
@@ -556,8 +556,8 @@ namespace BraneNex
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             commsTimeoutTimer.Elapsed -= new System.Timers.ElapsedEventHandler(this.timeoutTimerHandler);
-            BraneNexHelpers.TlvExecStatusEvent -= new EventHandler(tlvExecStatusEventHandler);
-            BraneNexHelpers.uploadPanelBW.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(uploadOperationComplete);
+            PRiMAtoolHelpers.TlvExecStatusEvent -= new EventHandler(tlvExecStatusEventHandler);
+            PRiMAtoolHelpers.uploadPanelBW.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(uploadOperationComplete);
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

@@ -5,9 +5,9 @@ using System.Resources;
 using System.Timers;
 using System.Windows.Forms;
 
-using BraneNex.Properties;
+using PRiMAtool.Properties;
 
-namespace BraneNex
+namespace PRiMAtool
 {
 	public class EvolinkAnalyzer : Form
 	{
@@ -46,7 +46,7 @@ namespace BraneNex
 			timerRepeatRequest.Elapsed += new ElapsedEventHandler(repeatRssiBroadcastQuery);
 			timerEvolinkTimeout.Start();
 			timerRepeatRequest.Start();
-			BraneNexHelpers.EvohubRssiBroadcast += new System.EventHandler(this.evohubRssiBroadcastHandler);
+			PRiMAtoolHelpers.EvohubRssiBroadcast += new System.EventHandler(this.evohubRssiBroadcastHandler);
 			this.requestStartRssi();
 		}
 
@@ -95,8 +95,8 @@ namespace BraneNex
 			string rssiBroadcastString = string.Empty;
 			int currentRssiValue = 0;
 			EvohubRssiTypes rssiCommand = EvohubRssiTypes.NONE;
-			rssiBroadcastString = ((BraneNexHelpers.EvohubSignalEvtArgs)e).rssiValue;
-			rssiCommand = ((BraneNexHelpers.EvohubSignalEvtArgs)e).rssiType;
+			rssiBroadcastString = ((PRiMAtoolHelpers.EvohubSignalEvtArgs)e).rssiValue;
+			rssiCommand = ((PRiMAtoolHelpers.EvohubSignalEvtArgs)e).rssiType;
 			currentRssiValue = this.extractRssiValue(rssiBroadcastString);
 			switch (rssiCommand)
 			{
@@ -117,12 +117,12 @@ namespace BraneNex
 
 		private void requestStartRssi()
 		{
-			BraneNexHelpers.panelWrite(BraneNexHelpers.composeTLV(1713, ""));
+			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(1713, ""));
 		}
 
 		private void requestStopRssi()
 		{
-			BraneNexHelpers.panelWrite(BraneNexHelpers.composeTLV(1714, ""));
+			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(1714, ""));
 		}
 
 		/// <summary>
@@ -209,13 +209,13 @@ namespace BraneNex
 			// The stop request is sent before unsubscribing, and the panel state is set back to
 			// online idle once the window closes.
 			this.requestStopRssi();
-			BraneNexHelpers.EvohubRssiBroadcast -= new System.EventHandler(this.evohubRssiBroadcastHandler);
+			PRiMAtoolHelpers.EvohubRssiBroadcast -= new System.EventHandler(this.evohubRssiBroadcastHandler);
 			timerEvolinkTimeout.Stop();
 			timerEvolinkTimeout.Elapsed -= new ElapsedEventHandler(evohubBroadcastTimeout);
 			timerRepeatRequest.Stop();
 			timerRepeatRequest.Elapsed -= new ElapsedEventHandler(repeatRssiBroadcastQuery);
 			timerEvolinkTimeout.Dispose();
-			BraneNexHelpers.braneNexProperties.State = BraneNexState.OnlineIdle;
+			PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
 		}
 
 		private void invokeOnFormThread(MethodInvoker method)

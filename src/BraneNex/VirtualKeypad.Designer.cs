@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace BraneNex
+namespace PRiMAtool
 {
     partial class VirtualKeypad
     {
@@ -125,7 +125,7 @@ namespace BraneNex
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::BraneNex.Properties.Resources.small_rays;
+            this.pictureBox1.Image = global::PRiMAtool.Properties.Resources.small_rays;
             this.pictureBox1.Location = new System.Drawing.Point(227, 218);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(87, 26);

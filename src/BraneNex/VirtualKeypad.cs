@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 
-namespace BraneNex
+namespace PRiMAtool
 {
     public partial class VirtualKeypad : Form
     {
@@ -44,14 +44,14 @@ namespace BraneNex
 
         private void buttonQuickArmAway_Click(object sender, EventArgs e)
         {
-            String tlvMessage = BraneNexHelpers.composeTLV(QUICK_ARM_AWAY, string.Empty);
-            BraneNexHelpers.panelWrite(tlvMessage);
+            String tlvMessage = PRiMAtoolHelpers.composeTLV(QUICK_ARM_AWAY, string.Empty);
+            PRiMAtoolHelpers.panelWrite(tlvMessage);
         }
 
         private void buttonQuickArmStay_Click(object sender, EventArgs e)
         {
-            String tlvMessage = BraneNexHelpers.composeTLV(QUICK_ARM_STAY, string.Empty);
-            BraneNexHelpers.panelWrite(tlvMessage);
+            String tlvMessage = PRiMAtoolHelpers.composeTLV(QUICK_ARM_STAY, string.Empty);
+            PRiMAtoolHelpers.panelWrite(tlvMessage);
         }
 
         private void virtKpd_keyin(int keynum)
@@ -85,8 +85,8 @@ namespace BraneNex
             {
                 // The buffer is sent as the payload of message type 13, then cleared so the next
                 // code starts empty.
-                string tlvMessage = BraneNexHelpers.composeTLV(KEYBOARD_BUFFER_ASTERISK, virtualKpd.KeyBuffer);
-                BraneNexHelpers.panelWrite(tlvMessage);
+                string tlvMessage = PRiMAtoolHelpers.composeTLV(KEYBOARD_BUFFER_ASTERISK, virtualKpd.KeyBuffer);
+                PRiMAtoolHelpers.panelWrite(tlvMessage);
                 virtualKpd.KeyBuffer = "";
             }
             updateVirtualKeypadDisplay();
@@ -102,8 +102,8 @@ namespace BraneNex
             else
             {
                 // Works like the asterisk key, but sends message type 12.
-                string tlvMessage = BraneNexHelpers.composeTLV(KEYBOARD_BUFFER_SHARP, virtualKpd.KeyBuffer);
-                BraneNexHelpers.panelWrite(tlvMessage);
+                string tlvMessage = PRiMAtoolHelpers.composeTLV(KEYBOARD_BUFFER_SHARP, virtualKpd.KeyBuffer);
+                PRiMAtoolHelpers.panelWrite(tlvMessage);
                 virtualKpd.KeyBuffer = "";
             }
             updateVirtualKeypadDisplay();

@@ -125,7 +125,7 @@ namespace PRiMAtool
 			// Detaching first keeps this one-time initialisation from running again when the timer
 			// is reused as the comms watchdog.
 			commsTimeoutTimer.Elapsed -= new System.Timers.ElapsedEventHandler(deviceDependentInit);
-			if (PRiMAtoolHelpers.deviceProperties.Version.panelType == PanelType.UNKNOWN)
+			if (PRiMAtoolHelpers.deviceProperties.Version.panelType == PanelType.unknown)
 			{
 				invokeOnFormThread(delegate
 				{
@@ -177,7 +177,7 @@ namespace PRiMAtool
 		{
 			// Once the panel reports it is ready or cleared, the watchdog is stopped and Refresh
 			// is enabled again.
-			if (((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType == PRiMAtoolHelpers.GuiEventType.PanelReportingReadyOrCleared)
+			if (((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType == GuiEventType.GUI_EVENT_SIMPLE_STATUS)
 			{
 				commsTimeoutTimer.Stop();
 				invokeOnFormThread(delegate

@@ -174,7 +174,7 @@ namespace PRiMAtool
         /// </summary>
         private void workerStatusEventHandler(object sender, EventArgs e)
         {
-            if (((PRiMAtoolHelpers.WorkerStatusBroadcastArgs)e).workerStatusBroadcastType == PRiMAtoolHelpers.WorkerStatusBroadcastType.TlvReadComplete)
+            if (((PRiMAtoolHelpers.WorkerStatusBroadcastArgs)e).workerStatusBroadcastType == WorkerStatusBroadcastType.DOWNLOAD_COMPLETED)
             {
                 invokeOnFormThread(delegate {
                     refreshKeyfobGridView();

@@ -29,6 +29,11 @@ namespace PRiMAtool
 		/// <summary>
 		/// error. can relate to eg. HTTP failure or PRiMAtool/panel communication error
 		/// </summary>
-        Error
+        Error,
+
+		/// <summary>
+		/// message about the template file being read
+		/// </summary>
+        XMLTEMPLATE
 	}
 }

@@ -9,7 +9,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
-using PRiMAtool.Forms;
 using CheckComboBoxControl;
 
 namespace PRiMAtool
@@ -297,7 +296,7 @@ namespace PRiMAtool
         /// </summary>
         private void ReadTLVTemplateXML()
         {
-            invokeOnFormThread(new MethodInvoker(readTLVTemplateXMLOnFormThread));
+            invokeOnFormThread(new MethodInvoker(onNewPrimaToolTemplateFile));
         }
 
         /// <summary>

@@ -10,8 +10,6 @@ namespace PRiMAtool
 {
 public partial class PRiMAtoolMainWindow: Form
 {
-    private System.Windows.Forms.DataGridView homeControlGridView;
-    private System.Windows.Forms.DataGridView smsControlGridView;
     private System.Windows.Forms.DataGridViewTextBoxColumn columnSmsCtrlCommand;
     private System.Windows.Forms.DataGridViewTextBoxColumn columnTitle;
     private System.Windows.Forms.DataGridViewComboBoxColumn columnF2Function;
@@ -26,8 +24,6 @@ public partial class PRiMAtoolMainWindow: Form
     private System.Windows.Forms.DataGridViewComboBoxColumn columnF6Function;
     private System.Windows.Forms.DataGridViewComboBoxColumn columnF6Out;
     private System.Windows.Forms.DataGridViewComboBoxColumn columnF6Icon;
-    private System.Windows.Forms.DataGridView remoteCtrlRightsGridView;
-    private System.Windows.Forms.DataGridView customMsgGridView;
     private System.Windows.Forms.DataGridViewCheckBoxColumn ctrlBitmask;
     private System.Windows.Forms.DataGridViewTextBoxColumn PhoneIndex;
     private System.Windows.Forms.DataGridViewButtonColumn editRights;

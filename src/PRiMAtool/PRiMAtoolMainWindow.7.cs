@@ -757,7 +757,7 @@ namespace PRiMAtool
                 {
                     // Only tags with an action that belong to a form are saved. Tags marked NONE
                     // are left out of the file.
-                    if ((val.actionFlag != PrimaToolAction.NONE) && (val.primatoolform != PRiMAtoolForm.NONE))
+                    if ((val.actionFlag != TLVActionFlag.TLV_ignored) && (val.primatoolform != PRiMAtoolForm.NONE))
                     {
                         XmlElement record = xmlDoc.CreateElement("", "RECORD", "");
                         root.AppendChild(record);

@@ -10,8 +10,6 @@ using System.Security;
 using System.Security.Permissions;
 using System.Security.Principal;
 using System.Security.AccessControl;
-using NoZip;
-using UsbNotification;
 using System.Text.RegularExpressions;
 using static PRiMAtool.DeviceProperties;
 using System.Media;

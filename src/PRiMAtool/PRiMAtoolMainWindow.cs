@@ -92,12 +92,9 @@ namespace PRiMAtool
         /// These three flags are false by default as fields, so updates run until one is set.
         /// </summary>
         private bool doNotUpdatePartColumns;
-        private bool doNotUpdateOutputTriggers;
-        private bool doNotUpdateTelephonePartitions;
 
         private System.ComponentModel.IContainer components;
         private StatusStrip statusStrip1;
-        private ToolStripStatusLabel toolStripStatusLabel1;
         private ToolStripProgressBar commProgressBar;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem fileToolStripMenuItem;
@@ -130,7 +127,6 @@ namespace PRiMAtool
         /// controls directly. A tick that blocks also freezes the window.
         /// </summary>
         private Timer serialReadTimer;
-        private TabPage diagnostics;
         private Button buttonDiagSend;
         private TextBox textBoxCommand;
         private RichTextBox rtfTerminal;
@@ -173,7 +169,6 @@ namespace PRiMAtool
         private CheckBox checkBox_201_1;
         private CheckBox checkBox_201_0;
         private TabPage general;
-        private TabControl tabControlMainTabs;
         private GroupBox groupBox48;
         private CheckBox checkBox_132_7;
         private CheckBox checkBox_132_6;
@@ -534,7 +529,6 @@ namespace PRiMAtool
         private ToolStripMenuItem Gsm8ToolStripMenuItem;
         private ToolStripMenuItem devicesManagerToolStripMenuItem;
         private TabPage zones;
-        private DataGridView zonesGridView;
         private TabPage partitions64;
         private GroupBox groupBoxPart4;
         private GroupBox groupBoxPart2;
@@ -604,7 +598,6 @@ namespace PRiMAtool
         private Panel panelBitmask64_1201;
         private BitmaskCtrl.BitmaskCtrl bitmask64_1201;
         private TabPage outputs;
-        private DataGridView outputsGridView;
         private GroupBox outputTriggeringGroup;
         private Label labelTriggerSource;
         private Label label229;
@@ -625,11 +618,6 @@ namespace PRiMAtool
         private Label label244;
         private Label label245;
         private Label label246;
-        private Panel panelOutputTriggerPartitions;
-        private BitmaskCtrl.BitmaskCtrl outputTriggerPartitions;
-        private Panel panelOutputTriggerZones;
-        private BitmaskCtrl.BitmaskCtrl outputTriggerZones;
-        private Label triggerBoxOutputName;
         private Label label247;
         private Label label257;
         private Label label256;
@@ -832,60 +820,20 @@ namespace PRiMAtool
         private ToolStripSeparator toolStripSeparator8;
         private TabPage homeControl;
         private GroupBox groupBoxHomeControl;
-        private PictureBox pictureBoxKpdImage;
-        private PictureBox pictureBoxButtonFrameF2;
-        private PictureBox pictureBoxButtonFrameF6;
-        private PictureBox pictureBoxButtonFrameF5;
-        private PictureBox pictureBoxButtonFrameF3;
-        private PictureBox pictureBoxButtonIconF2;
-        private PictureBox pictureBoxButtonIconF6;
-        private PictureBox pictureBoxButtonIconF5;
-        private PictureBox pictureBoxButtonIconF3;
-        private DataGridView homeControlGridView;
-        private Label labelMenuTitle;
-        private Label labelButtonF6;
-        private Label labelButtonF5;
-        private Label labelButtonF3;
-        private Label labelButtonF2;
-        private DataGridView smsControlGridView;
         private DataGridViewTextBoxColumn columnSmsCtrlDescr;
-        private DataGridViewTextBoxColumn columnSmsCtrlCommand;
-        private PictureBox pictureBoxPointerF6;
-        private PictureBox pictureBoxPointerF5;
-        private PictureBox pictureBoxPointerF3;
-        private PictureBox pictureBoxPointerF2;
         private Button button_RFRX0;
         private Button button_RFTXCH1;
         private Button button_RFTXCH0;
         private Button button_RFRX1;
         private DataGridViewTextBoxColumn columnNo;
-        private DataGridViewTextBoxColumn columnTitle;
-        private DataGridViewComboBoxColumn columnF2Function;
-        private DataGridViewComboBoxColumn columnF2Out;
-        private DataGridViewComboBoxColumn columnF2Icon;
-        private DataGridViewComboBoxColumn columnF3Function;
-        private DataGridViewComboBoxColumn columnF3Out;
-        private DataGridViewComboBoxColumn columnF3Icon;
-        private DataGridViewComboBoxColumn columnF5Function;
-        private DataGridViewComboBoxColumn columnF5Out;
-        private DataGridViewComboBoxColumn columnF5Icon;
-        private DataGridViewComboBoxColumn columnF6Function;
-        private DataGridViewComboBoxColumn columnF6Out;
-        private DataGridViewComboBoxColumn columnF6Icon;
         private ToolStripMenuItem remoteGPRSViaCloudToolStripMenuItem;
         private Button buttonSockReconnect;
-        private DataGridView numbersGridView;
         private GroupBox NotificationPartSelectGroup;
-        private Label selectionTelephoneName;
         private Label label24;
-        private Panel panelTelPartitions;
-        private BitmaskCtrl.BitmaskCtrl telephonePartsSelector;
-        private Label labelPartsForNumber;
         private Label labelAudioEvents;
         private Label labelSMSevents;
         private Label label_195;
         private MaskedTextBox textBox_195;
-        private DataGridView remoteCtrlRightsGridView;
         private GroupBox groupBoxPart3;
         private Label label21;
         private NumericUpDown numericUpDown_1283;
@@ -936,12 +884,6 @@ namespace PRiMAtool
         private DataGridViewCheckBoxColumn VOICE_5;
         private DataGridViewCheckBoxColumn VOICE_6;
         private DataGridViewCheckBoxColumn VOICE_7;
-        private DataGridViewTextBoxColumn Parts;
-        private DataGridView customMsgGridView;
-        private DataGridViewCheckBoxColumn ctrlBitmask;
-        private DataGridViewTextBoxColumn PhoneIndex;
-        private DataGridViewButtonColumn editRights;
-        private DataGridViewTextBoxColumn RightsDescr;
         private DataGridViewTextBoxColumn outputName;
         private DataGridViewTextBoxColumn outputFriendlyName;
         private DataGridViewComboBoxColumn outputFunction;
@@ -955,7 +897,6 @@ namespace PRiMAtool
         private DataGridViewCheckBoxColumn outputAttribBit5;
         private DataGridViewCheckBoxColumn outputAttribBit6;
         private DataGridViewCheckBoxColumn outputAttribBit7;
-        private DataGridViewTextBoxColumn TriggerDesc;
         private ComboBox comboBox_196;
         private Label label1;
         private Label label35;
@@ -970,7 +911,6 @@ namespace PRiMAtool
         private Button buttonRemove;
         private Button buttonAddDetector;
         private Button buttonWlRefresh;
-        private DataGridView dataGridViewWireless;
         private Button buttonEdit;
         private Button buttonAddKpd;
         private Button buttonAddOut;
@@ -1024,10 +964,10 @@ namespace PRiMAtool
         private Label label9;
         private ToolStripMenuItem keyfobsToolStripMenuItem;
         private ToolStripMenuItem setInstallerCodeToolStripMenuItem;
-        private Label labelSafestarId2;
-        private TextBox textBoxSafestarId2;
-        private Label labelSafestarId1;
-        private TextBox textBoxSafestarId1;
+        private Label labelBrirebexId2;
+        private TextBox textBoxBrirebexId2;
+        private Label labelBrirebexId1;
+        private TextBox textBoxBrirebexId1;
         private Panel panelGsmproInputsSecondary;
         private Panel panelGsmproInputsPrimary;
         private Panel panelReportingPartsPrimary;
@@ -1052,12 +992,6 @@ namespace PRiMAtool
         private CheckBox checkBoxGrepEnable;
         private TextBox textBoxGrepFilter;
         private DataGridViewTextBoxColumn msgIndex;
-        private DataGridViewTextBoxColumn smsViolation;
-        private DataGridViewTextBoxColumn smsRestore;
-        private DataGridViewTextBoxColumn cidViolationView;
-        private DataGridViewButtonColumn cidViolationEdit;
-        private DataGridViewTextBoxColumn cidRestoreView;
-        private DataGridViewButtonColumn cidRestoreEdit;
         private DataGridViewTextBoxColumn zoneID;
         private DataGridViewTextBoxColumn zoneName;
         private DataGridViewComboBoxColumn zoneEOL;
@@ -1099,10 +1033,8 @@ namespace PRiMAtool
         private DataGridViewTextBoxColumn wlParam;
         private GroupBox groupBoxTestTransmissions;
         private CheckBox checkBoxAutoScroll;
-        private ToolStripMenuItem openTemplateToolStripMenuItem;
         /// <summary>
         /// This field is the last one declared in this class.
         /// </summary>
-        private ToolStripButton toolStripButtonClone;
     }
 }

@@ -182,11 +182,11 @@ namespace PRiMAtool
         {
             switch(((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType)
             {
-                case PRiMAtoolHelpers.PRiMA_GUI_EVENTS.PRiMA_CONVERSATION_EVENT:
+                case GuiEventType.GUI_EVENT_SIMPLE_STATUS:
                     commsTimeoutTimer.Stop();
                     invokeOnFormThread(() => {enableButtons();});
                     break;
-                case PRiMAtoolHelpers.PRiMA_GUI_EVENTS.PRiMA_PALADIN_UNRESPONSIVE_EVENT:
+                case GuiEventType.GUI_EVENT_WAITING_FOR_AUTH:
                     break;
             }
         }
@@ -378,13 +378,13 @@ namespace PRiMAtool
 
         private void workerStatusEventHandler(object sender, EventArgs e)
         {
-            PRiMAtoolHelpers.PRiMA_WORKER_STATUS_BROADCAST_TYPE workerStatusBroadcastType;
+            WorkerStatusBroadcastType workerStatusBroadcastType;
 
             workerStatusBroadcastType = ((PRiMAtoolHelpers.WorkerStatusBroadcastArgs)e).workerStatusBroadcastType;
 
             switch (workerStatusBroadcastType)
             {
-                case PRiMAtoolHelpers.PRiMA_WORKER_STATUS_BROADCAST_TYPE.PRiMA_WORKER_STATUS_BROADCAST_DOWNLOAD_COMPLETED:
+                case WorkerStatusBroadcastType.DOWNLOAD_COMPLETED:
                     // The first download completion after the bitmask starts the record download.
                     // The next one, in WAIT_FOR_USER_RECORDS, rebuilds the list. In other states
                     // the event is ignored.

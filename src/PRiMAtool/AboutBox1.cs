@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace PRiMAtool
+{
+    public partial class AboutBox1 : Form
+    {
+        public AboutBox1()
+        {
+        }
+    }
+}

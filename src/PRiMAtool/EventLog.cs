@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace PRiMAtool
+{
+    public partial class EventLog : Form
+    {
+        public EventLog()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace PRiMAtool
+{
+    public partial class PRiMAtoolConfigWindow : Form
+    {
+        public PRiMAtoolConfigWindow()
+        {
+        }
+    }
+}
