@@ -118,7 +118,7 @@ namespace PRiMAtool
             public HandshakeProgress handshakeProgress = HandshakeProgress.Initial;
             public bool awaitingAuthorization;
             public bool assistanceRemoteConsoleActive;
-            public string Version = "";
+            public string Version = "PRiMAtool " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
         }
 
         /// <summary>
@@ -196,7 +196,14 @@ namespace PRiMAtool
             public int zone;
         }
 
+        /// <summary>
+        /// The settings of the panel, in template order.
+        /// </summary>
         public static TLV[] tlv = new TLV[0];
+        /// <summary>
+        /// The last values read from the panel or a file (same order as tlv); edits are compared
+        /// with them.
+        /// </summary>
         public static string[] tlvcopy = new string[0];
 
         public static List<string> zoneNameEnumList = new List<string>();
@@ -253,6 +260,9 @@ namespace PRiMAtool
         public static int MaxPartitionNo = 4;
         public static int indexOfInstallerPhoneNo;
 
+        /// <summary>
+        /// Holds no state of its own: every table and setting is static.
+        /// </summary>
         public PRiMAtoolHelpers()
         {
         }
