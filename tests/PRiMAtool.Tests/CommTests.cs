@@ -1,0 +1,526 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using PRiMAtool;
+using Xunit;
+
+// PRiMAtoolHelpers is all static state, so no two tests may run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PRiMAtool.Tests
+{
+    /// <summary>
+    /// The communication half of PRiMAtoolHelpers against the panel stand-in: transports, codec,
+    /// handshake, transfers and the main window's commands that send.
+    /// </summary>
+    public class CommTests : IDisposable
+    {
+        readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
+        readonly List<string> seen = new List<string>();
+        readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
+        readonly int port;
+        StandIn standIn;
+
+        public CommTests()
+        {
+            PRiMAtoolHelpers.commsTimeout = 1500;
+            PRiMAtoolHelpers.tlv = StandIn.Table();
+            PRiMAtoolHelpers.tlvcopy = new string[PRiMAtoolHelpers.tlv.Length];
+            PRiMAtoolHelpers.copyTlvArray();
+            PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code };
+            PRiMAtoolHelpers.primaToolProperties = new PRiMAtoolHelpers.PRiMAtoolProperties();
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
+            PRiMAtoolHelpers.GuiEvent += onGuiEvent;
+            PRiMAtoolHelpers.WorkerStatusEvent += onWorkerStatus;
+            PRiMAtoolHelpers.LogEntryEvent += onLogEntry;
+            PRiMAtoolHelpers.TlvExecStatusEvent += onExecStatus;
+            PRiMAtoolHelpers.CommsAuthorizationOk += onAuthorizationOk;
+            PRiMAtoolHelpers.IncomingIPConnectionEvent += onIncoming;
+            PRiMAtoolHelpers.LogMessageEvent += onLogMessage;
+        }
+
+        public void Dispose()
+        {
+            PRiMAtoolHelpers.GuiEvent -= onGuiEvent;
+            PRiMAtoolHelpers.WorkerStatusEvent -= onWorkerStatus;
+            PRiMAtoolHelpers.LogEntryEvent -= onLogEntry;
+            PRiMAtoolHelpers.TlvExecStatusEvent -= onExecStatus;
+            PRiMAtoolHelpers.CommsAuthorizationOk -= onAuthorizationOk;
+            PRiMAtoolHelpers.IncomingIPConnectionEvent -= onIncoming;
+            PRiMAtoolHelpers.LogMessageEvent -= onLogMessage;
+            PRiMAtoolHelpers.sendPeriodicChars = false;
+            PRiMAtoolHelpers.RCdeInit();
+            standIn?.Dispose();
+            PRiMAtoolHelpers.commsTimeout = savedTimeout;
+        }
+
+        void record(string what)
+        {
+            lock (seen)
+            {
+                seen.Add(what);
+            }
+        }
+
+        int count(string prefix)
+        {
+            lock (seen)
+            {
+                return seen.FindAll(s => s.StartsWith(prefix)).Count;
+            }
+        }
+
+        int indexOf(string prefix)
+        {
+            lock (seen)
+            {
+                return seen.FindIndex(s => s.StartsWith(prefix));
+            }
+        }
+
+        void onGuiEvent(object sender, EventArgs e)
+        {
+            PRiMAtoolHelpers.GuiEventArgs args = (PRiMAtoolHelpers.GuiEventArgs)e;
+            record("Gui:" + args.guiEventType + ":" + args.text);
+        }
+
+        void onWorkerStatus(object sender, EventArgs e)
+        {
+            record("Worker:" + ((PRiMAtoolHelpers.WorkerStatusBroadcastArgs)e).workerStatusBroadcastType);
+        }
+
+        void onLogEntry(object sender, EventArgs e)
+        {
+            PRiMAtoolHelpers.LogEntryEventArgs args = (PRiMAtoolHelpers.LogEntryEventArgs)e;
+            record("Entry:" + args.messageOrigin + "=" + args.logEntry);
+        }
+
+        void onExecStatus(object sender, EventArgs e)
+        {
+            PRiMAtoolHelpers.LogEntryEventArgs args = (PRiMAtoolHelpers.LogEntryEventArgs)e;
+            record("Exec:" + args.messageOrigin + "=" + args.logEntry);
+        }
+
+        void onAuthorizationOk(object sender, EventArgs e)
+        {
+            record("AuthOk");
+        }
+
+        void onIncoming(object sender, EventArgs e)
+        {
+            record("Incoming");
+        }
+
+        void onLogMessage(object sender, EventArgs e)
+        {
+            PRiMAtoolHelpers.LogMessageArgs args = (PRiMAtoolHelpers.LogMessageArgs)e;
+            record("Log:" + args.logMsgType + ":" + args.logMsg);
+        }
+
+        /// <summary>
+        /// Remote TCP/IP: the tool's server listens and the stand-in dials in; the loaded template
+        /// is the one of the stand-in's model.
+        /// </summary>
+        void goOnlineRemote(params string[] standInArgs)
+        {
+            PRiMAtoolHelpers.primaToolProperties.connectionType = PRiMAtoolHelpers.PRiMAtoolProperties.ConnectionType.Remote;
+            helpers.openNetworkServer();
+            standIn = new StandIn("--tcp 127.0.0.1:" + port, standInArgs);
+            Assert.True(Wait.Until(() => PRiMAtoolHelpers.deviceProperties.Version.UID == "0A:1B:2C:3D"), standIn.ToString());
+            PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
+        }
+
+        /// <summary>
+        /// What the main window does for a command that goes through checkPanelResponding; returns
+        /// the worker's report.
+        /// </summary>
+        string run(PrimaToolState state)
+        {
+            int before = count("Worker:");
+            PRiMAtoolHelpers.primaToolProperties.State = state;
+            PRiMAtoolHelpers.checkPanelResponding();
+            Assert.True(Wait.Until(() => count("Worker:") > before, 20000), standIn?.ToString());
+            lock (seen)
+            {
+                return seen.FindLast(s => s.StartsWith("Worker:")).Substring(7);
+            }
+        }
+
+        static string value(string name)
+        {
+            return PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLVbyName(name, PRiMAtoolHelpers.tlv)].fieldvalue;
+        }
+
+        static void change(string name, string newValue)
+        {
+            PRiMAtoolHelpers.TLV t = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLVbyName(name, PRiMAtoolHelpers.tlv)];
+            t.fieldvalue = newValue;
+            t.valChangedDB = true;
+        }
+
+        [Fact]
+        public void CodecKeepsTheLiteralsOfTheCodeAndSplitsTheStream()
+        {
+            Assert.Equal("{3b000010}", PRiMAtoolHelpers.composeTLV(0x3B, "0010"));
+            Assert.Equal("{e9070A}", PRiMAtoolHelpers.composeTLV(2025, "0A"));
+            PanelFrame restart = PanelFrame.parse("3b000010");
+            Assert.Equal(0x3B, restart.tag);
+            Assert.Equal("0010", restart.value);
+            Assert.Equal(2025, PanelFrame.parse("E9071234").tag);
+            Assert.Equal("IDN?", PanelFrame.parse("IDN?").name);
+            PanelFrame exec = PanelFrame.parse("EXEC:4b00,0100000000000000");
+            Assert.Equal("EXEC", exec.name);
+            Assert.Equal("4b00,0100000000000000", exec.args);
+            foreach (string text in new[] { "RFCW0", "RFFSKGEN1", "RFTXCH0", "PHONE_LOG_ON", "CONSOLE_ON" })
+            {
+                Assert.False(PanelFrame.parse(text).isTlv, text);
+            }
+            Assert.Equal(SpecialTLVType.STLV_STANDARD, PRiMAtoolHelpers.classifyFrame(PanelFrame.parse("4b005F0E1B05")));
+            Assert.Equal(SpecialTLVType.STLV_AUTH_ERROR, PRiMAtoolHelpers.classifyFrame(PanelFrame.parse("AUTH_ERROR")));
+            Assert.Equal(SpecialTLVType.STLV_DUMP_COMPLETE, PRiMAtoolHelpers.classifyFrame(PanelFrame.parse("DUMP_COMPLETE")));
+            Assert.Equal(SpecialTLVType.STLV_READY_FOR_FIRMWARE, PRiMAtoolHelpers.classifyFrame(PanelFrame.parse("READY_FOR_FIRMWARE")));
+            Assert.Equal(SpecialTLVType.STLV_TOOSHORT, PRiMAtoolHelpers.classifyFrame(PanelFrame.parse("3b")));
+
+            StringBuilder received = new StringBuilder("noise{IDN:P16G2,2{UID:0A1B2C3D}{4b00");
+            StringBuilder dropped = new StringBuilder();
+            Assert.Equal(new[] { "UID:0A1B2C3D" }, PanelFrame.split(received, dropped));
+            Assert.Equal("noise{IDN:P16G2,2", dropped.ToString());
+            Assert.Equal("{4b00", received.ToString());
+        }
+
+        [Fact]
+        public void LocalComPortGoesOnlineDownloadsAndGoesOffline()
+        {
+            using (PtyPair pty = new PtyPair())
+            {
+                standIn = new StandIn("--serial " + pty.B, "--set", "ENTRY_DELAY=2D");
+                Assert.True(standIn.WaitFor("listening on"), standIn.ToString());
+                PRiMAtoolHelpers.primaToolProperties.connectionType = PRiMAtoolHelpers.PRiMAtoolProperties.ConnectionType.Local;
+                PRiMAtoolHelpers.primaToolProperties.SerialPortName = pty.A;
+                PRiMAtoolHelpers.COMport.WriteBufferSize = 2;
+
+                helpers.openComPort();
+                Assert.True(PRiMAtoolHelpers.COMport.IsOpen, string.Join("\n", seen));
+                Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+                Assert.True(PRiMAtoolHelpers.primaToolProperties.portBackgroundBusy);
+                Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_SIMPLE_STATUS:P16G2 0A:1B:2C:3D") > 0), string.Join("\n", seen));
+                Assert.True(indexOf("Gui:GUI_EVENT_GUI_COM_OPEN") < indexOf("Gui:GUI_EVENT_COM_OPEN_TIMER"));
+                Assert.Equal("P16G2", PRiMAtoolHelpers.deviceProperties.Version.PID);
+                Assert.Equal(2, PRiMAtoolHelpers.deviceProperties.Version.Featureset);
+
+                PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
+                Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+                Assert.Equal("2D", value("ENTRY_DELAY"));
+
+                helpers.closeComPort();
+                Assert.False(PRiMAtoolHelpers.COMport.IsOpen);
+                Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
+                Assert.True(indexOf("Gui:GUI_EVENT_COM_CLOSE_TIMER") < indexOf("Gui:GUI_EVENT_GUI_COM_CLOSE"));
+            }
+        }
+
+        [Fact]
+        public void RemoteDownloadShowsTheStandInsValuesAndTakesTheCopy()
+        {
+            goOnlineRemote("--set", "ENTRY_DELAY=2D", "--set", "ZONE_NAME_Z1=Front door");
+            Assert.Equal(1, count("Incoming"));
+            Assert.Equal(1, count("Gui:GUI_EVENT_GUI_COM_OPEN"));
+
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+
+            Assert.Equal("Front door", value("ZONE_NAME_Z1"));
+            Assert.Equal("2D", value("ENTRY_DELAY"));
+            Assert.Equal("00000201", value("OPTIONS32"));
+            Assert.Equal("1111", value("CODE_USER_1"));
+            Assert.Equal(Array.ConvertAll(PRiMAtoolHelpers.tlv, t => t.fieldvalue), PRiMAtoolHelpers.tlvcopy);
+            Assert.DoesNotContain(PRiMAtoolHelpers.tlv, t => t.valChangedDB);
+            Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+            Assert.True(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
+            Assert.Equal(2, count("AuthOk"));
+            Assert.Equal(1, count("Gui:GUI_EVENT_UPDATE_FORMS"));
+            Assert.True(indexOf("Gui:GUI_EVENT_UPDATE_FORMS") < indexOf("Worker:DOWNLOAD_COMPLETED"));
+            Assert.Equal(HandshakeProgress.Completed, PRiMAtoolHelpers.primaToolProperties.handshakeProgress);
+        }
+
+        [Fact]
+        public void UploadOfChangedAndOfAllSettingsIsKeptByTheStandIn()
+        {
+            goOnlineRemote();
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            change("ENTRY_DELAY", "3C");
+            change("ZONE_NAME_Z1", "Back door");
+
+            Assert.Equal("UPLOAD_COMPLETED", run(PrimaToolState.DeltaUploadAttempt));
+            Assert.Equal(2, standIn.Count("write "));
+            Assert.Equal(1, standIn.Count("write ENTRY_DELAY = 3C"));
+            Assert.DoesNotContain(PRiMAtoolHelpers.tlv, t => t.valChangedDB);
+            Assert.Equal("3C", PRiMAtoolHelpers.tlvcopy[PRiMAtoolHelpers.findTLVbyName("ENTRY_DELAY", PRiMAtoolHelpers.tlv)]);
+
+            Assert.Equal("UPLOAD_COMPLETED", run(PrimaToolState.UploadAttempt));
+            Assert.Equal(5, standIn.Count("write "));
+            Assert.Equal(0, standIn.Count("write CODE_USER_1"));
+
+            PRiMAtoolHelpers.tlv = StandIn.Table();
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            Assert.Equal("3C", value("ENTRY_DELAY"));
+            Assert.Equal("Back door", value("ZONE_NAME_Z1"));
+        }
+
+        [Fact]
+        public void WrongInstallerCodeAsksForTheCodeAndTheRightOneGoesThrough()
+        {
+            PRiMAtoolHelpers.deviceProperties.InstallerCode = "9999";
+            EventHandler prompt = (s, e) =>
+            {
+                if (((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType == GuiEventType.GUI_EVENT_PROMPT_INST_CODE)
+                {
+                    PRiMAtoolHelpers.deviceProperties.InstallerCode = StandIn.Code;
+                    PRiMAtoolHelpers.primaToolProperties.awaitingAuthorization = false;
+                    PRiMAtoolHelpers.requestAuthorization();
+                }
+            };
+            PRiMAtoolHelpers.GuiEvent += prompt;
+            try
+            {
+                goOnlineRemote("--set", "ENTRY_DELAY=2D");
+                Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            }
+            finally
+            {
+                PRiMAtoolHelpers.GuiEvent -= prompt;
+            }
+            Assert.Equal(1, count("Gui:GUI_EVENT_PROMPT_INST_CODE"));
+            Assert.Equal(1, standIn.Count("wrong installer code 9999 refused"));
+            Assert.Equal("2D", value("ENTRY_DELAY"));
+        }
+
+        [Fact]
+        public void RefusedCodeThatIsNotCorrectedEndsTheDownload()
+        {
+            PRiMAtoolHelpers.deviceProperties.InstallerCode = "9999";
+            EventHandler abort = (s, e) =>
+            {
+                if (((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType == GuiEventType.GUI_EVENT_PROMPT_INST_CODE)
+                {
+                    PRiMAtoolHelpers.primaToolProperties.awaitingAuthorization = false;
+                    PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+                }
+            };
+            PRiMAtoolHelpers.GuiEvent += abort;
+            try
+            {
+                goOnlineRemote("--set", "ENTRY_DELAY=2D");
+                Assert.Equal("DOWNLOAD_TIMEOUT", run(PrimaToolState.DownloadAttempt));
+            }
+            finally
+            {
+                PRiMAtoolHelpers.GuiEvent -= abort;
+            }
+            Assert.Equal("1E", value("ENTRY_DELAY"));
+            Assert.Equal(0, standIn.Count("dump 00: 4"));
+            Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+        }
+
+        [Fact]
+        public void SilentPanelTimesOutTheHandshake()
+        {
+            helpers.openNetworkServer();
+            using (new FakePanel(port, body => ""))
+            {
+                Assert.True(Wait.Until(() => count("Incoming") == 1));
+                Assert.Equal("DOWNLOAD_TIMEOUT", run(PrimaToolState.DownloadAttempt));
+            }
+            Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+            Assert.Equal("1E", value("ENTRY_DELAY"));
+            Assert.NotEqual(HandshakeProgress.Completed, PRiMAtoolHelpers.primaToolProperties.handshakeProgress);
+        }
+
+        [Fact]
+        public void BrokenFrameIsDroppedAndNotTakenAsTheAnswer()
+        {
+            helpers.openNetworkServer();
+            using (new FakePanel(port, body => body == "IDN?" ? "{IDN:P16G2{3b}" : ""))
+            {
+                Assert.True(Wait.Until(() => count("Incoming") == 1));
+                Assert.Equal("DOWNLOAD_TIMEOUT", run(PrimaToolState.DownloadAttempt));
+            }
+            Assert.True(count("Log:Error:Broken frame dropped: {IDN:P16G2") > 0, string.Join("\n", seen));
+            Assert.True(count("Log:Error:Frame too short: 3b") > 0);
+            Assert.Equal("", PRiMAtoolHelpers.deviceProperties.Version.PID);
+        }
+
+        [Fact]
+        public void StopEndsARunningDownload()
+        {
+            helpers.openNetworkServer();
+            using (new FakePanel(port, body => body == "IDN?" ? "{IDN:P16G2,2,1,en,0,0}" : body == "UID?" ? "{UID:0A1B2C3D}" : body.StartsWith("AUTH") ? "{AUTH_OK}" : ""))
+            {
+                Assert.True(Wait.Until(() => count("Incoming") == 1));
+                PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
+                PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.DownloadAttempt;
+                PRiMAtoolHelpers.checkPanelResponding();
+                Assert.True(Wait.Until(() => PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.Downloading));
+
+                Stopwatch watch = Stopwatch.StartNew();
+                PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+                PRiMAtoolHelpers.primaToolProperties.handshakeProgress = HandshakeProgress.Initial;
+                Assert.True(Wait.Until(() => count("Worker:") > 0));
+                Assert.True(watch.ElapsedMilliseconds < PRiMAtoolHelpers.commsTimeout, watch.ElapsedMilliseconds.ToString());
+            }
+            Assert.Equal(1, count("Worker:DOWNLOAD_TIMEOUT"));
+            Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+        }
+
+        [Fact]
+        public void ClockIsSetOnTheStandInAndReadBack()
+        {
+            goOnlineRemote();
+            DateTime time = new DateTime(2020, 1, 2, 3, 4, 5);
+            PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(0x4B, ((UInt32)(time - new DateTime(1970, 1, 1)).TotalSeconds).ToString("X8")));
+            Assert.True(standIn.WaitFor("clock set to 2020-01-02 03:04:05"), standIn.ToString());
+
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            Assert.InRange(PRiMAtoolHelpers.deviceProperties.panelRtc, time, time.AddMinutes(1));
+        }
+
+        [Fact]
+        public void ResetsOfUserCodesAndOfFactoryDefaultsRestoreTheTemplateValues()
+        {
+            goOnlineRemote("--set", "ENTRY_DELAY=2D", "--set", "CODE_USER_1=5678");
+
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.ResetFactoryUsercodes));
+            Assert.True(standIn.WaitFor("user codes reset: 1 settings"), standIn.ToString());
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            Assert.Equal("1111", value("CODE_USER_1"));
+            Assert.Equal("2D", value("ENTRY_DELAY"));
+
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.ResetFactoryDefaults));
+            Assert.True(standIn.WaitFor("reset to factory defaults"));
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            Assert.Equal("1E", value("ENTRY_DELAY"));
+            Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+        }
+
+        [Fact]
+        public void RestartEndsTheSessionAndRemoteDisconnectGoesOffline()
+        {
+            goOnlineRemote();
+            PRiMAtoolHelpers.panelWrite("{3b000010}");
+            Assert.True(standIn.WaitFor("restart: session ended"), standIn.ToString());
+            Assert.True(Wait.Until(() => count("Incoming") == 2), standIn.ToString());
+
+            PRiMAtoolHelpers.ServerRestart = true;
+            Assert.True(Wait.Until(() => count("Incoming") == 3), standIn.ToString());
+
+            PRiMAtoolHelpers.performRemoteDisconnect();
+            Assert.True(standIn.WaitFor("restart: session ended", 2));
+            Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
+            Assert.Equal(1, count("Gui:GUI_EVENT_GUI_COM_CLOSE"));
+        }
+
+        [Fact]
+        public void PartialTransfersMoveOnlyTheMarkedSettingsInOrder()
+        {
+            goOnlineRemote("--set", "ENTRY_DELAY=2D");
+            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+            int entryDelay = PRiMAtoolHelpers.findTLVbyName("ENTRY_DELAY", PRiMAtoolHelpers.tlv);
+            PRiMAtoolHelpers.tlv[entryDelay].fieldvalue = "00";
+            PRiMAtoolHelpers.tlv[entryDelay].actionFlag = TLVActionFlag.TLV_not_yet_comm;
+
+            int before = count("Worker:");
+            PRiMAtoolHelpers.requestTlvDump(0x30);
+            Assert.True(Wait.Until(() => count("Worker:") > before));
+            Assert.True(standIn.WaitFor("dump 30: 1 settings sent"), standIn.ToString());
+            Assert.Equal("2D", value("ENTRY_DELAY"));
+            Assert.Equal("2D", PRiMAtoolHelpers.tlvcopy[entryDelay]);
+
+            before = count("Worker:");
+            PRiMAtoolHelpers.requestDownloadTlv(50);
+            Assert.True(Wait.Until(() => count("Worker:") > before));
+            lock (seen)
+            {
+                Assert.True(seen.LastIndexOf("Entry:50=2D") < seen.LastIndexOf("Worker:DOWNLOAD_COMPLETED"));
+            }
+
+            bool? result = null;
+            System.ComponentModel.RunWorkerCompletedEventHandler completed = (s, e) => result = (bool)e.Result;
+            PRiMAtoolHelpers.uploadPanelBW.RunWorkerCompleted += completed;
+            try
+            {
+                PRiMAtoolHelpers.tlv[0].fieldvalue = "Hall";
+                PRiMAtoolHelpers.tlv[0].actionFlag = TLVActionFlag.TLV_not_yet_comm;
+                PRiMAtoolHelpers.runPartialUpload();
+                Assert.True(Wait.Until(() => result.HasValue));
+            }
+            finally
+            {
+                PRiMAtoolHelpers.uploadPanelBW.RunWorkerCompleted -= completed;
+            }
+            Assert.True(result.Value);
+            Assert.Equal(1, standIn.Count("write "));
+            Assert.Equal(1, standIn.Count("write ZONE_NAME_Z1 = Hall"));
+            Assert.Equal(0, count("Exec:"));
+        }
+
+        [Fact]
+        public void DiagnosticsSendsReachTheStandInAndRepeat()
+        {
+            goOnlineRemote();
+            PRiMAtoolHelpers.panelWrite("{RFCW0}");
+            PRiMAtoolHelpers.panelWrite("{CONSOLE_ON}");
+            Assert.True(standIn.WaitFor("command RFCW0"), standIn.ToString());
+            Assert.True(standIn.WaitFor("command CONSOLE_ON"));
+            Assert.True(Wait.Until(() => count("Exec:-1=0100000000000000") == 2));
+            Assert.True(count("Log:Outgoing:{RFCW0}") > 0);
+
+            PRiMAtoolHelpers.sendPeriodicPeriod = 1;
+            PRiMAtoolHelpers.sendPeriodicChars = true;
+            Assert.True(standIn.WaitFor("command CONSOLE_ON", 3), standIn.ToString());
+        }
+
+        [Fact]
+        public void PanelOfAnotherModelSwitchesTheTemplateAndAForcedUploadCanBeDeclined()
+        {
+            goOnlineRemote("--set", "ENTRY_DELAY=2D");
+            DeviceProperties.PanelVersion other = new DeviceProperties.PanelVersion { panelType = PanelType.PRiMA64_GEN2, Featureset = 9 };
+            PRiMAtoolHelpers.primaToolProperties.templateVersion = other;
+            PRiMAtoolHelpers.tlv = new PRiMAtoolHelpers.TLV[0];
+            EventHandler mainWindow = (s, e) =>
+            {
+                GuiEventType type = ((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType;
+                if (type == GuiEventType.GUI_EVENT_UPDATE_FORMS && PRiMAtoolHelpers.primaToolProperties.templateVersion == other)
+                {
+                    PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
+                    PRiMAtoolHelpers.tlv = StandIn.Table();
+                }
+                if (type == GuiEventType.GUI_EVENT_FORCE_DIFFVER_UPLOAD)
+                {
+                    PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+                }
+            };
+            PRiMAtoolHelpers.GuiEvent += mainWindow;
+            try
+            {
+                Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+                Assert.Equal("2D", value("ENTRY_DELAY"));
+                Assert.Equal(2, count("Gui:GUI_EVENT_UPDATE_FORMS"));
+
+                PRiMAtoolHelpers.primaToolProperties.templateVersion = other;
+                Assert.Equal("UPLOAD_TIMEOUT", run(PrimaToolState.UploadAttempt));
+            }
+            finally
+            {
+                PRiMAtoolHelpers.GuiEvent -= mainWindow;
+            }
+            Assert.Equal(1, count("Gui:GUI_EVENT_FORCE_DIFFVER_UPLOAD"));
+            Assert.Equal(0, standIn.Count("write "));
+        }
+    }
+}
