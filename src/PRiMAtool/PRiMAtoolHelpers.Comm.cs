@@ -117,6 +117,8 @@ namespace PRiMAtool
         private static int authRequestTick;
         private static string lastPanelWrite = "";
         private static int periodicSeconds;
+        private static bool? downloadOutcome;
+        private static bool? uploadOutcome;
         private static System.Threading.Timer periodicSendTimer;
         private static readonly bool workersReady = prepareWorkers();
 
@@ -124,8 +126,8 @@ namespace PRiMAtool
         {
             downloadPanelBW.DoWork += panelWorkerDoWork;
             uploadPanelBW.DoWork += panelWorkerDoWork;
-            downloadPanelBW.RunWorkerCompleted += (s, e) => raiseWorkerStatus((bool)e.Result ? WorkerStatusBroadcastType.DOWNLOAD_COMPLETED : WorkerStatusBroadcastType.DOWNLOAD_TIMEOUT);
-            uploadPanelBW.RunWorkerCompleted += (s, e) => raiseWorkerStatus((bool)e.Result ? WorkerStatusBroadcastType.UPLOAD_COMPLETED : WorkerStatusBroadcastType.UPLOAD_TIMEOUT);
+            downloadPanelBW.RunWorkerCompleted += (s, e) => raiseWorkerStatus(downloadOutcome, WorkerStatusBroadcastType.DOWNLOAD_COMPLETED, WorkerStatusBroadcastType.DOWNLOAD_TIMEOUT);
+            uploadPanelBW.RunWorkerCompleted += (s, e) => raiseWorkerStatus(uploadOutcome, WorkerStatusBroadcastType.UPLOAD_COMPLETED, WorkerStatusBroadcastType.UPLOAD_TIMEOUT);
             periodicSendTimer = new System.Threading.Timer(sendPeriodic, null, 1000, 1000);
             return true;
         }
@@ -255,20 +257,26 @@ namespace PRiMAtool
         /// <summary>
         /// Runs the handshake (identity, UID, authorisation) on a worker and then what State asks
         /// for: download, upload of all or of the changed settings, or a reset. Other states (a
-        /// dialog's list reading) stop after the authorisation.
+        /// dialog's list reading) stop after the authorisation. Only a download or an upload reports
+        /// through WorkerStatusEvent.
         /// </summary>
         public static void checkPanelResponding()
         {
             PrimaToolState job = primaToolProperties.State;
             bool upload = (job == PrimaToolState.UploadAttempt) || (job == PrimaToolState.DeltaUploadAttempt);
+            bool transfer = upload || job == PrimaToolState.DownloadAttempt;
             runWorker(upload ? uploadPanelBW : downloadPanelBW, () =>
             {
-                bool done = handshake(job, true) && carryOut(job);
-                if (!done && (primaToolProperties.State == job || primaToolProperties.State == PrimaToolState.Downloading || primaToolProperties.State == PrimaToolState.Uploading))
+                if (handshake(job, true) && carryOut(job))
+                {
+                    return transfer ? true : (bool?)null;
+                }
+                if (primaToolProperties.State == job || primaToolProperties.State == PrimaToolState.Downloading || primaToolProperties.State == PrimaToolState.Uploading)
                 {
                     primaToolProperties.State = PrimaToolState.OnlineIdle;
+                    return transfer ? false : (bool?)null;
                 }
-                return done;
+                return null;
             });
         }
 
@@ -291,7 +299,7 @@ namespace PRiMAtool
         {
             List<int> marked = markedTlvs();
             PrimaToolState state = primaToolProperties.State;
-            runWorker(uploadPanelBW, () => writeTlvs(marked, state));
+            runWorker(uploadPanelBW, () => outcome(writeTlvs(marked, state), state));
         }
 
         /// <summary>
@@ -304,7 +312,7 @@ namespace PRiMAtool
             runWorker(downloadPanelBW, () =>
             {
                 PanelFrame end = dump(0, new int[] { tag }, new Dictionary<int, string>(), state);
-                return end != null && end.name == "DUMP_COMPLETE";
+                return outcome(end != null && end.name == "DUMP_COMPLETE", state);
             });
         }
 
@@ -316,7 +324,7 @@ namespace PRiMAtool
         {
             List<int> marked = markedTlvs();
             PrimaToolState state = primaToolProperties.State;
-            runWorker(downloadPanelBW, () => readTlvs(marked, kind, state));
+            runWorker(downloadPanelBW, () => outcome(readTlvs(marked, kind, state), state));
         }
 
         public static void showDetector(int zone)
@@ -391,9 +399,21 @@ namespace PRiMAtool
             ThreadPool.QueueUserWorkItem(o => raiseGuiEvent(guiEventType, text));
         }
 
-        private static void raiseWorkerStatus(WorkerStatusBroadcastType type)
+        /// <summary>
+        /// A worker's outcome: true done, false the panel did not answer (or refused), null stopped
+        /// from outside (Stop, a prompt or question declined, a dialog closed) or nothing to report.
+        /// </summary>
+        private static bool? outcome(bool done, PrimaToolState state)
         {
-            WorkerStatusEvent?.Invoke(null, new WorkerStatusBroadcastArgs { workerStatusBroadcastType = type });
+            return done || primaToolProperties.State == state ? done : (bool?)null;
+        }
+
+        private static void raiseWorkerStatus(bool? outcome, WorkerStatusBroadcastType completed, WorkerStatusBroadcastType timedOut)
+        {
+            if (outcome.HasValue)
+            {
+                WorkerStatusEvent?.Invoke(null, new WorkerStatusBroadcastArgs { workerStatusBroadcastType = outcome.Value ? completed : timedOut });
+            }
         }
 
         private static void goneOnline()
@@ -607,7 +627,6 @@ namespace PRiMAtool
                     primaToolProperties.handshakeProgress = HandshakeProgress.Completed;
                     primaToolProperties.awaitingAuthorization = false;
                     CommsAuthorizationOk?.Invoke(null, EventArgs.Empty);
-                    postGuiEvent(GuiEventType.GUI_EVENT_COMM_AUTH_OK, "");
                     break;
                 case SpecialTLVType.STLV_AUTH_ERROR:
                     LogSendMessage(LogMsgType.Warning, "Installer code refused\n");
@@ -617,7 +636,7 @@ namespace PRiMAtool
                     if (frame.name == "IDN" || frame.name == "UID")
                     {
                         setIdentity(frame);
-                        postGuiEvent(GuiEventType.GUI_EVENT_SIMPLE_STATUS, deviceProperties.Version.PID + " " + deviceProperties.Version.UID);
+                        postGuiEvent(GuiEventType.GUI_EVENT_SIMPLE_STATUS, panelText());
                         postGuiEvent(GuiEventType.GUI_EVENT_UPDATE_TITLE, "");
                     }
                     else if (frame.name == "EXEC" && !workerWaiting)
@@ -657,6 +676,11 @@ namespace PRiMAtool
             version.Lang = fields[3];
             version.Distrib = int.Parse(fields[4]);
             version.Special = int.Parse(fields[5]);
+        }
+
+        private static string panelText()
+        {
+            return deviceProperties.Version.PID + " " + deviceProperties.Version.UID;
         }
 
         private static void promptInstallerCode()
@@ -716,18 +740,27 @@ namespace PRiMAtool
 
         private static void panelWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = false;
+            bool? jobOutcome = false;
             try
             {
-                e.Result = ((Func<bool>)e.Argument)();
+                jobOutcome = ((Func<bool?>)e.Argument)();
             }
             catch (Exception ex)
             {
                 LogSendMessage(LogMsgType.Error, ex.Message + "\n");
             }
+            e.Result = jobOutcome == true;
+            if (sender == downloadPanelBW)
+            {
+                downloadOutcome = jobOutcome;
+            }
+            else
+            {
+                uploadOutcome = jobOutcome;
+            }
         }
 
-        private static void runWorker(BackgroundWorker worker, Func<bool> job)
+        private static void runWorker(BackgroundWorker worker, Func<bool?> job)
         {
             if (worker.IsBusy)
             {
@@ -757,8 +790,13 @@ namespace PRiMAtool
         {
             while (!identifyPanel(job))
             {
-                if (!askRetry || primaToolProperties.State != job || !askRetryOnUiThread(Properties.Resources.PanelNotRespondingRetryMessage, Properties.Resources.PanelNotRespondingRetryTitle))
+                if (!askRetry || primaToolProperties.State != job || uiContext == null)
                 {
+                    return false;
+                }
+                if (!askRetryOnUiThread(Properties.Resources.PanelNotRespondingRetryMessage, Properties.Resources.PanelNotRespondingRetryTitle))
+                {
+                    primaToolProperties.State = PrimaToolState.OnlineIdle;
                     return false;
                 }
             }
@@ -776,6 +814,10 @@ namespace PRiMAtool
             {
                 return false;
             }
+            // When the panel comes online, the text names the data file kept for it (saved under
+            // the name the save dialog suggests), for the main window to offer.
+            postGuiEvent(GuiEventType.GUI_EVENT_COMM_AUTH_OK, job != PrimaToolState.OnlineIdle ? "" : Path.Combine(Properties.Settings.Default.PRiMAtoolDataPath,
+                deviceProperties.Version.PID + "_" + deviceProperties.Version.UID.Replace(":", "") + ".xml"));
             dump(0, new int[] { 0x4B }, new Dictionary<int, string>(), job);
             return primaToolProperties.State == job;
         }
@@ -825,7 +867,6 @@ namespace PRiMAtool
             primaToolProperties.retryAttempts = 0;
             if (!readTlvs(all, 0, PrimaToolState.Downloading))
             {
-                showOnUiThread(Properties.Resources.PanelNotRespondingMessage, Properties.Resources.PanelNotRespondingTitle, MessageBoxIcon.Error);
                 return false;
             }
             tlvcopy = new string[tlv.Length];
@@ -838,7 +879,7 @@ namespace PRiMAtool
             raiseGuiEvent(GuiEventType.GUI_EVENT_UPDATE_FORMS, "");
             primaToolProperties.State = PrimaToolState.OnlineIdle;
             raiseGuiEvent(GuiEventType.GUI_EVENT_UPDATE_TITLE, "");
-            showOnUiThread(Properties.Resources.DownloadCompleteBody, Properties.Resources.DownloadCompleteTitle, MessageBoxIcon.Information);
+            raiseGuiEvent(GuiEventType.GUI_EVENT_SIMPLE_STATUS, panelText());
             return true;
         }
 
@@ -866,7 +907,6 @@ namespace PRiMAtool
             }
             if (!writeTlvs(list, PrimaToolState.Uploading))
             {
-                showOnUiThread(Properties.Resources.PanelNotRespondingMessage, Properties.Resources.PanelNotRespondingTitle, MessageBoxIcon.Error);
                 return false;
             }
             copyTlvArray();
@@ -875,7 +915,7 @@ namespace PRiMAtool
             {
                 raiseGuiEvent(GuiEventType.GUI_EVENT_UPDATE_FORMS, "");
             }
-            showOnUiThread(Properties.Resources.UploadCompleteBody, Properties.Resources.UploadCompleteTitle, MessageBoxIcon.Information);
+            raiseGuiEvent(GuiEventType.GUI_EVENT_SIMPLE_STATUS, panelText());
             return true;
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -139,17 +140,23 @@ namespace PRiMAtool.Tests
 
         /// <summary>
         /// What the main window does for a command that goes through checkPanelResponding; returns
-        /// the worker's report.
+        /// the worker's report, "none" when it made none.
         /// </summary>
         string run(PrimaToolState state)
         {
             int before = count("Worker:");
             PRiMAtoolHelpers.primaToolProperties.State = state;
             PRiMAtoolHelpers.checkPanelResponding();
-            Assert.True(Wait.Until(() => count("Worker:") > before, 20000), standIn?.ToString());
+            return finished(state == PrimaToolState.UploadAttempt || state == PrimaToolState.DeltaUploadAttempt ? PRiMAtoolHelpers.uploadPanelBW : PRiMAtoolHelpers.downloadPanelBW, before);
+        }
+
+        string finished(System.ComponentModel.BackgroundWorker worker, int before)
+        {
+            Assert.True(Wait.Until(() => !worker.IsBusy, 20000), standIn?.ToString());
+            Wait.Until(() => count("Worker:") > before, 500);
             lock (seen)
             {
-                return seen.FindLast(s => s.StartsWith("Worker:")).Substring(7);
+                return seen.Count(s => s.StartsWith("Worker:")) > before ? seen.FindLast(s => s.StartsWith("Worker:")).Substring(7) : "none";
             }
         }
 
@@ -247,6 +254,11 @@ namespace PRiMAtool.Tests
             Assert.Equal(1, count("Gui:GUI_EVENT_UPDATE_FORMS"));
             Assert.True(indexOf("Gui:GUI_EVENT_UPDATE_FORMS") < indexOf("Worker:DOWNLOAD_COMPLETED"));
             Assert.Equal(HandshakeProgress.Completed, PRiMAtoolHelpers.primaToolProperties.handshakeProgress);
+            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK:") == 2));
+            lock (seen)
+            {
+                Assert.Single(seen, s => s.StartsWith("Gui:GUI_EVENT_COMM_AUTH_OK:") && s.EndsWith("P16G2_0A1B2C3D.xml"));
+            }
         }
 
         [Fact]
@@ -317,7 +329,7 @@ namespace PRiMAtool.Tests
             try
             {
                 goOnlineRemote("--set", "ENTRY_DELAY=2D");
-                Assert.Equal("DOWNLOAD_TIMEOUT", run(PrimaToolState.DownloadAttempt));
+                Assert.Equal("none", run(PrimaToolState.DownloadAttempt));
             }
             finally
             {
@@ -371,10 +383,10 @@ namespace PRiMAtool.Tests
                 Stopwatch watch = Stopwatch.StartNew();
                 PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
                 PRiMAtoolHelpers.primaToolProperties.handshakeProgress = HandshakeProgress.Initial;
-                Assert.True(Wait.Until(() => count("Worker:") > 0));
+                Assert.True(Wait.Until(() => !PRiMAtoolHelpers.downloadPanelBW.IsBusy));
                 Assert.True(watch.ElapsedMilliseconds < PRiMAtoolHelpers.commsTimeout, watch.ElapsedMilliseconds.ToString());
             }
-            Assert.Equal(1, count("Worker:DOWNLOAD_TIMEOUT"));
+            Assert.Equal(0, count("Worker:"));
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
         }
 
@@ -395,13 +407,13 @@ namespace PRiMAtool.Tests
         {
             goOnlineRemote("--set", "ENTRY_DELAY=2D", "--set", "CODE_USER_1=5678");
 
-            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.ResetFactoryUsercodes));
+            Assert.Equal("none", run(PrimaToolState.ResetFactoryUsercodes));
             Assert.True(standIn.WaitFor("user codes reset: 1 settings"), standIn.ToString());
             Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
             Assert.Equal("1111", value("CODE_USER_1"));
             Assert.Equal("2D", value("ENTRY_DELAY"));
 
-            Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.ResetFactoryDefaults));
+            Assert.Equal("none", run(PrimaToolState.ResetFactoryDefaults));
             Assert.True(standIn.WaitFor("reset to factory defaults"));
             Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
             Assert.Equal("1E", value("ENTRY_DELAY"));
@@ -436,14 +448,14 @@ namespace PRiMAtool.Tests
 
             int before = count("Worker:");
             PRiMAtoolHelpers.requestTlvDump(0x30);
-            Assert.True(Wait.Until(() => count("Worker:") > before));
+            Assert.Equal("DOWNLOAD_COMPLETED", finished(PRiMAtoolHelpers.downloadPanelBW, before));
             Assert.True(standIn.WaitFor("dump 30: 1 settings sent"), standIn.ToString());
             Assert.Equal("2D", value("ENTRY_DELAY"));
             Assert.Equal("2D", PRiMAtoolHelpers.tlvcopy[entryDelay]);
 
             before = count("Worker:");
             PRiMAtoolHelpers.requestDownloadTlv(50);
-            Assert.True(Wait.Until(() => count("Worker:") > before));
+            Assert.Equal("DOWNLOAD_COMPLETED", finished(PRiMAtoolHelpers.downloadPanelBW, before));
             lock (seen)
             {
                 Assert.True(seen.LastIndexOf("Entry:50=2D") < seen.LastIndexOf("Worker:DOWNLOAD_COMPLETED"));
@@ -513,7 +525,7 @@ namespace PRiMAtool.Tests
                 Assert.Equal(2, count("Gui:GUI_EVENT_UPDATE_FORMS"));
 
                 PRiMAtoolHelpers.primaToolProperties.templateVersion = other;
-                Assert.Equal("UPLOAD_TIMEOUT", run(PrimaToolState.UploadAttempt));
+                Assert.Equal("none", run(PrimaToolState.UploadAttempt));
             }
             finally
             {
