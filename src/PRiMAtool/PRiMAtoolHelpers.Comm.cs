@@ -692,10 +692,12 @@ namespace PRiMAtool
 
         /// <summary>
         /// Sends one frame and waits up to commsTimeout until isReply accepts a received frame, or
-        /// until State leaves the given state (Stop, a dialog closing). Null when no reply came.
+        /// until State leaves the given state (Stop, a dialog closing) or the link goes. Null when no
+        /// reply came.
         /// </summary>
         private static PanelFrame exchange(string frame, Func<PanelFrame, bool> isReply, PrimaToolState state)
         {
+            Stream link = panelLink;
             lock (exchangeLock)
             {
                 lock (replyLock)
@@ -707,7 +709,7 @@ namespace PRiMAtool
                 int start = Environment.TickCount;
                 lock (replyLock)
                 {
-                    while (lastReply == null && Environment.TickCount - start < commsTimeout && primaToolProperties.State == state)
+                    while (lastReply == null && Environment.TickCount - start < commsTimeout && primaToolProperties.State == state && panelLink == link)
                     {
                         Monitor.Wait(replyLock, 50);
                     }
@@ -788,6 +790,7 @@ namespace PRiMAtool
         /// </summary>
         private static bool handshake(PrimaToolState job, bool askRetry)
         {
+            Stream link = panelLink;
             while (!identifyPanel(job))
             {
                 if (!askRetry || primaToolProperties.State != job || uiContext == null)
@@ -802,7 +805,7 @@ namespace PRiMAtool
             }
             primaToolProperties.handshakeProgress = HandshakeProgress.AwaitingAuthResponse;
             requestAuthorization();
-            while (primaToolProperties.State == job && primaToolProperties.handshakeProgress != HandshakeProgress.Completed)
+            while (primaToolProperties.State == job && primaToolProperties.handshakeProgress != HandshakeProgress.Completed && panelLink == link)
             {
                 if (!primaToolProperties.awaitingAuthorization && Environment.TickCount - authRequestTick > commsTimeout)
                 {
@@ -810,7 +813,7 @@ namespace PRiMAtool
                 }
                 Thread.Sleep(20);
             }
-            if (primaToolProperties.State != job)
+            if (primaToolProperties.State != job || panelLink != link)
             {
                 return false;
             }

@@ -135,6 +135,7 @@ namespace PRiMAtool.Tests
             helpers.openNetworkServer();
             standIn = new StandIn("--tcp 127.0.0.1:" + port, standInArgs);
             Assert.True(Wait.Until(() => PRiMAtoolHelpers.deviceProperties.Version.UID == "0A:1B:2C:3D"), standIn.ToString());
+            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK:") + count("Gui:GUI_EVENT_PROMPT_INST_CODE") > 0), standIn.ToString());
             PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
         }
 
@@ -254,7 +255,7 @@ namespace PRiMAtool.Tests
             Assert.Equal(1, count("Gui:GUI_EVENT_UPDATE_FORMS"));
             Assert.True(indexOf("Gui:GUI_EVENT_UPDATE_FORMS") < indexOf("Worker:DOWNLOAD_COMPLETED"));
             Assert.Equal(HandshakeProgress.Completed, PRiMAtoolHelpers.primaToolProperties.handshakeProgress);
-            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK:") == 2));
+            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK:") == 2), string.Join("\n", seen));
             lock (seen)
             {
                 Assert.Single(seen, s => s.StartsWith("Gui:GUI_EVENT_COMM_AUTH_OK:") && s.EndsWith("P16G2_0A1B2C3D.xml"));
