@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PRiMAtool
@@ -6,6 +7,11 @@ namespace PRiMAtool
     {
         public AboutBox1()
         {
+            InitializeComponent();
+            this.Text = Properties.Resources.AboutboxTitle;
+            this.labelProductName.Text = Properties.Resources.AboutboxAssemblyProduct;
+            this.labelVersion.Text = Properties.Resources.AboutboxVersion + " " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            this.textBoxDescription.Text = Properties.Resources.AboutboxDescription;
         }
     }
 }
