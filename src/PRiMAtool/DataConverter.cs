@@ -26,8 +26,8 @@ namespace PRiMAtool
         }
 
         /// <summary>
-        /// Converts the chosen V1 file in memory, then asks where to save the result; an existing
-        /// file is replaced only when the user agrees.
+        /// Converts the chosen V1 file in memory, then asks where to save the result until a name
+        /// that is not taken is chosen.
         /// </summary>
         private void buttonConvert_Click(object sender, EventArgs e)
         {
@@ -49,24 +49,29 @@ namespace PRiMAtool
             MessageBox.Show(this, Resources.DataConvSuccessfulSelectNameBody, Resources.DataConvSuccessfulSelectNameTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             saveFileDialog1.InitialDirectory = Settings.Default.PRiMAtoolDataPath;
             saveFileDialog1.FileName = Path.GetFileNameWithoutExtension(textBoxSourceFile.Text);
-            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+            while (saveFileDialog1.ShowDialog(this) == DialogResult.OK)
             {
-                return;
+                if (!File.Exists(saveFileDialog1.FileName))
+                {
+                    saveConverted(converted, saveFileDialog1.FileName);
+                    return;
+                }
+                MessageBox.Show(this, Resources.DataConvFileExistsBody, Resources.DataConvFileExistsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            if (File.Exists(saveFileDialog1.FileName) && MessageBox.Show(this, Resources.DataConvFileExistsBody, Resources.DataConvFileExistsTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
-            {
-                return;
-            }
+        }
+
+        private void saveConverted(XmlDocument converted, string fileName)
+        {
             try
             {
-                converted.Save(saveFileDialog1.FileName);
+                converted.Save(fileName);
             }
             catch
             {
                 MessageBox.Show(this, Resources.DataConvFailedBody, Resources.DataConvFailedTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            MessageBox.Show(this, Resources.DataConvFileSavedAsBody + " " + saveFileDialog1.FileName, Resources.DataConvFileSavedAsTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, Resources.DataConvFileSavedAsBody + " " + fileName, Resources.DataConvFileSavedAsTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
