@@ -8,6 +8,7 @@ using Xunit;
 
 namespace PRiMAtool.Tests
 {
+    [Collection("PRiMAtoolHelpers static state")]
     public class FormsTests
     {
         /// <summary>
@@ -123,11 +124,11 @@ namespace PRiMAtool.Tests
                 whenShown(f => f is PRiMAtoolConfigWindow, w =>
                 {
                     control<ComboBox>(w, "comboBoxComPort").SelectedItem = Resources.ComPortCustomName;
-                    control<TextBox>(w, "textBoxCustomComPort").Text = "/dev/ttyS90";
+                    control<TextBox>(w, "textBoxCustomComPort").Text = "COM7";
                     click(w, "buttonOK");
                 });
                 Assert.Equal(DialogResult.OK, new PRiMAtoolConfigWindow().ShowDialog());
-                Assert.Equal("/dev/ttyS90", PRiMAtoolHelpers.primaToolProperties.SerialPortName);
+                Assert.Equal("COM7", PRiMAtoolHelpers.primaToolProperties.SerialPortName);
 
                 string shownName = null;
                 whenShown(f => f is PRiMAtoolConfigWindow, w =>
@@ -136,7 +137,7 @@ namespace PRiMAtool.Tests
                     w.Close();
                 });
                 new PRiMAtoolConfigWindow().ShowDialog();
-                Assert.Equal("/dev/ttyS90", shownName);
+                Assert.Equal("COM7", shownName);
             }
             finally
             {
