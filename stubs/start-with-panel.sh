@@ -14,7 +14,7 @@ mkdir -p stubs/bin
 gcc -shared -fPIC -o stubs/bin/ptyserial.so stubs/ptyserial.c -ldl
 exe=$root/src/PRiMAtool/bin/Release/net48/PRiMAtool.exe
 store=${TMPDIR:-/tmp}/primatool-with-panel
-settings=$store/PRiMAtool.exe_Url_$(printf 'file://%s' "$exe" | sha1sum | cut -c1-40)
+settings=$store/PRiMAtool/PRiMAtool.exe_Url_$(printf 'file://%s' "$exe" | sha1sum | cut -c1-40)
 mkdir -p "$settings"
 [ -f "$settings/user.config" ] || cat > "$settings/user.config" <<CONFIG
 <?xml version="1.0" encoding="utf-8"?>
@@ -28,6 +28,9 @@ mkdir -p "$settings"
   <setting name="SelectedCOMportName" serializeAs="String">
     <value>/dev/ttyS90</value>
   </setting>
+  <setting name="settingsUpgradeRequired" serializeAs="String">
+    <value>False</value>
+  </setting>
 </PRiMAtool.Properties.Settings></userSettings>
 </configuration>
 CONFIG
@@ -40,7 +43,7 @@ mono stubs/PanelStandIn/bin/Release/net48/PanelStandIn.exe --serial /dev/ttyS91 
 standin_pid=$!
 cd src/PRiMAtool/bin/Release/net48
 if [ -n "$DISPLAY" ]; then
-    XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all mono PRiMAtool.exe
+    LANG=en_US.UTF-8 XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all mono PRiMAtool.exe
 else
-    XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all xvfb-run -a mono PRiMAtool.exe
+    LANG=en_US.UTF-8 XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all xvfb-run -a mono PRiMAtool.exe
 fi

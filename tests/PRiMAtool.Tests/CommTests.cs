@@ -8,15 +8,13 @@ using System.Text;
 using PRiMAtool;
 using Xunit;
 
-// PRiMAtoolHelpers is all static state, so no two tests may run at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace PRiMAtool.Tests
 {
     /// <summary>
     /// The communication half of PRiMAtoolHelpers against the panel stand-in: transports, codec,
     /// handshake, transfers and the main window's commands that send.
     /// </summary>
+    [Collection("PRiMAtoolHelpers static state")]
     public class CommTests : IDisposable
     {
         readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
