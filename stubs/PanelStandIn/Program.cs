@@ -261,9 +261,14 @@ namespace PanelStandIn
                 {
                     received.Append(codepage.GetString(buffer, 0, count));
                     StringBuilder reply = new StringBuilder();
-                    foreach (string body in PanelFrame.split(received, new StringBuilder()))
+                    StringBuilder dropped = new StringBuilder();
+                    foreach (string body in PanelFrame.split(received, dropped))
                     {
                         reply.Append(answer(body));
+                    }
+                    if (dropped.Length > 0)
+                    {
+                        Console.WriteLine("broken frame dropped: " + dropped);
                     }
                     byte[] bytes = codepage.GetBytes(reply.ToString());
                     link.Write(bytes, 0, bytes.Length);
