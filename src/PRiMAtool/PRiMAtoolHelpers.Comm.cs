@@ -621,6 +621,7 @@ namespace PRiMAtool
                     {
                         deviceProperties.panelRtc = new DateTime(1970, 1, 1).AddSeconds(Convert.ToUInt32(frame.value, 16));
                     }
+                    systemTestReceived(frame);
                     LogEntryEvent?.Invoke(null, new LogEntryEventArgs { messageOrigin = frame.tag, logEntry = frame.value });
                     break;
                 case SpecialTLVType.STLV_AUTH_OK:

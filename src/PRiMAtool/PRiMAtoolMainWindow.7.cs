@@ -549,7 +549,7 @@ namespace PRiMAtool
             }
         }
 
-        private void exportEventsCsvFileDialog()
+        internal void exportEventsCsvFileDialog()
         {
             // With no events, no file dialog is shown, only the information message.
             if (PRiMAtoolHelpers.eventLog.Count > 0)

@@ -25,7 +25,7 @@ namespace PanelStandIn
     /// or special tag. Any other tag written is stored in the table; any other text command (the
     /// diagnostics ones) is acknowledged.
     /// </summary>
-    class Panel
+    partial class Panel
     {
         const ulong S_OK = 1;
         const ulong S_UNKNOWN_TLV = 0x1FUL << 32;
@@ -55,6 +55,7 @@ namespace PanelStandIn
             handlers[PanelFrame.tagText(0x3B)] = restart;
             handlers[PanelFrame.tagText(0x4B)] = setClock;
             computed[0x4B] = () => ((uint)(localSeconds() + clockOffset)).ToString("X8");
+            registerTools();
         }
 
         public void load(string templateFile)
@@ -171,6 +172,7 @@ namespace PanelStandIn
             }
             s.value = value;
             Console.WriteLine("write " + s.name + " = " + value);
+            settingWritten();
             return exec(PanelFrame.tagText(tag), S_OK);
         }
 
@@ -178,6 +180,7 @@ namespace PanelStandIn
         {
             authorised = code == installerCode;
             Console.WriteLine(authorised ? "installer code accepted" : "wrong installer code " + code + " refused");
+            sessionStarted();
             return PanelFrame.composeText(authorised ? "AUTH_OK" : "AUTH_ERROR", null);
         }
 
@@ -223,6 +226,7 @@ namespace PanelStandIn
                 }
             }
             Console.WriteLine((namePrefix == "" ? "reset to factory defaults: " : "user codes reset: ") + count + " settings");
+            logEvent(namePrefix == "" ? "Factory defaults restored" : "User codes reset", false);
             return exec(command, S_OK);
         }
 
