@@ -15,6 +15,7 @@ namespace PRiMAtool
         public EventLog()
         {
             InitializeComponent();
+            showEventLog();
         }
 
         /// <summary>
