@@ -295,6 +295,7 @@ namespace PRiMAtool
 
         private void setTimerComOpen()
         {
+            serialReadTimer.Start();
         }
 
         private void setGuiComClose()
@@ -344,6 +345,7 @@ namespace PRiMAtool
 
         private void setTimerComClose()
         {
+            serialReadTimer.Stop();
         }
 
         private void closeComPort()
