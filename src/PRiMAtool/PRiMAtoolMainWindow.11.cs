@@ -285,6 +285,14 @@ namespace PRiMAtool
                 PRiMAtoolHelpers.telPartAssignEnumList.Clear();
                 PRiMAtoolHelpers.remoteControlRightsEnumList.Clear();
                 PRiMAtoolHelpers.smsCommandEnumList.Clear();
+                PRiMAtoolHelpers.customSmsTextViolationEnumList.Clear();
+                PRiMAtoolHelpers.customSmsTextRestoreEnumList.Clear();
+                PRiMAtoolHelpers.customCidCodeViolationEnumList.Clear();
+                PRiMAtoolHelpers.customCidCodeRestoreEnumList.Clear();
+                PRiMAtoolHelpers.customCidPartViolationEnumList.Clear();
+                PRiMAtoolHelpers.customCidPartRestoreEnumList.Clear();
+                PRiMAtoolHelpers.customCidZoneViolationEnumList.Clear();
+                PRiMAtoolHelpers.customCidZoneRestoreEnumList.Clear();
                 for (int i = 0; i < PRiMAtoolHelpers.tlv.Length; i++)
                 {
                     if (PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[i].tEnum, "ZONE_NAME_Z")) PRiMAtoolHelpers.zoneNameEnumList.Add(PRiMAtoolHelpers.tlv[i].tEnum);

@@ -198,7 +198,9 @@ namespace PRiMAtool
                 }
             }
             outputTriggeringGroup.Visible = TriggerDesc.Visible = p64;
-            StayArm.Visible = Part1.Visible = Part2.Visible = Part3.Visible = Part4.Visible = CommonOR.Visible = p64;
+            StayArm.Visible = all || PRiMAtoolHelpers.findTLVbyName("ZONES_BYPASSED_FOR_STAY_ARM", PRiMAtoolHelpers.tlv) >= 0;
+            CommonOR.Visible = all || PRiMAtoolHelpers.findTLVbyName("ALARM_4_VIOL_SHARED_ZONES", PRiMAtoolHelpers.tlv) >= 0;
+            Part1.Visible = Part2.Visible = Part3.Visible = Part4.Visible = p64;
             zoneWirelessSensit.Visible = all || PRiMAtoolHelpers.zoneWirelessSensitivEnumList.Count > 0;
             panelReportingPartsPrimary.Visible = all || tlvPresent(722);
             panelReportingPartsSecondary.Visible = all || tlvPresent(742);
@@ -325,8 +327,8 @@ namespace PRiMAtool
 
         /// <summary>
         /// Draws the keypad preview of one home-control menu (rowIndex is 1-based): its title, and
-        /// for each of F2, F3, F5 and F6 the chosen function and icon. The pointer marks the key
-        /// whose columns hold the current cell.
+        /// for each of F2, F3, F5 and F6 the chosen function and icon (the template's icon list
+        /// starts with "none"). The pointer marks the key whose columns hold the current cell.
         /// </summary>
         private void prepareHomeControlButtonConfig(int rowIndex, int columnIndex)
         {
@@ -336,7 +338,7 @@ namespace PRiMAtool
             Label[] labels = { labelButtonF2, labelButtonF3, labelButtonF5, labelButtonF6 };
             PictureBox[] iconBoxes = { pictureBoxButtonIconF2, pictureBoxButtonIconF3, pictureBoxButtonIconF5, pictureBoxButtonIconF6 };
             PictureBox[] pointers = { pictureBoxPointerF2, pictureBoxPointerF3, pictureBoxPointerF5, pictureBoxPointerF6 };
-            Image[] iconImages = { Properties.Resources.icon_control_on, Properties.Resources.icon_control_off,
+            Image[] iconImages = { null, Properties.Resources.icon_control_on, Properties.Resources.icon_control_off,
                                    Properties.Resources.icon_control_lights_on, Properties.Resources.icon_control_lights_off,
                                    Properties.Resources.icon_control_gate_open, Properties.Resources.icon_control_gate_close,
                                    Properties.Resources.icon_control_garage_open, Properties.Resources.icon_control_garage_close,

@@ -286,8 +286,10 @@ public partial class PRiMAtoolMainWindow: Form
                 val = 255;
             }
             // The cell is rewritten with the clamped decimal so that it shows what is actually
-            // stored.
-            cell.Value = val.ToString();
+            // stored. Mono raises CellValueChanged again even for an equal text, so an equal text
+            // is not written back.
+            if ((string)cell.Value != val.ToString())
+                cell.Value = val.ToString();
             // "X2" stores uppercase hex, for example 31 becomes "1F".
             PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = val.ToString("X2");
             if (PRiMAtoolHelpers.deviceProperties.TrackChanges)

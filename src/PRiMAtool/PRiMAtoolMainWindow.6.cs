@@ -116,11 +116,12 @@ namespace PRiMAtool
                                  updateDataGridTextCell(smsControlGridView, columnSmsCtrlCommand, e, PRiMAtoolHelpers.smsCommandEnumList);
 
                              // CUSTOM SMS/CID MESSAGES
-                             else if (PRiMAtoolHelpers.tlvNameStartsWith(e.tEnum, "USER_DEFINED_ACTION_CID_CODE_"))
+                             else if (PRiMAtoolHelpers.tlvNameStartsWith(e.tEnum, "USER_DEFINED_ACTION_CID_CODE_") && !PRiMAtoolHelpers.tlvNameStartsWith(e.tEnum, "USER_DEFINED_ACTION_CID_CODE_RESTORE_"))
                              {
                                  // The row index builds the names of the CODE, PART and ZONE TLVs
                                  // that share this row, so the preview and the changed flag cover
-                                 // all three parts.
+                                 // all three parts. The restore codes share the prefix and are left
+                                 // to the branch below.
                                  int rowIdx = PRiMAtoolHelpers.extractTlvRowIndex(e.tEnum, "USER_DEFINED_ACTION_CID_CODE_");
 
                                  updateDataGridCustomCIDCell(customMsgGridView, cidViolationView, e, "USER_DEFINED_ACTION_CID_CODE_", buildCIDstringPreview(e,

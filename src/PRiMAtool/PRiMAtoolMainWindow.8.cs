@@ -381,7 +381,9 @@ namespace PRiMAtool
         /// </summary>
         private void sanityCheckTelephoneNumber(DataGridViewTextBoxCell cell)
         {
-            if (cell.Value != null)
+            // Mono raises CellValueChanged again even for an equal text, so only a changed text is
+            // written back.
+            if (cell.Value != null && (string)cell.Value != System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", ""))
                 cell.Value = System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", "");
         }
 

@@ -1019,9 +1019,6 @@ namespace PRiMAtool
             ((System.ComponentModel.ISupportInitialize)(this.homeControlGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewWireless)).BeginInit();
             this.SuspendLayout();
-            // 
-            // menuStrip1
-            // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
             this.editToolStripMenuItem,
@@ -1215,9 +1212,6 @@ namespace PRiMAtool
             this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
             this.aboutToolStripMenuItem.Text = "&About...";
             this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
-            // 
-            // mainMenu
-            // 
             this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.newToolStripButton,
             this.openToolStripButton,
@@ -1310,9 +1304,6 @@ namespace PRiMAtool
             this.toolStripButtonClone.Name = "toolStripButtonClone";
             this.toolStripButtonClone.Text = "Clone";
             this.toolStripButtonClone.Click += new System.EventHandler(this.toolStripButtonClone_Click);
-            // 
-            // statusStrip1
-            // 
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel1,
             this.commProgressBar,
@@ -1338,9 +1329,6 @@ namespace PRiMAtool
             this.toolStripSpinningWheel.Name = "toolStripSpinningWheel";
             this.toolStripSpinningWheel.Text = "";
             this.toolStripSpinningWheel.Visible = false;
-            // 
-            // tabControlMainTabs
-            // 
             this.tabControlMainTabs.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.general,
             this.partitions,
@@ -1401,9 +1389,6 @@ namespace PRiMAtool
             this.label_name_Z16});
             this.general.Name = "general";
             this.general.Text = "General";
-            // 
-            // groupBoxCommOptions
-            // 
             this.groupBoxCommOptions.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_131_0,
             this.checkBox_131_1,
@@ -1441,9 +1426,6 @@ namespace PRiMAtool
             this.checkBox_131_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_131_7.Name = "checkBox_131_7";
             this.checkBox_131_7.Text = "Option 8";
-            // 
-            // groupBox48
-            // 
             this.groupBox48.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_132_0,
             this.checkBox_132_1,
@@ -1456,7 +1438,7 @@ namespace PRiMAtool
             this.groupBox48.Location = new System.Drawing.Point(6, 130);
             this.groupBox48.Name = "groupBox48";
             this.groupBox48.Size = new System.Drawing.Size(370, 118);
-            this.groupBox48.Text = "General options";
+            this.groupBox48.Text = "System options 1";
             this.checkBox_132_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_132_0.Name = "checkBox_132_0";
             this.checkBox_132_0.Text = "Option 1";
@@ -1481,9 +1463,6 @@ namespace PRiMAtool
             this.checkBox_132_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_132_7.Name = "checkBox_132_7";
             this.checkBox_132_7.Text = "Option 8";
-            // 
-            // groupBoxSystemOptions2
-            // 
             this.groupBoxSystemOptions2.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_133_0,
             this.checkBox_133_1,
@@ -1496,7 +1475,7 @@ namespace PRiMAtool
             this.groupBoxSystemOptions2.Location = new System.Drawing.Point(6, 254);
             this.groupBoxSystemOptions2.Name = "groupBoxSystemOptions2";
             this.groupBoxSystemOptions2.Size = new System.Drawing.Size(370, 118);
-            this.groupBoxSystemOptions2.Text = "System options";
+            this.groupBoxSystemOptions2.Text = "System options 2";
             this.checkBox_133_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_133_0.Name = "checkBox_133_0";
             this.checkBox_133_0.Text = "Option 1";
@@ -1521,9 +1500,6 @@ namespace PRiMAtool
             this.checkBox_133_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_133_7.Name = "checkBox_133_7";
             this.checkBox_133_7.Text = "Option 8";
-            // 
-            // groupBox51
-            // 
             this.groupBox51.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_050_0,
             this.checkBox_050_1,
@@ -1536,7 +1512,7 @@ namespace PRiMAtool
             this.groupBox51.Location = new System.Drawing.Point(6, 378);
             this.groupBox51.Name = "groupBox51";
             this.groupBox51.Size = new System.Drawing.Size(370, 118);
-            this.groupBox51.Text = "Arming options";
+            this.groupBox51.Text = "General options";
             this.checkBox_050_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_050_0.Name = "checkBox_050_0";
             this.checkBox_050_0.Text = "Option 1";
@@ -1561,10 +1537,9 @@ namespace PRiMAtool
             this.checkBox_050_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_050_7.Name = "checkBox_050_7";
             this.checkBox_050_7.Text = "Option 8";
-            this.label69.AutoSize = true;
             this.label69.Location = new System.Drawing.Point(10, 513);
             this.label69.Name = "label69";
-            this.label69.Text = "Keypad language";
+            this.label69.Text = "Event log mode";
             this.comboBox_139.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_139.Location = new System.Drawing.Point(160, 510);
             this.comboBox_139.Name = "comboBox_139";
@@ -1572,7 +1547,7 @@ namespace PRiMAtool
             this.label53.AutoSize = true;
             this.label53.Location = new System.Drawing.Point(10, 543);
             this.label53.Name = "label53";
-            this.label53.Text = "Entry/exit delay";
+            this.label53.Text = "AC loss report delay";
             this.numericUpDown_138.Location = new System.Drawing.Point(160, 540);
             this.numericUpDown_138.Maximum = new decimal(new int[] {
             255,
@@ -1583,10 +1558,7 @@ namespace PRiMAtool
             this.numericUpDown_138.Size = new System.Drawing.Size(60, 20);
             this.label54.Location = new System.Drawing.Point(226, 543);
             this.label54.Name = "label54";
-            this.label54.Text = "seconds";
-            // 
-            // groupBox55
-            // 
+            this.label54.Text = "minutes";
             this.groupBox55.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_839_0,
             this.checkBox_839_1,
@@ -1599,7 +1571,7 @@ namespace PRiMAtool
             this.groupBox55.Location = new System.Drawing.Point(390, 6);
             this.groupBox55.Name = "groupBox55";
             this.groupBox55.Size = new System.Drawing.Size(370, 118);
-            this.groupBox55.Text = "Event log options";
+            this.groupBox55.Text = "Siren options";
             this.checkBox_839_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_839_0.Name = "checkBox_839_0";
             this.checkBox_839_0.Text = "Option 1";
@@ -1624,9 +1596,6 @@ namespace PRiMAtool
             this.checkBox_839_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_839_7.Name = "checkBox_839_7";
             this.checkBox_839_7.Text = "Option 8";
-            // 
-            // groupBox57
-            // 
             this.groupBox57.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_241_0,
             this.checkBox_241_1,
@@ -1664,18 +1633,12 @@ namespace PRiMAtool
             this.checkBox_241_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_241_7.Name = "checkBox_241_7";
             this.checkBox_241_7.Text = "Option 8";
-            // 
-            // groupBox49
-            // 
             this.groupBox49.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.groupBox59});
             this.groupBox49.Location = new System.Drawing.Point(390, 254);
             this.groupBox49.Name = "groupBox49";
             this.groupBox49.Size = new System.Drawing.Size(370, 150);
-            this.groupBox49.Text = "Siren";
-            // 
-            // groupBox59
-            // 
+            this.groupBox49.Text = "Troubles";
             this.groupBox59.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_691_0,
             this.checkBox_691_1,
@@ -1688,7 +1651,7 @@ namespace PRiMAtool
             this.groupBox59.Location = new System.Drawing.Point(8, 20);
             this.groupBox59.Name = "groupBox59";
             this.groupBox59.Size = new System.Drawing.Size(354, 118);
-            this.groupBox59.Text = "Siren options";
+            this.groupBox59.Text = "Trouble options";
             this.checkBox_691_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_691_0.Name = "checkBox_691_0";
             this.checkBox_691_0.Text = "Option 1";
@@ -1713,9 +1676,6 @@ namespace PRiMAtool
             this.checkBox_691_7.Location = new System.Drawing.Point(180, 92);
             this.checkBox_691_7.Name = "checkBox_691_7";
             this.checkBox_691_7.Text = "Option 8";
-            // 
-            // groupBoxKeypadButtonFunct
-            // 
             this.groupBoxKeypadButtonFunct.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.pictureBox1,
             this.label102,
@@ -1735,7 +1695,7 @@ namespace PRiMAtool
             this.label102.AutoSize = true;
             this.label102.Location = new System.Drawing.Point(70, 22);
             this.label102.Name = "label102";
-            this.label102.Text = "Long press of the function keys:";
+            this.label102.Text = "Functions of the keypad buttons A and B:";
             this.label115.AutoSize = true;
             this.label115.Location = new System.Drawing.Point(70, 53);
             this.label115.Name = "label115";
@@ -1851,9 +1811,6 @@ namespace PRiMAtool
             this.label10});
             this.partitions.Name = "partitions";
             this.partitions.Text = "Partitions";
-            // 
-            // groupBox1
-            // 
             this.groupBox1.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label29,
             this.checkBox_201_0,
@@ -1876,46 +1833,53 @@ namespace PRiMAtool
             this.groupBox1.Location = new System.Drawing.Point(6, 6);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(760, 90);
-            this.groupBox1.Text = "Zones and partitions";
-            this.label29.AutoSize = true;
+            this.groupBox1.Text = "Partition options";
             this.label29.Location = new System.Drawing.Point(10, 26);
             this.label29.Name = "label29";
-            this.label29.Text = "Stay arm bypass";
+            this.label29.Text = "Options A";
             this.checkBox_201_0.AutoSize = true;
+            this.checkBox_201_0.Enabled = false;
             this.checkBox_201_0.Location = new System.Drawing.Point(140, 24);
             this.checkBox_201_0.Name = "checkBox_201_0";
             this.checkBox_201_0.Text = "Option 1";
             this.checkBox_201_1.AutoSize = true;
+            this.checkBox_201_1.Enabled = false;
             this.checkBox_201_1.Location = new System.Drawing.Point(216, 24);
             this.checkBox_201_1.Name = "checkBox_201_1";
             this.checkBox_201_1.Text = "Option 2";
             this.checkBox_201_2.AutoSize = true;
+            this.checkBox_201_2.Enabled = false;
             this.checkBox_201_2.Location = new System.Drawing.Point(292, 24);
             this.checkBox_201_2.Name = "checkBox_201_2";
             this.checkBox_201_2.Text = "Option 3";
             this.checkBox_201_3.AutoSize = true;
+            this.checkBox_201_3.Enabled = false;
             this.checkBox_201_3.Location = new System.Drawing.Point(368, 24);
             this.checkBox_201_3.Name = "checkBox_201_3";
             this.checkBox_201_3.Text = "Option 4";
             this.checkBox_201_4.AutoSize = true;
+            this.checkBox_201_4.Enabled = false;
             this.checkBox_201_4.Location = new System.Drawing.Point(444, 24);
             this.checkBox_201_4.Name = "checkBox_201_4";
             this.checkBox_201_4.Text = "Option 5";
             this.checkBox_201_5.AutoSize = true;
+            this.checkBox_201_5.Enabled = false;
             this.checkBox_201_5.Location = new System.Drawing.Point(520, 24);
             this.checkBox_201_5.Name = "checkBox_201_5";
             this.checkBox_201_5.Text = "Option 6";
             this.checkBox_201_6.AutoSize = true;
+            this.checkBox_201_6.Enabled = false;
             this.checkBox_201_6.Location = new System.Drawing.Point(596, 24);
             this.checkBox_201_6.Name = "checkBox_201_6";
             this.checkBox_201_6.Text = "Option 7";
             this.checkBox_201_7.AutoSize = true;
+            this.checkBox_201_7.Enabled = false;
             this.checkBox_201_7.Location = new System.Drawing.Point(672, 24);
             this.checkBox_201_7.Name = "checkBox_201_7";
             this.checkBox_201_7.Text = "Option 8";
             this.label30.Location = new System.Drawing.Point(10, 56);
             this.label30.Name = "label30";
-            this.label30.Text = "Shared zones";
+            this.label30.Text = "Options B";
             this.checkBox_202_0.AutoSize = true;
             this.checkBox_202_0.Location = new System.Drawing.Point(140, 54);
             this.checkBox_202_0.Name = "checkBox_202_0";
@@ -1951,8 +1915,8 @@ namespace PRiMAtool
             this.label31.AutoSize = true;
             this.label31.Location = new System.Drawing.Point(10, 113);
             this.label31.Name = "label31";
-            this.label31.Text = "Partition 1 exit delay";
-            this.numericUpDown_211.Location = new System.Drawing.Point(170, 110);
+            this.label31.Text = "Partition 1 entry delay";
+            this.numericUpDown_211.Location = new System.Drawing.Point(190, 110);
             this.numericUpDown_211.Maximum = new decimal(new int[] {
             255,
             0,
@@ -1960,14 +1924,14 @@ namespace PRiMAtool
             0});
             this.numericUpDown_211.Name = "numericUpDown_211";
             this.numericUpDown_211.Size = new System.Drawing.Size(60, 20);
-            this.label2.Location = new System.Drawing.Point(236, 113);
+            this.label2.Location = new System.Drawing.Point(256, 113);
             this.label2.Name = "label2";
             this.label2.Text = "seconds";
             this.label32.AutoSize = true;
             this.label32.Location = new System.Drawing.Point(10, 143);
             this.label32.Name = "label32";
-            this.label32.Text = "Partition 2 exit delay";
-            this.numericUpDown_221.Location = new System.Drawing.Point(170, 140);
+            this.label32.Text = "Partition 2 entry delay";
+            this.numericUpDown_221.Location = new System.Drawing.Point(190, 140);
             this.numericUpDown_221.Maximum = new decimal(new int[] {
             255,
             0,
@@ -1975,25 +1939,25 @@ namespace PRiMAtool
             0});
             this.numericUpDown_221.Name = "numericUpDown_221";
             this.numericUpDown_221.Size = new System.Drawing.Size(60, 20);
-            this.label4.Location = new System.Drawing.Point(236, 143);
+            this.label4.Location = new System.Drawing.Point(256, 143);
             this.label4.Name = "label4";
             this.label4.Text = "seconds";
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(10, 180);
             this.label5.Name = "label5";
-            this.label5.Text = "Tick a box to include that zone.";
+            this.label5.Text = "Zones of each partition, stay arm bypass: Zones tab.";
             this.label6.AutoSize = true;
             this.label6.Location = new System.Drawing.Point(10, 202);
             this.label6.Name = "label6";
-            this.label6.Text = "Stay arm bypass: zones left out when the partition is armed in stay mode.";
+            this.label6.Text = "Entry delay: 0 to 255 seconds.";
             this.label7.AutoSize = true;
             this.label7.Location = new System.Drawing.Point(10, 224);
             this.label7.Name = "label7";
-            this.label7.Text = "Shared zones: zones that belong to more than one partition.";
+            this.label7.Text = "Options A and B apply to both partitions.";
             this.label10.AutoSize = true;
             this.label10.Location = new System.Drawing.Point(10, 246);
             this.label10.Name = "label10";
-            this.label10.Text = "Exit delay: 0 to 255 seconds.";
+            this.label10.Text = "Changed values are highlighted.";
             // 
             // partitions64
             // 
@@ -2006,9 +1970,6 @@ namespace PRiMAtool
             this.groupBoxPartAll});
             this.partitions64.Name = "partitions64";
             this.partitions64.Text = "Partitions";
-            // 
-            // groupBoxPart1
-            // 
             this.groupBoxPart1.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label203,
             this.textBox_1231,
@@ -2038,7 +1999,6 @@ namespace PRiMAtool
             this.label203.Name = "label203";
             this.label203.Text = "Name";
             this.textBox_1231.Location = new System.Drawing.Point(100, 20);
-            this.textBox_1231.MaxLength = 16;
             this.textBox_1231.Name = "textBox_1231";
             this.textBox_1231.Size = new System.Drawing.Size(200, 20);
             this.label208.AutoSize = true;
@@ -2068,7 +2028,7 @@ namespace PRiMAtool
             this.label16.AutoSize = true;
             this.label16.Location = new System.Drawing.Point(350, 51);
             this.label16.Name = "label16";
-            this.label16.Text = "Auto arm";
+            this.label16.Text = "Bell time";
             this.numericUpDown_1281.Location = new System.Drawing.Point(430, 48);
             this.numericUpDown_1281.Maximum = new decimal(new int[] {
             255,
@@ -2109,21 +2069,17 @@ namespace PRiMAtool
             this.label_1201.Location = new System.Drawing.Point(10, 128);
             this.label_1201.Name = "label_1201";
             this.label_1201.Text = "Zones of partition 1";
-            // 
-            // panelBitmask64_1201
-            // 
             this.panelBitmask64_1201.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.bitmask64_1201});
             this.panelBitmask64_1201.Location = new System.Drawing.Point(8, 146);
             this.panelBitmask64_1201.Name = "panelBitmask64_1201";
             this.panelBitmask64_1201.Size = new System.Drawing.Size(562, 82);
             this.bitmask64_1201.BitCount = 64;
+            this.bitmask64_1201.BitNotSetColor = System.Drawing.Color.White;
+            this.bitmask64_1201.BitStartValue = 1;
             this.bitmask64_1201.Location = new System.Drawing.Point(3, 3);
             this.bitmask64_1201.Name = "bitmask64_1201";
             this.bitmask64_1201.Size = new System.Drawing.Size(556, 76);
-            // 
-            // groupBoxPart2
-            // 
             this.groupBoxPart2.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label204,
             this.textBox_1232,
@@ -2153,7 +2109,6 @@ namespace PRiMAtool
             this.label204.Name = "label204";
             this.label204.Text = "Name";
             this.textBox_1232.Location = new System.Drawing.Point(100, 20);
-            this.textBox_1232.MaxLength = 16;
             this.textBox_1232.Name = "textBox_1232";
             this.textBox_1232.Size = new System.Drawing.Size(200, 20);
             this.label214.AutoSize = true;
@@ -2183,7 +2138,7 @@ namespace PRiMAtool
             this.label17.AutoSize = true;
             this.label17.Location = new System.Drawing.Point(350, 51);
             this.label17.Name = "label17";
-            this.label17.Text = "Auto arm";
+            this.label17.Text = "Bell time";
             this.numericUpDown_1282.Location = new System.Drawing.Point(430, 48);
             this.numericUpDown_1282.Maximum = new decimal(new int[] {
             255,
@@ -2224,21 +2179,17 @@ namespace PRiMAtool
             this.label_1202.Location = new System.Drawing.Point(10, 128);
             this.label_1202.Name = "label_1202";
             this.label_1202.Text = "Zones of partition 2";
-            // 
-            // panelBitmask64_1202
-            // 
             this.panelBitmask64_1202.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.bitmask64_1202});
             this.panelBitmask64_1202.Location = new System.Drawing.Point(8, 146);
             this.panelBitmask64_1202.Name = "panelBitmask64_1202";
             this.panelBitmask64_1202.Size = new System.Drawing.Size(562, 82);
             this.bitmask64_1202.BitCount = 64;
+            this.bitmask64_1202.BitNotSetColor = System.Drawing.Color.White;
+            this.bitmask64_1202.BitStartValue = 1;
             this.bitmask64_1202.Location = new System.Drawing.Point(3, 3);
             this.bitmask64_1202.Name = "bitmask64_1202";
             this.bitmask64_1202.Size = new System.Drawing.Size(556, 76);
-            // 
-            // groupBoxPart3
-            // 
             this.groupBoxPart3.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label205,
             this.textBox_1233,
@@ -2268,7 +2219,6 @@ namespace PRiMAtool
             this.label205.Name = "label205";
             this.label205.Text = "Name";
             this.textBox_1233.Location = new System.Drawing.Point(100, 20);
-            this.textBox_1233.MaxLength = 16;
             this.textBox_1233.Name = "textBox_1233";
             this.textBox_1233.Size = new System.Drawing.Size(200, 20);
             this.label218.AutoSize = true;
@@ -2298,7 +2248,7 @@ namespace PRiMAtool
             this.label18.AutoSize = true;
             this.label18.Location = new System.Drawing.Point(350, 51);
             this.label18.Name = "label18";
-            this.label18.Text = "Auto arm";
+            this.label18.Text = "Bell time";
             this.numericUpDown_1283.Location = new System.Drawing.Point(430, 48);
             this.numericUpDown_1283.Maximum = new decimal(new int[] {
             255,
@@ -2339,21 +2289,17 @@ namespace PRiMAtool
             this.label_1203.Location = new System.Drawing.Point(10, 128);
             this.label_1203.Name = "label_1203";
             this.label_1203.Text = "Zones of partition 3";
-            // 
-            // panelBitmask64_1203
-            // 
             this.panelBitmask64_1203.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.bitmask64_1203});
             this.panelBitmask64_1203.Location = new System.Drawing.Point(8, 146);
             this.panelBitmask64_1203.Name = "panelBitmask64_1203";
             this.panelBitmask64_1203.Size = new System.Drawing.Size(562, 82);
             this.bitmask64_1203.BitCount = 64;
+            this.bitmask64_1203.BitNotSetColor = System.Drawing.Color.White;
+            this.bitmask64_1203.BitStartValue = 1;
             this.bitmask64_1203.Location = new System.Drawing.Point(3, 3);
             this.bitmask64_1203.Name = "bitmask64_1203";
             this.bitmask64_1203.Size = new System.Drawing.Size(556, 76);
-            // 
-            // groupBoxPart4
-            // 
             this.groupBoxPart4.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label206,
             this.textBox_1234,
@@ -2383,7 +2329,6 @@ namespace PRiMAtool
             this.label206.Name = "label206";
             this.label206.Text = "Name";
             this.textBox_1234.Location = new System.Drawing.Point(100, 20);
-            this.textBox_1234.MaxLength = 16;
             this.textBox_1234.Name = "textBox_1234";
             this.textBox_1234.Size = new System.Drawing.Size(200, 20);
             this.label222.AutoSize = true;
@@ -2413,7 +2358,7 @@ namespace PRiMAtool
             this.label19.AutoSize = true;
             this.label19.Location = new System.Drawing.Point(350, 51);
             this.label19.Name = "label19";
-            this.label19.Text = "Auto arm";
+            this.label19.Text = "Bell time";
             this.numericUpDown_1284.Location = new System.Drawing.Point(430, 48);
             this.numericUpDown_1284.Maximum = new decimal(new int[] {
             255,
@@ -2454,21 +2399,17 @@ namespace PRiMAtool
             this.label_1204.Location = new System.Drawing.Point(10, 128);
             this.label_1204.Name = "label_1204";
             this.label_1204.Text = "Zones of partition 4";
-            // 
-            // panelBitmask64_1204
-            // 
             this.panelBitmask64_1204.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.bitmask64_1204});
             this.panelBitmask64_1204.Location = new System.Drawing.Point(8, 146);
             this.panelBitmask64_1204.Name = "panelBitmask64_1204";
             this.panelBitmask64_1204.Size = new System.Drawing.Size(562, 82);
             this.bitmask64_1204.BitCount = 64;
+            this.bitmask64_1204.BitNotSetColor = System.Drawing.Color.White;
+            this.bitmask64_1204.BitStartValue = 1;
             this.bitmask64_1204.Location = new System.Drawing.Point(3, 3);
             this.bitmask64_1204.Name = "bitmask64_1204";
             this.bitmask64_1204.Size = new System.Drawing.Size(556, 76);
-            // 
-            // groupBoxPartAll
-            // 
             this.groupBoxPartAll.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label_201,
             this.panelBitmask64_201,
@@ -2483,39 +2424,37 @@ namespace PRiMAtool
             this.label_201.AutoSize = true;
             this.label_201.Location = new System.Drawing.Point(10, 20);
             this.label_201.Name = "label_201";
-            this.label_201.Text = "Zones bypassed in stay arm";
-            // 
-            // panelBitmask64_201
-            // 
+            this.label_201.Text = "Zones bypassed for stay arm";
             this.panelBitmask64_201.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.bitmask64_201});
             this.panelBitmask64_201.Location = new System.Drawing.Point(8, 38);
             this.panelBitmask64_201.Name = "panelBitmask64_201";
             this.panelBitmask64_201.Size = new System.Drawing.Size(570, 96);
             this.bitmask64_201.BitCount = 64;
+            this.bitmask64_201.BitNotSetColor = System.Drawing.Color.White;
+            this.bitmask64_201.BitStartValue = 1;
             this.bitmask64_201.Location = new System.Drawing.Point(3, 3);
             this.bitmask64_201.Name = "bitmask64_201";
             this.bitmask64_201.Size = new System.Drawing.Size(564, 90);
             this.label_1291.AutoSize = true;
             this.label_1291.Location = new System.Drawing.Point(590, 20);
             this.label_1291.Name = "label_1291";
-            this.label_1291.Text = "Shared zones (any partition)";
-            // 
-            // panelBitmask64_1291
-            // 
+            this.label_1291.Text = "Shared zones (alarm from all partitions)";
             this.panelBitmask64_1291.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.bitmask64_1291});
             this.panelBitmask64_1291.Location = new System.Drawing.Point(586, 38);
             this.panelBitmask64_1291.Name = "panelBitmask64_1291";
             this.panelBitmask64_1291.Size = new System.Drawing.Size(570, 96);
             this.bitmask64_1291.BitCount = 64;
+            this.bitmask64_1291.BitNotSetColor = System.Drawing.Color.White;
+            this.bitmask64_1291.BitStartValue = 1;
             this.bitmask64_1291.Location = new System.Drawing.Point(3, 3);
             this.bitmask64_1291.Name = "bitmask64_1291";
             this.bitmask64_1291.Size = new System.Drawing.Size(564, 90);
             this.label210.AutoSize = true;
             this.label210.Location = new System.Drawing.Point(10, 142);
             this.label210.Name = "label210";
-            this.label210.Text = "Delays in seconds (0-255), auto arm in minutes.";
+            this.label210.Text = "Delays in seconds (0-255), bell time in minutes.";
             this.label211.AutoSize = true;
             this.label211.Location = new System.Drawing.Point(590, 142);
             this.label211.Name = "label211";
@@ -2528,9 +2467,6 @@ namespace PRiMAtool
             this.zonesGridView});
             this.zones.Name = "zones";
             this.zones.Text = "Zones";
-            // 
-            // zonesGridView
-            // 
             this.zonesGridView.AllowUserToAddRows = false;
             this.zonesGridView.AllowUserToDeleteRows = false;
             this.zonesGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -2561,7 +2497,7 @@ namespace PRiMAtool
             this.zoneID.ReadOnly = true;
             this.zoneID.Width = 50;
             this.zoneName.HeaderText = "Name";
-            this.zoneName.MaxInputLength = 16;
+            this.zoneName.MaxInputLength = maxZoneNameLength;
             this.zoneName.Name = "zoneName";
             this.zoneName.Width = 140;
             this.zoneEOL.HeaderText = "Line type";
@@ -2573,35 +2509,35 @@ namespace PRiMAtool
             this.zoneAttribBit0.HeaderText = "Auto bypass";
             this.zoneAttribBit0.Name = "zoneAttribBit0";
             this.zoneAttribBit0.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribAutobypass3;
-            this.zoneAttribBit0.Width = 48;
+            this.zoneAttribBit0.Width = 60;
             this.zoneAttribBit1.HeaderText = "Chime";
             this.zoneAttribBit1.Name = "zoneAttribBit1";
             this.zoneAttribBit1.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribChime;
-            this.zoneAttribBit1.Width = 48;
+            this.zoneAttribBit1.Width = 60;
             this.zoneAttribBit2.HeaderText = "Double knock";
             this.zoneAttribBit2.Name = "zoneAttribBit2";
             this.zoneAttribBit2.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribDoubleKnock;
-            this.zoneAttribBit2.Width = 48;
+            this.zoneAttribBit2.Width = 60;
             this.zoneAttribBit3.HeaderText = "Ext. bell";
             this.zoneAttribBit3.Name = "zoneAttribBit3";
             this.zoneAttribBit3.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribExternalBell;
-            this.zoneAttribBit3.Width = 48;
+            this.zoneAttribBit3.Width = 60;
             this.zoneAttribBit4.HeaderText = "Int. bell";
             this.zoneAttribBit4.Name = "zoneAttribBit4";
             this.zoneAttribBit4.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribInternalBell;
-            this.zoneAttribBit4.Width = 48;
+            this.zoneAttribBit4.Width = 60;
             this.zoneAttribBit5.HeaderText = "Not bypass.";
             this.zoneAttribBit5.Name = "zoneAttribBit5";
             this.zoneAttribBit5.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribNotBypassable;
-            this.zoneAttribBit5.Width = 48;
+            this.zoneAttribBit5.Width = 60;
             this.zoneAttribBit6.HeaderText = "Priority";
             this.zoneAttribBit6.Name = "zoneAttribBit6";
             this.zoneAttribBit6.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribPriority;
-            this.zoneAttribBit6.Width = 48;
+            this.zoneAttribBit6.Width = 60;
             this.zoneAttribBit7.HeaderText = "Reserve";
             this.zoneAttribBit7.Name = "zoneAttribBit7";
             this.zoneAttribBit7.ToolTipText = global::PRiMAtool.Properties.Resources.ToolTipZoneAttribReserve;
-            this.zoneAttribBit7.Width = 48;
+            this.zoneAttribBit7.Width = 60;
             this.StayArm.HeaderText = "Stay";
             this.StayArm.Name = "StayArm";
             this.StayArm.Width = 40;
@@ -2635,9 +2571,6 @@ namespace PRiMAtool
             this.textBox_820});
             this.outputs.Name = "outputs";
             this.outputs.Text = "Outputs";
-            // 
-            // outputsGridView
-            // 
             this.outputsGridView.AllowUserToAddRows = false;
             this.outputsGridView.AllowUserToDeleteRows = false;
             this.outputsGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -2710,9 +2643,6 @@ namespace PRiMAtool
             this.TriggerDesc.Name = "TriggerDesc";
             this.TriggerDesc.ReadOnly = true;
             this.TriggerDesc.Width = 200;
-            // 
-            // outputTriggeringGroup
-            // 
             this.outputTriggeringGroup.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label229,
             this.triggerBoxOutputName,
@@ -2743,15 +2673,14 @@ namespace PRiMAtool
             this.label247.Location = new System.Drawing.Point(10, 72);
             this.label247.Name = "label247";
             this.label247.Text = global::PRiMAtool.Properties.Resources.PartSelectorNamePartitions;
-            // 
-            // panelOutputTriggerPartitions
-            // 
             this.panelOutputTriggerPartitions.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.outputTriggerPartitions});
             this.panelOutputTriggerPartitions.Location = new System.Drawing.Point(8, 90);
             this.panelOutputTriggerPartitions.Name = "panelOutputTriggerPartitions";
             this.panelOutputTriggerPartitions.Size = new System.Drawing.Size(574, 40);
-            this.outputTriggerPartitions.BitCount = 8;
+            this.outputTriggerPartitions.BitCount = 4;
+            this.outputTriggerPartitions.BitNotSetColor = System.Drawing.Color.White;
+            this.outputTriggerPartitions.BitStartValue = 1;
             this.outputTriggerPartitions.Location = new System.Drawing.Point(3, 3);
             this.outputTriggerPartitions.Name = "outputTriggerPartitions";
             this.outputTriggerPartitions.Size = new System.Drawing.Size(568, 34);
@@ -2759,15 +2688,14 @@ namespace PRiMAtool
             this.label253.Location = new System.Drawing.Point(10, 140);
             this.label253.Name = "label253";
             this.label253.Text = global::PRiMAtool.Properties.Resources.PartSelectorNameInputs;
-            // 
-            // panelOutputTriggerZones
-            // 
             this.panelOutputTriggerZones.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.outputTriggerZones});
             this.panelOutputTriggerZones.Location = new System.Drawing.Point(8, 158);
             this.panelOutputTriggerZones.Name = "panelOutputTriggerZones";
             this.panelOutputTriggerZones.Size = new System.Drawing.Size(574, 100);
             this.outputTriggerZones.BitCount = 64;
+            this.outputTriggerZones.BitNotSetColor = System.Drawing.Color.White;
+            this.outputTriggerZones.BitStartValue = 1;
             this.outputTriggerZones.Location = new System.Drawing.Point(3, 3);
             this.outputTriggerZones.Name = "outputTriggerZones";
             this.outputTriggerZones.Size = new System.Drawing.Size(568, 94);
@@ -2779,9 +2707,6 @@ namespace PRiMAtool
             this.label255.Location = new System.Drawing.Point(300, 270);
             this.label255.Name = "label255";
             this.label255.Text = "The row selected above is edited.";
-            // 
-            // groupBox81
-            // 
             this.groupBox81.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label231,
             this.label232,
@@ -2879,9 +2804,8 @@ namespace PRiMAtool
             this.label258.AutoSize = true;
             this.label258.Location = new System.Drawing.Point(606, 623);
             this.label258.Name = "label258";
-            this.label258.Text = "Output name prefix";
+            this.label258.Text = "Outputs menu title";
             this.textBox_820.Location = new System.Drawing.Point(740, 620);
-            this.textBox_820.MaxLength = 16;
             this.textBox_820.Name = "textBox_820";
             this.textBox_820.Size = new System.Drawing.Size(200, 20);
             // 
@@ -2896,18 +2820,14 @@ namespace PRiMAtool
             this.groupBox26});
             this.reporting.Name = "reporting";
             this.reporting.Text = "Reporting";
-            this.label_702.AutoSize = true;
             this.label_702.Location = new System.Drawing.Point(10, 12);
             this.label_702.Name = "label_702";
-            this.label_702.Text = "Reporting channels";
+            this.label_702.Text = "Channel mode";
             this.comboBox_791.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_791.Location = new System.Drawing.Point(150, 9);
             this.comboBox_791.Name = "comboBox_791";
             this.comboBox_791.Size = new System.Drawing.Size(250, 21);
             this.comboBox_791.SelectedIndexChanged += new System.EventHandler(this.comboBox_702_SelectedIndexChanged);
-            // 
-            // groupBox24
-            // 
             this.groupBox24.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label66,
             this.checkBox_721_0,
@@ -2966,9 +2886,6 @@ namespace PRiMAtool
             this.label60.Location = new System.Drawing.Point(10, 90);
             this.label60.Name = "label60";
             this.label60.Text = "Event groups per partition:";
-            // 
-            // panelReportingPartsPrimary
-            // 
             this.panelReportingPartsPrimary.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label171,
             this.label172,
@@ -3185,9 +3102,6 @@ namespace PRiMAtool
             this.checkBox_725_7.Location = new System.Drawing.Point(503, 88);
             this.checkBox_725_7.Name = "checkBox_725_7";
             this.checkBox_725_7.Text = "H";
-            // 
-            // groupBox50
-            // 
             this.groupBox50.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label117,
             this.textBox_711,
@@ -3211,57 +3125,55 @@ namespace PRiMAtool
             this.groupBox50.Location = new System.Drawing.Point(8, 234);
             this.groupBox50.Name = "groupBox50";
             this.groupBox50.Size = new System.Drawing.Size(562, 308);
-            this.groupBox50.Text = "SIM and receiver";
+            this.groupBox50.Text = "Receiver";
             this.label117.Location = new System.Drawing.Point(10, 23);
             this.label117.Name = "label117";
-            this.label117.Text = "ARC identifier";
+            this.label117.Text = "Account ID";
             this.textBox_711.Location = new System.Drawing.Point(150, 20);
-            this.textBox_711.MaxLength = 6;
+            this.textBox_711.MaxLength = maxARCidentifierLength;
             this.textBox_711.Name = "textBox_711";
             this.textBox_711.Size = new System.Drawing.Size(100, 20);
             this.label175.AutoSize = true;
             this.label175.Location = new System.Drawing.Point(270, 23);
             this.label175.Name = "label175";
-            this.label175.Text = "Mode";
+            this.label175.Text = "Protocol";
             this.comboBox_712.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_712.Location = new System.Drawing.Point(320, 20);
+            this.comboBox_712.Location = new System.Drawing.Point(335, 20);
             this.comboBox_712.Name = "comboBox_712";
-            this.comboBox_712.Size = new System.Drawing.Size(230, 21);
+            this.comboBox_712.Size = new System.Drawing.Size(215, 21);
             this.comboBox_712.SelectedIndexChanged += new System.EventHandler(this.comboBox_711_SelectedIndexChanged);
             this.label_713.AutoSize = true;
             this.label_713.Location = new System.Drawing.Point(10, 53);
             this.label_713.Name = "label_713";
             this.label_713.Text = "Telephone number";
             this.textBox_713.Location = new System.Drawing.Point(150, 50);
-            this.textBox_713.MaxLength = 16;
+            this.textBox_713.MaxLength = maxPhoneNumberLength;
             this.textBox_713.Name = "textBox_713";
             this.textBox_713.Size = new System.Drawing.Size(200, 20);
             this.label_716.Location = new System.Drawing.Point(10, 83);
             this.label_716.Name = "label_716";
-            this.label_716.Text = "Threshold";
+            this.label_716.Text = "Receiver ID";
             this.textBox_716.Location = new System.Drawing.Point(150, 80);
-            this.textBox_716.MaxLength = 16;
             this.textBox_716.Name = "textBox_716";
             this.textBox_716.Size = new System.Drawing.Size(200, 20);
             this.label_717.Location = new System.Drawing.Point(10, 113);
             this.label_717.Name = "label_717";
-            this.label_717.Text = "Message text";
+            this.label_717.Text = "Encryption key";
             this.textBox_717.Location = new System.Drawing.Point(150, 110);
-            this.textBox_717.MaxLength = 64;
             this.textBox_717.Name = "textBox_717";
             this.textBox_717.Size = new System.Drawing.Size(380, 20);
             this.label_718.Location = new System.Drawing.Point(10, 143);
             this.label_718.Name = "label_718";
-            this.label_718.Text = "APN / data";
+            this.label_718.Text = "IP address";
             this.textBox_718.Location = new System.Drawing.Point(150, 140);
-            this.textBox_718.MaxLength = 64;
+            this.textBox_718.MaxLength = maxIpAddressLength;
             this.textBox_718.Name = "textBox_718";
             this.textBox_718.Size = new System.Drawing.Size(380, 20);
             this.label_719.Location = new System.Drawing.Point(10, 173);
             this.label_719.Name = "label_719";
-            this.label_719.Text = "PIN code";
+            this.label_719.Text = "IP port";
             this.textBox_719.Location = new System.Drawing.Point(150, 170);
-            this.textBox_719.MaxLength = 5;
+            this.textBox_719.MaxLength = maxIpPortLength;
             this.textBox_719.Name = "textBox_719";
             this.textBox_719.Size = new System.Drawing.Size(100, 20);
             this.labelBrirebexId1.Location = new System.Drawing.Point(10, 203);
@@ -3279,18 +3191,15 @@ namespace PRiMAtool
             this.label176.AutoSize = true;
             this.label176.Location = new System.Drawing.Point(10, 262);
             this.label176.Name = "label176";
-            this.label176.Text = "ARC identifier: up to 6 hex digits.";
+            this.label176.Text = "Account ID: up to 6 hex digits.";
             this.label177.AutoSize = true;
             this.label177.Location = new System.Drawing.Point(10, 284);
             this.label177.Name = "label177";
-            this.label177.Text = "Telephone number: digits and + only.";
+            this.label177.Text = "IP port: up to 5 digits.";
             this.label178.AutoSize = true;
             this.label178.Location = new System.Drawing.Point(180, 22);
             this.label178.Name = "label178";
             this.label178.Text = "Right-click a box to select or deselect all.";
-            // 
-            // groupBox25
-            // 
             this.groupBox25.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label155,
             this.checkBox_741_0,
@@ -3367,9 +3276,6 @@ namespace PRiMAtool
             this.label179.Location = new System.Drawing.Point(10, 90);
             this.label179.Name = "label179";
             this.label179.Text = "Event groups per partition:";
-            // 
-            // panelReportingPartsSecondary
-            // 
             this.panelReportingPartsSecondary.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label180,
             this.label181,
@@ -3588,54 +3494,52 @@ namespace PRiMAtool
             this.checkBox_745_7.Text = "H";
             this.label46.Location = new System.Drawing.Point(18, 257);
             this.label46.Name = "label46";
-            this.label46.Text = "ARC identifier";
+            this.label46.Text = "Account ID";
             this.textBox_731.Location = new System.Drawing.Point(158, 254);
-            this.textBox_731.MaxLength = 6;
+            this.textBox_731.MaxLength = maxARCidentifierLength;
             this.textBox_731.Name = "textBox_731";
             this.textBox_731.Size = new System.Drawing.Size(100, 20);
             this.label154.AutoSize = true;
             this.label154.Location = new System.Drawing.Point(278, 257);
             this.label154.Name = "label154";
-            this.label154.Text = "Mode";
+            this.label154.Text = "Protocol";
             this.comboBox_732.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_732.Location = new System.Drawing.Point(328, 254);
+            this.comboBox_732.Location = new System.Drawing.Point(343, 254);
             this.comboBox_732.Name = "comboBox_732";
-            this.comboBox_732.Size = new System.Drawing.Size(230, 21);
+            this.comboBox_732.Size = new System.Drawing.Size(215, 21);
             this.comboBox_732.SelectedIndexChanged += new System.EventHandler(this.comboBox_721_SelectedIndexChanged);
             this.label_733.AutoSize = true;
             this.label_733.Location = new System.Drawing.Point(18, 287);
             this.label_733.Name = "label_733";
             this.label_733.Text = "Telephone number";
             this.textBox_733.Location = new System.Drawing.Point(158, 284);
-            this.textBox_733.MaxLength = 16;
+            this.textBox_733.MaxLength = maxPhoneNumberLength;
             this.textBox_733.Name = "textBox_733";
             this.textBox_733.Size = new System.Drawing.Size(200, 20);
             this.label_736.Location = new System.Drawing.Point(18, 317);
             this.label_736.Name = "label_736";
-            this.label_736.Text = "Threshold";
+            this.label_736.Text = "Receiver ID";
             this.textBox_736.Location = new System.Drawing.Point(158, 314);
-            this.textBox_736.MaxLength = 16;
             this.textBox_736.Name = "textBox_736";
             this.textBox_736.Size = new System.Drawing.Size(200, 20);
             this.label_737.Location = new System.Drawing.Point(18, 347);
             this.label_737.Name = "label_737";
-            this.label_737.Text = "Message text";
+            this.label_737.Text = "Encryption key";
             this.textBox_737.Location = new System.Drawing.Point(158, 344);
-            this.textBox_737.MaxLength = 64;
             this.textBox_737.Name = "textBox_737";
             this.textBox_737.Size = new System.Drawing.Size(380, 20);
             this.label_738.Location = new System.Drawing.Point(18, 377);
             this.label_738.Name = "label_738";
-            this.label_738.Text = "APN / data";
+            this.label_738.Text = "IP address";
             this.textBox_738.Location = new System.Drawing.Point(158, 374);
-            this.textBox_738.MaxLength = 64;
+            this.textBox_738.MaxLength = maxIpAddressLength;
             this.textBox_738.Name = "textBox_738";
             this.textBox_738.Size = new System.Drawing.Size(380, 20);
             this.label_739.Location = new System.Drawing.Point(18, 407);
             this.label_739.Name = "label_739";
-            this.label_739.Text = "PIN code";
+            this.label_739.Text = "IP port";
             this.textBox_739.Location = new System.Drawing.Point(158, 404);
-            this.textBox_739.MaxLength = 5;
+            this.textBox_739.MaxLength = maxIpPortLength;
             this.textBox_739.Name = "textBox_739";
             this.textBox_739.Size = new System.Drawing.Size(100, 20);
             this.labelBrirebexId2.Location = new System.Drawing.Point(18, 437);
@@ -3653,18 +3557,15 @@ namespace PRiMAtool
             this.label194.AutoSize = true;
             this.label194.Location = new System.Drawing.Point(18, 496);
             this.label194.Name = "label194";
-            this.label194.Text = "ARC identifier: up to 6 hex digits.";
+            this.label194.Text = "Account ID: up to 6 hex digits.";
             this.label195.AutoSize = true;
             this.label195.Location = new System.Drawing.Point(18, 518);
             this.label195.Name = "label195";
-            this.label195.Text = "Telephone number: digits and + only.";
+            this.label195.Text = "IP port: up to 5 digits.";
             this.label196.AutoSize = true;
             this.label196.Location = new System.Drawing.Point(180, 22);
             this.label196.Name = "label196";
             this.label196.Text = "Right-click a box to select or deselect all.";
-            // 
-            // groupBox26
-            // 
             this.groupBox26.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_792_0,
             this.checkBox_792_1,
@@ -3707,18 +3608,19 @@ namespace PRiMAtool
             this.checkBox_792_7.Location = new System.Drawing.Point(430, 44);
             this.checkBox_792_7.Name = "checkBox_792_7";
             this.checkBox_792_7.Text = "Option 8";
+            this.label61.AutoSize = true;
             this.label61.Location = new System.Drawing.Point(590, 23);
             this.label61.Name = "label61";
-            this.label61.Text = "Test report";
+            this.label61.Text = "Test report mode";
             this.comboBox_793.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_793.Location = new System.Drawing.Point(730, 20);
+            this.comboBox_793.Location = new System.Drawing.Point(770, 20);
             this.comboBox_793.Name = "comboBox_793";
             this.comboBox_793.Size = new System.Drawing.Size(200, 21);
             this.label64.AutoSize = true;
             this.label64.Location = new System.Drawing.Point(590, 53);
             this.label64.Name = "label64";
-            this.label64.Text = "Retries / interval";
-            this.numericUpDown_794.Location = new System.Drawing.Point(730, 50);
+            this.label64.Text = "Test period (h), retries";
+            this.numericUpDown_794.Location = new System.Drawing.Point(770, 50);
             this.numericUpDown_794.Maximum = new decimal(new int[] {
             255,
             0,
@@ -3726,7 +3628,7 @@ namespace PRiMAtool
             0});
             this.numericUpDown_794.Name = "numericUpDown_794";
             this.numericUpDown_794.Size = new System.Drawing.Size(60, 20);
-            this.numericUpDown_795.Location = new System.Drawing.Point(800, 50);
+            this.numericUpDown_795.Location = new System.Drawing.Point(840, 50);
             this.numericUpDown_795.Maximum = new decimal(new int[] {
             255,
             0,
@@ -3759,9 +3661,6 @@ namespace PRiMAtool
             this.labelAudioEvents.Location = new System.Drawing.Point(600, 6);
             this.labelAudioEvents.Name = "labelAudioEvents";
             this.labelAudioEvents.Text = "Voice";
-            // 
-            // numbersGridView
-            // 
             this.numbersGridView.AllowUserToAddRows = false;
             this.numbersGridView.AllowUserToDeleteRows = false;
             this.numbersGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -3795,7 +3694,7 @@ namespace PRiMAtool
             this.TelName.ReadOnly = true;
             this.TelName.Width = 120;
             this.TelNumber.HeaderText = "Number";
-            this.TelNumber.MaxInputLength = 16;
+            this.TelNumber.MaxInputLength = maxPhoneNumberLength;
             this.TelNumber.Name = "TelNumber";
             this.TelNumber.Width = 150;
             this.SMS_0.HeaderText = "A";
@@ -3866,9 +3765,6 @@ namespace PRiMAtool
             this.Parts.Name = "Parts";
             this.Parts.ReadOnly = true;
             this.Parts.Width = 120;
-            // 
-            // NotificationPartSelectGroup
-            // 
             this.NotificationPartSelectGroup.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label24,
             this.selectionTelephoneName,
@@ -3889,21 +3785,17 @@ namespace PRiMAtool
             this.labelPartsForNumber.Location = new System.Drawing.Point(10, 46);
             this.labelPartsForNumber.Name = "labelPartsForNumber";
             this.labelPartsForNumber.Text = global::PRiMAtool.Properties.Resources.PartSelectorNamePartitions;
-            // 
-            // panelTelPartitions
-            // 
             this.panelTelPartitions.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.telephonePartsSelector});
             this.panelTelPartitions.Location = new System.Drawing.Point(8, 66);
             this.panelTelPartitions.Name = "panelTelPartitions";
             this.panelTelPartitions.Size = new System.Drawing.Size(384, 40);
-            this.telephonePartsSelector.BitCount = 8;
+            this.telephonePartsSelector.BitCount = 4;
+            this.telephonePartsSelector.BitNotSetColor = System.Drawing.Color.White;
+            this.telephonePartsSelector.BitStartValue = 1;
             this.telephonePartsSelector.Location = new System.Drawing.Point(3, 3);
             this.telephonePartsSelector.Name = "telephonePartsSelector";
             this.telephonePartsSelector.Size = new System.Drawing.Size(378, 34);
-            // 
-            // groupBox4
-            // 
             this.groupBox4.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label37,
             this.label38,
@@ -3949,20 +3841,18 @@ namespace PRiMAtool
             this.label44.Location = new System.Drawing.Point(380, 94);
             this.label44.Name = "label44";
             this.label44.Text = global::PRiMAtool.Properties.Resources.ToolTipNotificationGroupH;
-            this.label_195.AutoSize = true;
             this.label_195.Location = new System.Drawing.Point(10, 555);
             this.label_195.Name = "label_195";
-            this.label_195.Text = "SMS sender name";
-            this.textBox_195.Location = new System.Drawing.Point(150, 552);
-            this.textBox_195.MaxLength = 16;
+            this.label_195.Text = "Site name";
+            this.textBox_195.Location = new System.Drawing.Point(170, 552);
             this.textBox_195.Name = "textBox_195";
             this.textBox_195.Size = new System.Drawing.Size(200, 20);
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(10, 585);
             this.label1.Name = "label1";
-            this.label1.Text = "Notification order";
+            this.label1.Text = "Notification attempts";
             this.comboBox_196.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_196.Location = new System.Drawing.Point(150, 582);
+            this.comboBox_196.Location = new System.Drawing.Point(170, 582);
             this.comboBox_196.Name = "comboBox_196";
             this.comboBox_196.Size = new System.Drawing.Size(200, 21);
             this.label15.AutoSize = true;
@@ -3987,9 +3877,6 @@ namespace PRiMAtool
             this.label25.Location = new System.Drawing.Point(10, 8);
             this.label25.Name = "label25";
             this.label25.Text = "Numbers allowed to control the panel by SMS";
-            // 
-            // remoteCtrlRightsGridView
-            // 
             this.remoteCtrlRightsGridView.AllowUserToAddRows = false;
             this.remoteCtrlRightsGridView.AllowUserToDeleteRows = false;
             this.remoteCtrlRightsGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -4022,9 +3909,6 @@ namespace PRiMAtool
             this.label26.Location = new System.Drawing.Point(600, 8);
             this.label26.Name = "label26";
             this.label26.Text = "SMS control commands";
-            // 
-            // smsControlGridView
-            // 
             this.smsControlGridView.AllowUserToAddRows = false;
             this.smsControlGridView.AllowUserToDeleteRows = false;
             this.smsControlGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -4040,12 +3924,9 @@ namespace PRiMAtool
             this.columnSmsCtrlDescr.ReadOnly = true;
             this.columnSmsCtrlDescr.Width = 300;
             this.columnSmsCtrlCommand.HeaderText = "SMS command";
-            this.columnSmsCtrlCommand.MaxInputLength = 16;
+            this.columnSmsCtrlCommand.MaxInputLength = maxSMScommandLength;
             this.columnSmsCtrlCommand.Name = "columnSmsCtrlCommand";
             this.columnSmsCtrlCommand.Width = 200;
-            // 
-            // groupBoxAppSecurityFeatures
-            // 
             this.groupBoxAppSecurityFeatures.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_113_0,
             this.checkBox_113_1,
@@ -4083,9 +3964,6 @@ namespace PRiMAtool
             this.checkBox_113_7.Location = new System.Drawing.Point(290, 92);
             this.checkBox_113_7.Name = "checkBox_113_7";
             this.checkBox_113_7.Text = "Option 8";
-            // 
-            // groupBoxCloudSetting
-            // 
             this.groupBoxCloudSetting.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label27,
             this.textBox_104,
@@ -4102,14 +3980,14 @@ namespace PRiMAtool
             this.label27.Name = "label27";
             this.label27.Text = "Server address";
             this.textBox_104.Location = new System.Drawing.Point(150, 20);
-            this.textBox_104.MaxLength = 64;
+            this.textBox_104.MaxLength = maxIpAddressLength;
             this.textBox_104.Name = "textBox_104";
             this.textBox_104.Size = new System.Drawing.Size(400, 20);
             this.label122.Location = new System.Drawing.Point(10, 53);
             this.label122.Name = "label122";
             this.label122.Text = "Server port";
             this.textBox_105.Location = new System.Drawing.Point(150, 50);
-            this.textBox_105.MaxLength = 5;
+            this.textBox_105.MaxLength = maxIpPortLength;
             this.textBox_105.Name = "textBox_105";
             this.textBox_105.Size = new System.Drawing.Size(80, 20);
             this.label123.AutoSize = true;
@@ -4126,7 +4004,7 @@ namespace PRiMAtool
             this.numericUpDown_106.Size = new System.Drawing.Size(60, 20);
             this.label125.Location = new System.Drawing.Point(216, 83);
             this.label125.Name = "label125";
-            this.label125.Text = "minutes";
+            this.label125.Text = "seconds";
             this.label28.AutoSize = true;
             this.label28.Location = new System.Drawing.Point(10, 495);
             this.label28.Name = "label28";
@@ -4146,9 +4024,6 @@ namespace PRiMAtool
             this.label33.Location = new System.Drawing.Point(10, 8);
             this.label33.Name = "label33";
             this.label33.Text = "Custom messages: SMS texts and Contact ID codes sent for the user-defined events";
-            // 
-            // customMsgGridView
-            // 
             this.customMsgGridView.AllowUserToAddRows = false;
             this.customMsgGridView.AllowUserToDeleteRows = false;
             this.customMsgGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -4240,7 +4115,7 @@ namespace PRiMAtool
             this.schedulers.Text = "Schedulers";
             this.label57.Location = new System.Drawing.Point(100, 8);
             this.label57.Name = "label57";
-            this.label57.Text = "Function";
+            this.label57.Text = "Action";
             this.label58.Location = new System.Drawing.Point(300, 8);
             this.label58.Name = "label58";
             this.label58.Text = "Time";
@@ -4251,7 +4126,7 @@ namespace PRiMAtool
             this.label89.AutoSize = true;
             this.label89.Location = new System.Drawing.Point(790, 8);
             this.label89.Name = "label89";
-            this.label89.Text = "Partitions";
+            this.label89.Text = "Targets";
             this.label77.AutoSize = true;
             this.label77.Location = new System.Drawing.Point(420, 26);
             this.label77.Name = "label77";
@@ -4316,9 +4191,6 @@ namespace PRiMAtool
             this.label11.Location = new System.Drawing.Point(1098, 26);
             this.label11.Name = "label11";
             this.label11.Text = "8";
-            // 
-            // groupBox64
-            // 
             this.groupBox64.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_410,
             this.panelDateTime_411,
@@ -4346,9 +4218,6 @@ namespace PRiMAtool
             this.comboBox_410.Location = new System.Drawing.Point(94, 18);
             this.comboBox_410.Name = "comboBox_410";
             this.comboBox_410.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_411
-            // 
             this.panelDateTime_411.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_411});
             this.panelDateTime_411.Location = new System.Drawing.Point(290, 15);
@@ -4409,9 +4278,6 @@ namespace PRiMAtool
             this.checkBox_413_7.AutoSize = true;
             this.checkBox_413_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_413_7.Name = "checkBox_413_7";
-            // 
-            // groupBox65
-            // 
             this.groupBox65.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_420,
             this.panelDateTime_421,
@@ -4439,9 +4305,6 @@ namespace PRiMAtool
             this.comboBox_420.Location = new System.Drawing.Point(94, 18);
             this.comboBox_420.Name = "comboBox_420";
             this.comboBox_420.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_421
-            // 
             this.panelDateTime_421.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_421});
             this.panelDateTime_421.Location = new System.Drawing.Point(290, 15);
@@ -4502,9 +4365,6 @@ namespace PRiMAtool
             this.checkBox_423_7.AutoSize = true;
             this.checkBox_423_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_423_7.Name = "checkBox_423_7";
-            // 
-            // groupBox66
-            // 
             this.groupBox66.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_430,
             this.panelDateTime_431,
@@ -4532,9 +4392,6 @@ namespace PRiMAtool
             this.comboBox_430.Location = new System.Drawing.Point(94, 18);
             this.comboBox_430.Name = "comboBox_430";
             this.comboBox_430.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_431
-            // 
             this.panelDateTime_431.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_431});
             this.panelDateTime_431.Location = new System.Drawing.Point(290, 15);
@@ -4595,9 +4452,6 @@ namespace PRiMAtool
             this.checkBox_433_7.AutoSize = true;
             this.checkBox_433_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_433_7.Name = "checkBox_433_7";
-            // 
-            // groupBox67
-            // 
             this.groupBox67.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_440,
             this.panelDateTime_441,
@@ -4625,9 +4479,6 @@ namespace PRiMAtool
             this.comboBox_440.Location = new System.Drawing.Point(94, 18);
             this.comboBox_440.Name = "comboBox_440";
             this.comboBox_440.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_441
-            // 
             this.panelDateTime_441.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_441});
             this.panelDateTime_441.Location = new System.Drawing.Point(290, 15);
@@ -4688,9 +4539,6 @@ namespace PRiMAtool
             this.checkBox_443_7.AutoSize = true;
             this.checkBox_443_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_443_7.Name = "checkBox_443_7";
-            // 
-            // groupBox68
-            // 
             this.groupBox68.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_450,
             this.panelDateTime_451,
@@ -4718,9 +4566,6 @@ namespace PRiMAtool
             this.comboBox_450.Location = new System.Drawing.Point(94, 18);
             this.comboBox_450.Name = "comboBox_450";
             this.comboBox_450.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_451
-            // 
             this.panelDateTime_451.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_451});
             this.panelDateTime_451.Location = new System.Drawing.Point(290, 15);
@@ -4781,9 +4626,6 @@ namespace PRiMAtool
             this.checkBox_453_7.AutoSize = true;
             this.checkBox_453_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_453_7.Name = "checkBox_453_7";
-            // 
-            // groupBox69
-            // 
             this.groupBox69.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_460,
             this.panelDateTime_461,
@@ -4811,9 +4653,6 @@ namespace PRiMAtool
             this.comboBox_460.Location = new System.Drawing.Point(94, 18);
             this.comboBox_460.Name = "comboBox_460";
             this.comboBox_460.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_461
-            // 
             this.panelDateTime_461.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_461});
             this.panelDateTime_461.Location = new System.Drawing.Point(290, 15);
@@ -4874,9 +4713,6 @@ namespace PRiMAtool
             this.checkBox_463_7.AutoSize = true;
             this.checkBox_463_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_463_7.Name = "checkBox_463_7";
-            // 
-            // groupBox70
-            // 
             this.groupBox70.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_470,
             this.panelDateTime_471,
@@ -4904,9 +4740,6 @@ namespace PRiMAtool
             this.comboBox_470.Location = new System.Drawing.Point(94, 18);
             this.comboBox_470.Name = "comboBox_470";
             this.comboBox_470.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_471
-            // 
             this.panelDateTime_471.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_471});
             this.panelDateTime_471.Location = new System.Drawing.Point(290, 15);
@@ -4967,9 +4800,6 @@ namespace PRiMAtool
             this.checkBox_473_7.AutoSize = true;
             this.checkBox_473_7.Location = new System.Drawing.Point(1092, 20);
             this.checkBox_473_7.Name = "checkBox_473_7";
-            // 
-            // groupBox71
-            // 
             this.groupBox71.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.comboBox_480,
             this.panelDateTime_481,
@@ -4997,9 +4827,6 @@ namespace PRiMAtool
             this.comboBox_480.Location = new System.Drawing.Point(94, 18);
             this.comboBox_480.Name = "comboBox_480";
             this.comboBox_480.Size = new System.Drawing.Size(190, 21);
-            // 
-            // panelDateTime_481
-            // 
             this.panelDateTime_481.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.dateTime_481});
             this.panelDateTime_481.Location = new System.Drawing.Point(290, 15);
@@ -5067,7 +4894,7 @@ namespace PRiMAtool
             this.label13.AutoSize = true;
             this.label13.Location = new System.Drawing.Point(10, 492);
             this.label13.Name = "label13";
-            this.label13.Text = "Days: the scheduler runs on the ticked days. Partitions: the partitions it acts on.";
+            this.label13.Text = "Days: the scheduler runs on the ticked days. Targets: what its action applies to.";
             this.label14.AutoSize = true;
             this.label14.Location = new System.Drawing.Point(10, 514);
             this.label14.Name = "label14";
@@ -5101,9 +4928,6 @@ namespace PRiMAtool
             this.label98});
             this.gsm.Name = "gsm";
             this.gsm.Text = "GSM";
-            // 
-            // groupBox46
-            // 
             this.groupBox46.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label103,
             this.textBox_151,
@@ -5118,20 +4942,19 @@ namespace PRiMAtool
             this.groupBox46.Name = "groupBox46";
             this.groupBox46.Size = new System.Drawing.Size(570, 150);
             this.groupBox46.Text = "SIM";
-            this.label103.AutoSize = true;
             this.label103.Location = new System.Drawing.Point(10, 23);
             this.label103.Name = "label103";
-            this.label103.Text = "SIM telephone number";
+            this.label103.Text = "SIM PIN code";
             this.textBox_151.Location = new System.Drawing.Point(170, 20);
-            this.textBox_151.MaxLength = 16;
+            this.textBox_151.MaxLength = maxSimPINCodeLength;
             this.textBox_151.Name = "textBox_151";
-            this.textBox_151.Size = new System.Drawing.Size(200, 20);
+            this.textBox_151.Size = new System.Drawing.Size(100, 20);
             this.label104.AutoSize = true;
             this.label104.Location = new System.Drawing.Point(10, 53);
             this.label104.Name = "label104";
-            this.label104.Text = "SMS centre number";
+            this.label104.Text = "SIM telephone number";
             this.textBox_152.Location = new System.Drawing.Point(170, 50);
-            this.textBox_152.MaxLength = 16;
+            this.textBox_152.MaxLength = maxPhoneNumberLength;
             this.textBox_152.Name = "textBox_152";
             this.textBox_152.Size = new System.Drawing.Size(200, 20);
             this.label108.AutoSize = true;
@@ -5156,9 +4979,6 @@ namespace PRiMAtool
             this.comboBox_154.Location = new System.Drawing.Point(170, 110);
             this.comboBox_154.Name = "comboBox_154";
             this.comboBox_154.Size = new System.Drawing.Size(200, 21);
-            // 
-            // groupBox62
-            // 
             this.groupBox62.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label48,
             this.textBox_182,
@@ -5174,26 +4994,20 @@ namespace PRiMAtool
             this.label48.Name = "label48";
             this.label48.Text = "APN";
             this.textBox_182.Location = new System.Drawing.Point(170, 20);
-            this.textBox_182.MaxLength = 64;
             this.textBox_182.Name = "textBox_182";
             this.textBox_182.Size = new System.Drawing.Size(380, 20);
             this.label49.Location = new System.Drawing.Point(10, 53);
             this.label49.Name = "label49";
             this.label49.Text = "User name";
             this.textBox_183.Location = new System.Drawing.Point(170, 50);
-            this.textBox_183.MaxLength = 64;
             this.textBox_183.Name = "textBox_183";
             this.textBox_183.Size = new System.Drawing.Size(200, 20);
             this.label51.Location = new System.Drawing.Point(10, 83);
             this.label51.Name = "label51";
             this.label51.Text = "Password";
             this.textBox_184.Location = new System.Drawing.Point(170, 80);
-            this.textBox_184.MaxLength = 64;
             this.textBox_184.Name = "textBox_184";
             this.textBox_184.Size = new System.Drawing.Size(200, 20);
-            // 
-            // groupBox61
-            // 
             this.groupBox61.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label105,
             this.textBox_191,
@@ -5208,46 +5022,49 @@ namespace PRiMAtool
             this.groupBox61.Location = new System.Drawing.Point(6, 288);
             this.groupBox61.Name = "groupBox61";
             this.groupBox61.Size = new System.Drawing.Size(570, 180);
-            this.groupBox61.Text = "Servers";
+            this.groupBox61.Text = "Balance check and remote server";
+            this.label105.AutoSize = true;
             this.label105.Location = new System.Drawing.Point(10, 23);
             this.label105.Name = "label105";
-            this.label105.Text = "Server 1";
+            this.label105.Text = "Balance request number";
             this.textBox_191.Location = new System.Drawing.Point(170, 20);
-            this.textBox_191.MaxLength = 64;
+            this.textBox_191.MaxLength = maxPhoneNumberLength;
             this.textBox_191.Name = "textBox_191";
             this.textBox_191.Size = new System.Drawing.Size(380, 20);
+            this.label106.AutoSize = true;
             this.label106.Location = new System.Drawing.Point(10, 53);
             this.label106.Name = "label106";
-            this.label106.Text = "Server 2";
+            this.label106.Text = "Balance request text";
             this.textBox_192.Location = new System.Drawing.Point(170, 50);
-            this.textBox_192.MaxLength = 64;
             this.textBox_192.Name = "textBox_192";
             this.textBox_192.Size = new System.Drawing.Size(380, 20);
+            this.label107.AutoSize = true;
             this.label107.Location = new System.Drawing.Point(10, 83);
             this.label107.Name = "label107";
-            this.label107.Text = "Server 3";
+            this.label107.Text = "Balance reply sender";
             this.textBox_193.Location = new System.Drawing.Point(170, 80);
-            this.textBox_193.MaxLength = 64;
             this.textBox_193.Name = "textBox_193";
             this.textBox_193.Size = new System.Drawing.Size(380, 20);
+            this.label110.AutoSize = true;
             this.label110.Location = new System.Drawing.Point(10, 113);
             this.label110.Name = "label110";
-            this.label110.Text = "Data server";
+            this.label110.Text = "Remote server address";
             this.textBox_194.Location = new System.Drawing.Point(170, 110);
-            this.textBox_194.MaxLength = 64;
+            this.textBox_194.MaxLength = maxIpAddressLength;
             this.textBox_194.Name = "textBox_194";
             this.textBox_194.Size = new System.Drawing.Size(380, 20);
+            this.label50.AutoSize = true;
             this.label50.Location = new System.Drawing.Point(10, 143);
             this.label50.Name = "label50";
-            this.label50.Text = "Backup server";
+            this.label50.Text = "Remote server port";
             this.textBox_199.Location = new System.Drawing.Point(170, 140);
-            this.textBox_199.MaxLength = 64;
+            this.textBox_199.MaxLength = maxIpPortLength;
             this.textBox_199.Name = "textBox_199";
             this.textBox_199.Size = new System.Drawing.Size(380, 20);
             this.label47.AutoSize = true;
             this.label47.Location = new System.Drawing.Point(10, 480);
             this.label47.Name = "label47";
-            this.label47.Text = "GSM supervision period";
+            this.label47.Text = "GPRS reconnect delay";
             this.numericUpDown_181.Location = new System.Drawing.Point(180, 477);
             this.numericUpDown_181.Maximum = new decimal(new int[] {
             255,
@@ -5256,13 +5073,14 @@ namespace PRiMAtool
             0});
             this.numericUpDown_181.Name = "numericUpDown_181";
             this.numericUpDown_181.Size = new System.Drawing.Size(60, 20);
+            this.label56.AutoSize = true;
             this.label56.Location = new System.Drawing.Point(10, 510);
             this.label56.Name = "label56";
-            this.label56.Text = "SIM PIN code";
+            this.label56.Text = "SMS centre number";
             this.textBox_198.Location = new System.Drawing.Point(180, 507);
-            this.textBox_198.MaxLength = 6;
+            this.textBox_198.MaxLength = maxPhoneNumberLength;
             this.textBox_198.Name = "textBox_198";
-            this.textBox_198.Size = new System.Drawing.Size(100, 20);
+            this.textBox_198.Size = new System.Drawing.Size(200, 20);
             this.label52.AutoSize = true;
             this.label52.Location = new System.Drawing.Point(590, 12);
             this.label52.Name = "label52";
@@ -5291,9 +5109,6 @@ namespace PRiMAtool
             this.checkBox_189_7.Location = new System.Drawing.Point(770, 104);
             this.checkBox_189_7.Name = "checkBox_189_7";
             this.checkBox_189_7.Text = "Option 8";
-            // 
-            // groupBoxGsmproOptions
-            // 
             this.groupBoxGsmproOptions.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label62,
             this.checkBox_2035_0,
@@ -5372,9 +5187,6 @@ namespace PRiMAtool
             this.label8.Location = new System.Drawing.Point(10, 125);
             this.label8.Name = "label8";
             this.label8.Text = "Inputs reported by SIM 1";
-            // 
-            // panelGsmproInputsPrimary
-            // 
             this.panelGsmproInputsPrimary.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label63,
             this.label65,
@@ -5460,9 +5272,6 @@ namespace PRiMAtool
             this.label9.Location = new System.Drawing.Point(10, 230);
             this.label9.Name = "label9";
             this.label9.Text = "Inputs reported by SIM 2";
-            // 
-            // panelGsmproInputsSecondary
-            // 
             this.panelGsmproInputsSecondary.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label74,
             this.label75,
@@ -5551,7 +5360,7 @@ namespace PRiMAtool
             this.label119.AutoSize = true;
             this.label119.Location = new System.Drawing.Point(590, 492);
             this.label119.Name = "label119";
-            this.label119.Text = "Addresses: host name or IP address, up to 64 characters.";
+            this.label119.Text = "Server address: host name or IP address, up to 64 characters.";
             this.label120.AutoSize = true;
             this.label120.Location = new System.Drawing.Point(590, 514);
             this.label120.Name = "label120";
@@ -5559,11 +5368,11 @@ namespace PRiMAtool
             this.label121.AutoSize = true;
             this.label121.Location = new System.Drawing.Point(590, 536);
             this.label121.Name = "label121";
-            this.label121.Text = "Periods in minutes (0-255).";
+            this.label121.Text = "Periods and delays: 0 to 255.";
             this.label98.AutoSize = true;
             this.label98.Location = new System.Drawing.Point(590, 558);
             this.label98.Name = "label98";
-            this.label98.Text = "SIM PIN: up to 6 digits.";
+            this.label98.Text = "SIM PIN: 4 to 6 digits.";
             // 
             // homeControl
             // 
@@ -5572,9 +5381,6 @@ namespace PRiMAtool
             this.groupBoxHomeControl});
             this.homeControl.Name = "homeControl";
             this.homeControl.Text = "Home control";
-            // 
-            // groupBoxHomeControl
-            // 
             this.groupBoxHomeControl.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.pictureBoxKpdImage,
             this.labelMenuTitle,
@@ -5673,9 +5479,6 @@ namespace PRiMAtool
             this.pictureBoxPointerF6.Name = "pictureBoxPointerF6";
             this.pictureBoxPointerF6.Size = new System.Drawing.Size(14, 16);
             this.pictureBoxPointerF6.Visible = false;
-            // 
-            // homeControlGridView
-            // 
             this.homeControlGridView.AllowUserToAddRows = false;
             this.homeControlGridView.AllowUserToDeleteRows = false;
             this.homeControlGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -5756,9 +5559,6 @@ namespace PRiMAtool
             this.buttonWlRefresh});
             this.wlDevices.Name = "wlDevices";
             this.wlDevices.Text = "Wireless devices";
-            // 
-            // dataGridViewWireless
-            // 
             this.dataGridViewWireless.AllowUserToAddRows = false;
             this.dataGridViewWireless.AllowUserToDeleteRows = false;
             this.dataGridViewWireless.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -5901,9 +5701,6 @@ namespace PRiMAtool
             this.buttonLogFileName.Size = new System.Drawing.Size(100, 23);
             this.buttonLogFileName.Text = "Log file...";
             this.buttonLogFileName.Click += new System.EventHandler(this.buttonLogFileName_Click);
-            // 
-            // groupBox2
-            // 
             this.groupBox2.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.label141,
             this.textBox5,
@@ -5988,9 +5785,6 @@ namespace PRiMAtool
             this.buttonUpdateForms.Size = new System.Drawing.Size(180, 23);
             this.buttonUpdateForms.Text = "Refresh forms";
             this.buttonUpdateForms.Click += new System.EventHandler(this.buttonUpdateForms_Click);
-            // 
-            // groupBoxTestTransmissions
-            // 
             this.groupBoxTestTransmissions.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.buttonRFCW0,
             this.buttonRFFSK0,
@@ -6059,9 +5853,6 @@ namespace PRiMAtool
             this.serialReadTimer.Interval = 250;
             this.serialReadTimer.Tick += new System.EventHandler(this.serialReadTimer_Tick);
             this.userEntryError.ContainerControl = this;
-            // 
-            // contextMenuSelectDeselectAll
-            // 
             this.contextMenuSelectDeselectAll.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemSelectAll,
             this.toolStripMenuItemDeselectAll});
