@@ -236,6 +236,8 @@ public partial class PRiMAtoolMainWindow: Form
         // this is UPDATE to main data structure tlv - update TLV db
         private void updateTlvFromGridViewTextCell(DataGridViewTextBoxCell cell, int tlvIndex, int rowIndex)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             // copy cell text data into array value
             if (cell.Value != null)
             {
@@ -274,6 +276,8 @@ public partial class PRiMAtoolMainWindow: Form
         private void updateTlvFromGridViewTextCellNumber(DataGridViewTextBoxCell cell, int tlvIndex,
                                                 int rowIndex)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             // copy cell text data into array value
             int val = 0;
             int.TryParse((string) cell.Value, out val);
@@ -311,6 +315,8 @@ public partial class PRiMAtoolMainWindow: Form
 
         private void updateTlvFromGridViewComboBoxCell(DataGridViewComboBoxCell cell, int tlvIndex, int rowIndex)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             // The selected item is stored as its position in two uppercase hex digits, for example
             // the 11th item becomes "0A".
             PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = (cell.Items.IndexOf(cell.Value)).ToString("X2").ToUpper();
@@ -339,6 +345,8 @@ public partial class PRiMAtoolMainWindow: Form
         /// </summary>
         private void updateTlvFromGridViewCheckBoxCell(DataGridViewCheckBoxCell cell, int tlvIndex, int rowIndex, int bitWeight)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             //this could be BITMASK or flag represented with one bit
             byte[] bitPos = new byte[8] {0x01, 0x02, 0x04, 0x08, 0x10, 0x20, 0x40, 0x80}; // use to mask ON bit if checkbox is ON
             // cell.Value must be a bool here, since the cast is unboxed directly.

@@ -472,9 +472,9 @@ namespace PRiMAtool
                 toolStripButtonClone.Enabled = true;
             }
 
-            // The title bar is redrawn as clean, since the data in memory now matches the file
-            // just loaded.
-            updateTitleBar(false);
+            // The title bar and the unsaved flag are cleared, since the data in memory now
+            // matches the file just loaded.
+            notifyUnsavedChanges(false);
 
             // attempt loading event log
             if (!templateMode)

@@ -92,9 +92,10 @@ namespace PRiMAtool
             // run validateEntry.
             PRiMAtoolHelpers.primaToolProperties.DataValidation = false;
             updateForms();
-            // From here on, every control change counts as a user edit.
+            // From here on, every control change counts as a user edit. The fresh template has
+            // no unsaved changes, so the flag is cleared with the title mark.
             PRiMAtoolHelpers.primaToolProperties.DataValidation = true;
-            updateTitleBar(false);
+            notifyUnsavedChanges(false);
         }
 
         /// <summary>
