@@ -286,7 +286,9 @@ namespace PRiMAtool
                 int tlvmatch;
 
                 currentNumber = numbersGridView.CurrentRow.Index + 1;
-                selectionTelephoneName.Text = generatePhoneName(currentNumber);
+                // The name comes from the phone's own index, which differs from the row when the
+                // installer's number is the first row.
+                selectionTelephoneName.Text = generatePhoneName(PRiMAtoolHelpers.extractTelephoneIndex(PRiMAtoolHelpers.phoneNumberEnumList[currentNumber - 1], "TELEPHONE_NUMBER_"));
                 // The row index picks the setting name from telPartAssignEnumList; currentNumber
                 // is 1-based, hence the minus one.
                 tlvmatch = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.telPartAssignEnumList[currentNumber - 1], PRiMAtoolHelpers.tlv);

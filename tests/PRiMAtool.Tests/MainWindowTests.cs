@@ -256,6 +256,12 @@ namespace PRiMAtool.Tests
                 Assert.Equal(changed, numbers.Rows[1].Cells["TelNumber"].Style.BackColor);
                 Assert.Equal(Properties.Resources.TelNoDescrStandard + " 1 (+441234)", find<DataGridView>(w, "remoteCtrlRightsGridView").Rows[0].Cells["PhoneIndex"].Value);
 
+                numbers.CurrentCell = numbers.Rows[0].Cells["TelNumber"];
+                find<BitmaskCtrl.BitmaskCtrl>(w, "telephonePartsSelector").Value = 3;
+                Assert.Equal(Properties.Resources.TelNoDescrInst, find<Label>(w, "selectionTelephoneName").Text);
+                Assert.Equal("03", PRiMAtoolHelpers.tlv[tlvByName(PRiMAtoolHelpers.telPartAssignEnumList[0])].fieldvalue);
+                Assert.Equal(changed, find<Panel>(w, "panelTelPartitions").BackColor);
+
                 CheckBox reported = find<CheckBox>(w, "checkBox_721_3");
                 reported.Checked = true;
                 Assert.Equal("08", PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(721, PRiMAtoolHelpers.tlv)].fieldvalue);
