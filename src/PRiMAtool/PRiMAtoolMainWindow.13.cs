@@ -28,8 +28,20 @@ namespace PRiMAtool
             PRiMAtoolHelpers.WorkerStatusEvent += new EventHandler(workerStatusEventHandler);
             PRiMAtoolHelpers.CommProgressEvent -= new EventHandler(commProgressEventHandler);
             PRiMAtoolHelpers.CommProgressEvent += new EventHandler(commProgressEventHandler);
+            Disposed += new EventHandler(leaveCoreEvents);
             initPRiMAtool();
             setGuiComClose();
+        }
+
+        /// <summary>
+        /// The core class's events are static, so a disposed window leaves them.
+        /// </summary>
+        private void leaveCoreEvents(object sender, EventArgs e)
+        {
+            PRiMAtoolHelpers.LogMessageEvent -= new EventHandler(logEventHandler);
+            PRiMAtoolHelpers.GuiEvent -= new EventHandler(guiEventHandler);
+            PRiMAtoolHelpers.WorkerStatusEvent -= new EventHandler(workerStatusEventHandler);
+            PRiMAtoolHelpers.CommProgressEvent -= new EventHandler(commProgressEventHandler);
         }
 
         /// <summary>
