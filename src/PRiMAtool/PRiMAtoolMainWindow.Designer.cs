@@ -1405,27 +1405,35 @@ namespace PRiMAtool
             this.checkBox_131_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_131_0.Name = "checkBox_131_0";
             this.checkBox_131_0.Text = "Option 1";
+            this.toolTip1.SetToolTip(this.checkBox_131_0, global::PRiMAtool.Properties.Resources.ToolTipCommOpt0);
             this.checkBox_131_1.Location = new System.Drawing.Point(190, 20);
             this.checkBox_131_1.Name = "checkBox_131_1";
             this.checkBox_131_1.Text = "Option 2";
+            this.toolTip1.SetToolTip(this.checkBox_131_1, global::PRiMAtool.Properties.Resources.ToolTipCommOpt1);
             this.checkBox_131_2.Location = new System.Drawing.Point(10, 44);
             this.checkBox_131_2.Name = "checkBox_131_2";
             this.checkBox_131_2.Text = "Option 3";
+            this.toolTip1.SetToolTip(this.checkBox_131_2, global::PRiMAtool.Properties.Resources.ToolTipCommOpt2);
             this.checkBox_131_3.Location = new System.Drawing.Point(190, 44);
             this.checkBox_131_3.Name = "checkBox_131_3";
             this.checkBox_131_3.Text = "Option 4";
+            this.toolTip1.SetToolTip(this.checkBox_131_3, global::PRiMAtool.Properties.Resources.ToolTipCommOpt3);
             this.checkBox_131_4.Location = new System.Drawing.Point(10, 68);
             this.checkBox_131_4.Name = "checkBox_131_4";
             this.checkBox_131_4.Text = "Option 5";
+            this.toolTip1.SetToolTip(this.checkBox_131_4, global::PRiMAtool.Properties.Resources.ToolTipCommOpt4);
             this.checkBox_131_5.Location = new System.Drawing.Point(190, 68);
             this.checkBox_131_5.Name = "checkBox_131_5";
             this.checkBox_131_5.Text = "Option 6";
+            this.toolTip1.SetToolTip(this.checkBox_131_5, global::PRiMAtool.Properties.Resources.ToolTipCommOpt5);
             this.checkBox_131_6.Location = new System.Drawing.Point(10, 92);
             this.checkBox_131_6.Name = "checkBox_131_6";
             this.checkBox_131_6.Text = "Option 7";
+            this.toolTip1.SetToolTip(this.checkBox_131_6, global::PRiMAtool.Properties.Resources.ToolTipCommOpt6);
             this.checkBox_131_7.Location = new System.Drawing.Point(190, 92);
             this.checkBox_131_7.Name = "checkBox_131_7";
             this.checkBox_131_7.Text = "Option 8";
+            this.toolTip1.SetToolTip(this.checkBox_131_7, global::PRiMAtool.Properties.Resources.ToolTipCommOpt7);
             this.groupBox48.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.checkBox_132_0,
             this.checkBox_132_1,
@@ -1516,15 +1524,19 @@ namespace PRiMAtool
             this.checkBox_050_0.Location = new System.Drawing.Point(10, 20);
             this.checkBox_050_0.Name = "checkBox_050_0";
             this.checkBox_050_0.Text = "Option 1";
+            this.toolTip1.SetToolTip(this.checkBox_050_0, global::PRiMAtool.Properties.Resources.ToolTipGeneralOpt0);
             this.checkBox_050_1.Location = new System.Drawing.Point(190, 20);
             this.checkBox_050_1.Name = "checkBox_050_1";
             this.checkBox_050_1.Text = "Option 2";
+            this.toolTip1.SetToolTip(this.checkBox_050_1, global::PRiMAtool.Properties.Resources.ToolTipGeneralOpt1);
             this.checkBox_050_2.Location = new System.Drawing.Point(10, 44);
             this.checkBox_050_2.Name = "checkBox_050_2";
             this.checkBox_050_2.Text = "Option 3";
+            this.toolTip1.SetToolTip(this.checkBox_050_2, global::PRiMAtool.Properties.Resources.ToolTipGeneralOpt2);
             this.checkBox_050_3.Location = new System.Drawing.Point(190, 44);
             this.checkBox_050_3.Name = "checkBox_050_3";
             this.checkBox_050_3.Text = "Option 4";
+            this.toolTip1.SetToolTip(this.checkBox_050_3, global::PRiMAtool.Properties.Resources.ToolTipGeneralOpt3);
             this.checkBox_050_4.Location = new System.Drawing.Point(10, 68);
             this.checkBox_050_4.Name = "checkBox_050_4";
             this.checkBox_050_4.Text = "Option 5";
