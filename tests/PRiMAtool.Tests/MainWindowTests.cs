@@ -196,7 +196,7 @@ namespace PRiMAtool.Tests
                 Assert.Equal(15, find<NumericUpDown>(w, "numericUpDown_138").Value);
                 Assert.Equal("internet", find<MaskedTextBox>(w, "textBox_182").Text);
                 Assert.True(find<CheckBox>(w, "checkBox_131_0").Checked);
-                Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Modal);
             }
         }
 
