@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PRiMAtool.Properties;
 using Xunit;
@@ -8,29 +9,30 @@ using Xunit;
 namespace PRiMAtool.Tests
 {
     /// <summary>
-    /// The tools windows (event log, online view, firmware update) against the panel stand-in on
-    /// a serial line, opened as the main window opens them.
+    /// The tools windows (event log, online view, firmware update) opened from the main window's
+    /// menus, against the panel stand-in on a serial line. Message boxes and dialogs are answered
+    /// from a timer, as a user would.
     /// </summary>
     [Collection("PRiMAtoolHelpers static state")]
     public class ToolsTests : IDisposable
     {
-        readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
+        static readonly string folder = Path.Combine(Path.GetTempPath(), "PRiMAtoolToolsTests");
         readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         PtyPair pty;
         StandIn standIn;
+        PRiMAtoolMainWindow window;
+        string filter;
 
         public ToolsTests()
         {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(ToolsTests).Assembly.CodeBase).LocalPath));
+            Directory.CreateDirectory(folder);
             PRiMAtoolHelpers.commsTimeout = 1500;
-            PRiMAtoolHelpers.tlv = StandIn.Table();
-            PRiMAtoolHelpers.tlvcopy = new string[PRiMAtoolHelpers.tlv.Length];
-            PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code, FullLogCount = 850, MandatoryLogCount = 250 };
-            PRiMAtoolHelpers.primaToolProperties = new PRiMAtoolHelpers.PRiMAtoolProperties();
-            PRiMAtoolHelpers.eventLog.Clear();
         }
 
         public void Dispose()
         {
+            window?.Dispose();
             PRiMAtoolHelpers.RCdeInit();
             standIn?.Dispose();
             pty?.Dispose();
@@ -38,19 +40,41 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.eventLog.Clear();
         }
 
+        static void setting(string name, object value)
+        {
+            Type settings = typeof(PRiMAtoolMainWindow).Assembly.GetType("PRiMAtool.Properties.Settings");
+            settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
+        }
+
         /// <summary>
-        /// The local COM port to the stand-in, once its handshake is done.
+        /// The program started with the stand-in's serial line as its COM port, then Online; the
+        /// installer code is the one the installer would type at the prompt. The handshake ends
+        /// with the panel clock.
         /// </summary>
         void goOnline(params string[] standInArgs)
         {
             pty = new PtyPair();
             standIn = new StandIn("--serial " + pty.B, standInArgs);
             Assert.True(standIn.WaitFor("listening on"), standIn.ToString());
-            PRiMAtoolHelpers.primaToolProperties.connectionType = PRiMAtoolHelpers.PRiMAtoolProperties.ConnectionType.Local;
-            PRiMAtoolHelpers.primaToolProperties.SerialPortName = pty.A;
-            helpers.openComPort();
-            Assert.True(standIn.WaitFor("installer code accepted"), standIn.ToString());
-            Assert.True(Wait.Until(() => PRiMAtoolHelpers.deviceProperties.panelRtc.Year > 2000), standIn.ToString());
+            setting("settingsUpgradeRequired", false);
+            setting("checkForUpdates", false);
+            setting("PRiMAtoolPassword", "");
+            setting("PRiMAtoolDataPath", folder);
+            setting("defaultDevice", "");
+            setting("SelectedCOMportName", pty.A);
+            window = new PRiMAtoolMainWindow();
+            window.Show();
+            Application.DoEvents();
+            PRiMAtoolHelpers.deviceProperties.InstallerCode = StandIn.Code;
+            PRiMAtoolHelpers.deviceProperties.panelRtc = default(DateTime);
+            item("openCOMPortActionMenuItem").PerformClick();
+            Assert.True(pumpUntil(() => PRiMAtoolHelpers.deviceProperties.panelRtc.Year > 2000), standIn.ToString());
+        }
+
+        ToolStripItem item(string name)
+        {
+            return window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
+                .Concat(((ToolStrip)window.Controls.Find("mainMenu", true).Single()).Items.Cast<ToolStripItem>()).First(i => i.Name == name);
         }
 
         /// <summary>
@@ -73,6 +97,34 @@ namespace PRiMAtool.Tests
             return timer;
         }
 
+        static string boxText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        /// <summary>
+        /// Types the file name into Mono's file dialog once it is shown, then OK.
+        /// </summary>
+        static void whenFileDialogShown(FileDialog dialog, string fileName)
+        {
+            Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            whenShown(f => f == part("form"), f =>
+            {
+                ((ComboBox)part("fileNameComboBox")).Text = fileName;
+                ((Button)part("openSaveButton")).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Reads the log on a worker, as the event log window does, while the window's thread runs.
+        /// </summary>
+        static bool? readEventLog()
+        {
+            System.Threading.Tasks.Task<bool?> reading = System.Threading.Tasks.Task.Run(() => PRiMAtoolHelpers.readEventLog());
+            Assert.True(pumpUntil(() => reading.IsCompleted));
+            return reading.Result;
+        }
+
         static bool pumpUntil(Func<bool> condition)
         {
             return Wait.Until(() =>
@@ -93,50 +145,76 @@ namespace PRiMAtool.Tests
         }
 
         [Fact]
-        public void EventLogIsReadFromThePanelAndShown()
+        public void EventLogIsReadShownExportedAndSavedWithTheConfiguration()
         {
             goOnline("--event", "Door opened", "--arm", "away");
-            EventLog window = new EventLog();
-            window.Show();
-            bool asked = false;
+            item("eventLogMenuItem").PerformClick();
+            EventLog log = Application.OpenForms.OfType<EventLog>().Single();
+            string asked = null;
             string done = null;
-            whenShown(f => f.Text == Resources.DownloadEventsTitle && f != window, box =>
+            whenShown(f => f.Modal, box =>
             {
-                asked = true;
+                asked = boxText(box);
                 box.DialogResult = DialogResult.Yes;
-                whenShown(f => f.Text == Resources.LogReadCompleteTitle && f != window && f != box, end =>
+                whenShown(f => f.Modal && f != box, end =>
                 {
-                    done = end.Text;
+                    done = boxText(end);
                     end.Close();
                 });
             });
-            control<Button>(window, "buttonRead").PerformClick();
+            control<Button>(log, "buttonRead").PerformClick();
             Assert.True(pumpUntil(() => done != null), standIn.ToString());
 
-            Assert.True(asked);
-            DataGridView grid = control<DataGridView>(window, "eventLogGridView");
-            Assert.Equal(new[] { "Installer session started", "Installer session started", "Armed away", "Door opened", Resources.LogEndOfEventLog }, column(grid, 1));
+            Assert.Equal(Resources.DownloadEventsBody, asked);
+            Assert.Equal(Resources.LogReadCompleteBody, done);
+            string[] events = { "Installer session started", "Installer session started", "Armed away", "Door opened", Resources.LogEndOfEventLog };
+            DataGridView grid = control<DataGridView>(log, "eventLogGridView");
+            Assert.Equal(events, column(grid, 1));
             Assert.Equal("EMPTY", column(grid, 2)[0]);
-            Assert.Equal(5, PRiMAtoolHelpers.eventLog.Count);
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
             Assert.True(standIn.WaitFor("mandatory log sent to its end"));
-            window.Close();
+
+            string csv = Path.Combine(folder, "events.csv");
+            File.Delete(csv);
+            whenFileDialogShown((SaveFileDialog)typeof(PRiMAtoolMainWindow).GetField("saveFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window), csv);
+            whenShown(f => f.Text == Resources.EventsExportSuccessTitle, box => box.Close());
+            control<Button>(log, "buttonExport").PerformClick();
+            string[] lines = File.ReadAllLines(csv);
+            Assert.Equal(string.Join(",", Resources.CsvTitleTimeStamp, Resources.CsvTitleDescr, Resources.CsvTitleS1status, Resources.CsvTitleS2status, Resources.CsvTitleSMSstatus, Resources.CsvTitleVoiceStatus), lines[0]);
+            Assert.Equal(events, lines.Skip(1).Select(l => l.Split(',')[1]));
+
+            string file = Path.Combine(folder, "site.xml");
+            PRiMAtoolHelpers.workFile.Name = file;
+            PRiMAtoolHelpers.workFile.ShortName = "site.xml";
+            item("saveToolStripMenuItem").PerformClick();
+            Assert.Contains("\tDoor opened", File.ReadAllText(Path.ChangeExtension(file, ".log")));
+            log.Close();
+
+            // Offline, the window shows the log loaded with the configuration.
+            item("closeCOMPortActionMenuItem").PerformClick();
+            PRiMAtoolHelpers.eventLog.Clear();
+            typeof(PRiMAtoolMainWindow).GetMethod("loadPanelConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { false });
+            item("toolStripEventLog").PerformClick();
+            log = Application.OpenForms.OfType<EventLog>().Single();
+            Assert.Equal(events, column(control<DataGridView>(log, "eventLogGridView"), 1));
+            log.Close();
         }
 
         /// <summary>
-        /// A log that lost events keeps the older mandatory ones after a gap marker.
+        /// Mandatory events that the log lost come after a gap marker; the log's capacity bounds
+        /// what is asked for.
         /// </summary>
         [Fact]
-        public void MandatoryEventsOlderThanTheLogFollowAGap()
+        public void MandatoryEventsTheLogLostFollowAGap()
         {
-            goOnline("--log-size", "2", "--arm", "stay", "--event", "Door opened");
-            Assert.True(PRiMAtoolHelpers.readEventLog());
+            goOnline("--arm", "stay", "--event", "Door opened", "--log-size", "2");
+            Assert.True(readEventLog());
             Assert.Equal(new[] { "Installer session started", "Installer session started", Resources.LogDiscontinuity, "Armed stay", Resources.LogEndOfEventLog },
                 PRiMAtoolHelpers.eventLog.Select(e => e.eventDescr));
 
             PRiMAtoolHelpers.deviceProperties.FullLogCount = 1;
             PRiMAtoolHelpers.deviceProperties.MandatoryLogCount = 0;
-            Assert.True(PRiMAtoolHelpers.readEventLog());
+            Assert.True(readEventLog());
             Assert.Equal(new[] { "Installer session started", Resources.LogEndOfEventLog }, PRiMAtoolHelpers.eventLog.Select(e => e.eventDescr));
         }
 
@@ -144,8 +222,10 @@ namespace PRiMAtool.Tests
         public void OnlineViewShowsTheArmedStateAndAViolatedZone()
         {
             goOnline("--arm", "away", "--violate", "1");
-            OnlineView view = new OnlineView();
-            view.Show();
+            FieldInfo guiEvent = typeof(PRiMAtoolHelpers).GetField("GuiEvent", BindingFlags.NonPublic | BindingFlags.Static);
+            int handlers = ((Delegate)guiEvent.GetValue(null)).GetInvocationList().Length;
+            item("toolStripOnlineView").PerformClick();
+            OnlineView view = Application.OpenForms.OfType<OnlineView>().Single();
             Assert.Equal(PrimaToolState.OnLineView, PRiMAtoolHelpers.primaToolProperties.State);
             Label state = control<Label>(view, "labelPanelStatus");
             ListView zones = control<ListView>(view, "zonesListView");
@@ -155,52 +235,58 @@ namespace PRiMAtool.Tests
 
             view.Close();
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
+            Assert.Equal(handlers, ((Delegate)guiEvent.GetValue(null)).GetInvocationList().Length);
         }
 
         /// <summary>
         /// An image file as described at PRiMAtoolHelpers.updateFirmware.
         /// </summary>
-        static string image(FlashUpdateDevicetype device, int length, int blocksInHeader)
+        static string image(string name, FlashUpdateDevicetype device, int length, int blocksInHeader)
         {
             byte[] bytes = new byte[length];
             new byte[] { (byte)'P', (byte)'T', (byte)'F', (byte)'W', (byte)device, (byte)blocksInHeader, 0 }.CopyTo(bytes, 0);
-            string file = Path.GetTempFileName();
+            string file = Path.Combine(folder, name);
             File.WriteAllBytes(file, bytes);
             return file;
         }
 
         /// <summary>
-        /// Chooses the device and the file in the firmware window as the user does, clicks Update
-        /// and gives back the status at the end, or the title of the message that refused it.
+        /// Opens the firmware window from the menu, chooses the device and the file as the user
+        /// does and clicks Update; gives back the text of the message that refused it, or the
+        /// status at the end.
         /// </summary>
-        static string flash(string deviceText, string file)
+        string flash(string deviceText, string file)
         {
             string result = null;
+            filter = null;
             whenShown(f => f is FirmwareUpdateWindow, w =>
             {
+                control<ComboBox>(w, "comboBoxDevice").SelectedItem = deviceText;
+                OpenFileDialog dialog = (OpenFileDialog)w.GetType().GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+                whenFileDialogShown(dialog, file);
+                control<Button>(w, "buttonBrowse").PerformClick();
+                filter = dialog.Filter + " in " + dialog.InitialDirectory;
                 Timer refusal = whenShown(f => f.Modal && !(f is FirmwareUpdateWindow), box =>
                 {
-                    result = box.Text;
+                    result = boxText(box);
                     box.Close();
                 });
-                control<ComboBox>(w, "comboBoxDevice").SelectedItem = deviceText;
-                control<TextBox>(w, "textBoxFile").Text = file;
                 control<Button>(w, "buttonUpdate").PerformClick();
-                Timer wait = new Timer { Interval = 50 };
-                wait.Tick += (s, e) =>
+                Timer end = new Timer { Interval = 50 };
+                end.Tick += (s, e) =>
                 {
                     string status = control<Label>(w, "labelStatus").Text;
                     if (result != null || status == Resources.FirmwareUpdateProcessStatusMCUUpdateOK || status == Resources.FirmwareUpdateProcessStatusMCUUpdateFail)
                     {
-                        wait.Stop();
+                        end.Stop();
                         refusal.Dispose();
                         result = result ?? status;
                         w.Close();
                     }
                 };
-                wait.Start();
+                end.Start();
             });
-            new FirmwareUpdateWindow().ShowDialog();
+            item("firmwareUpdateToolStripMenuItem").PerformClick();
             return result;
         }
 
@@ -208,23 +294,26 @@ namespace PRiMAtool.Tests
         public void FirmwareImageGoesToTheBootloaderAndThePortClosesAfterTheRestart()
         {
             goOnline();
-            Assert.Equal(Resources.FirmwareUpdateProcessStatusMCUUpdateOK, flash(Resources.FlashDevice_PRiMA16, image(FlashUpdateDevicetype.PRiMA16, 1000, 8)));
+            Assert.Equal(Resources.FirmwareUpdateProcessStatusMCUUpdateOK, flash(Resources.FlashDevice_PRiMA16, image("p16.bin", FlashUpdateDevicetype.PRiMA16, 1000, 8)));
+            Assert.Equal(Resources.FirmwareImageFilterPRiMA16 + " in " + folder, filter);
             Assert.True(standIn.WaitFor("bootloader: 8 of 8 blocks, firmware updated"), standIn.ToString());
             Assert.False(PRiMAtoolHelpers.COMport.IsOpen);
             Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
         }
 
         [Fact]
-        public void FirmwareForAnotherDeviceOrNotAnImageIsRefused()
+        public void FirmwareThatIsNoImageOrForAnotherDeviceIsRefused()
         {
             goOnline();
-            Assert.Equal(Resources.FirmwareUpdateWrongFileTitle, flash(Resources.FlashDevice_PRiMA16, Path.GetTempFileName()));
-            Assert.Equal(Resources.FirmwareUpdateWrongFileTitle, flash(Resources.FlashDevice_PRiMA6, image(FlashUpdateDevicetype.PRiMA16, 300, 3)));
+            string notes = Path.Combine(folder, "notes.bin");
+            File.WriteAllText(notes, "not an image");
+            Assert.Equal(Resources.FirmwareUpdateWrongFileBody, flash(Resources.FlashDevice_PRiMA16, notes));
+            Assert.Equal(Resources.FirmwareUpdateProcessStatusWrongDev, flash(Resources.FlashDevice_PRiMA6, image("p16.bin", FlashUpdateDevicetype.PRiMA16, 300, 3)));
             Assert.Equal(0, standIn.Count("bootloader"));
             Assert.True(PRiMAtoolHelpers.COMport.IsOpen);
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
 
-            Assert.Equal(Resources.FirmwareUpdateProcessStatusMCUUpdateFail, flash(Resources.FlashDevice_PRiMA64, image(FlashUpdateDevicetype.PRiMA64, 300, 3)));
+            Assert.Equal(Resources.FirmwareUpdateProcessStatusMCUUpdateFail, flash(Resources.FlashDevice_PRiMA64, image("p64.bin", FlashUpdateDevicetype.PRiMA64, 300, 3)));
             Assert.True(standIn.WaitFor("bootloader: image for PRiMA64, this panel is PRiMA16, update failed"), standIn.ToString());
         }
     }
