@@ -113,14 +113,13 @@ namespace PRiMAtool
         {
             int wznum = 1; int uidIndex = 0;
             BattRSSIGridView.Rows.Clear();
-            // An index above 0 is treated as found.
-            while ((uidIndex = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + wznum.ToString(), PRiMAtoolHelpers.tlv)) > 0)
+            while ((uidIndex = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + wznum.ToString(), PRiMAtoolHelpers.tlv)) >= 0)
             {
                 if (PRiMAtoolHelpers.wirelessBindExists(wznum))
                 {
                     string zoneName = string.Empty;
                     int znameIdx = 0;
-                    if ((znameIdx = PRiMAtoolHelpers.findTLVbyName("ZONE_NAME_Z" + wznum.ToString(), PRiMAtoolHelpers.tlv)) > 0)
+                    if ((znameIdx = PRiMAtoolHelpers.findTLVbyName("ZONE_NAME_Z" + wznum.ToString(), PRiMAtoolHelpers.tlv)) >= 0)
                     {
                         zoneName = PRiMAtoolHelpers.tlv[znameIdx].fieldvalue;
                     }
@@ -192,8 +191,9 @@ namespace PRiMAtool
             if (e.ColumnIndex == BattRSSIGridView.Columns.IndexOf(Show)) // Show detector button
             {
                 int wzIndx = getWirelessDevIndexByZoneName(BattRSSIGridView.Rows[e.RowIndex].Cells[BattRSSIGridView.Columns.IndexOf(ZoneNo)].Value.ToString());
-                if (wzIndx > 0)
-                    showDetector(wzIndx);
+                // The index is zero-based, showDetector takes the zone number.
+                if (wzIndx >= 0)
+                    showDetector(wzIndx + 1);
             }
         }
 

@@ -275,7 +275,7 @@ namespace PRiMAtool
 				cb.Items.Clear();
 				string uidString = string.Empty;
 				int tlvIndex = PRiMAtoolHelpers.findTLVbyName("VAL_HWID_EXT" + i.ToString(), PRiMAtoolHelpers.tlv);
-				if (tlvIndex > 0)
+				if (tlvIndex >= 0)
 				{
 					uidString = PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue.ToUpper();
 					if ((uidString == "00000000") || (uidString == ""))
@@ -346,7 +346,7 @@ namespace PRiMAtool
 			}
 			string uidString = string.Empty;
 			i = PRiMAtoolHelpers.findTLVbyName("VAL_HWID_EXT" + (e.RowIndex + 1).ToString(), PRiMAtoolHelpers.tlv);
-			if (i > 0)
+			if (i >= 0)
 			{
 				uidString = PRiMAtoolHelpers.tlv[i].fieldvalue.ToUpper();
 				if ((uidString == "00000000") || (uidString == ""))

@@ -424,9 +424,8 @@ namespace PRiMAtool
         private void addNewKeyfob()
         {
             UInt32 newKeyfobSlot = PRiMAtoolHelpers.findAvailableKeyfobSlot();
-            // newKeyfobSlot is unsigned, so this test is always true and the error branch is never
-            // reached from it.
-            if (newKeyfobSlot >= 0)
+            // Slot 0 means that no slot is free.
+            if (newKeyfobSlot > 0)
             {
                 PRiMAtoolHelpers.Keyfob defaultKeyfob = new PRiMAtoolHelpers.Keyfob();
                 defaultKeyfob.keyfobUser = new UsersManagement.User();

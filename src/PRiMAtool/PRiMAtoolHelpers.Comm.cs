@@ -609,7 +609,7 @@ namespace PRiMAtool
             bool workerWaiting;
             lock (replyLock)
             {
-                workerWaiting = awaitedReply != null;
+                workerWaiting = frame != null && awaitedReply != null && awaitedReply(frame);
             }
             switch (classifyFrame(frame))
             {
@@ -622,6 +622,7 @@ namespace PRiMAtool
                         deviceProperties.panelRtc = new DateTime(1970, 1, 1).AddSeconds(Convert.ToUInt32(frame.value, 16));
                     }
                     LogEntryEvent?.Invoke(null, new LogEntryEventArgs { messageOrigin = frame.tag, logEntry = frame.value });
+                    deviceReplyReceived(frame);
                     break;
                 case SpecialTLVType.STLV_AUTH_OK:
                     primaToolProperties.handshakeProgress = HandshakeProgress.Completed;

@@ -11,12 +11,13 @@ namespace PRiMAtool
                 int detectorSlot;
                 if (e.ColumnIndex == dataGridViewWireless.Columns.IndexOf(wlShow) && e.RowIndex >= 0)
                 {
-                    // The slot cell holds a zone name, which is mapped back to a device index; a
-                    // negative index means no match, and then nothing is shown.
+                    // The slot cell holds a zone name, which is mapped back to a zero-based device
+                    // index; a negative index means no match, and then nothing is shown.
+                    // showDetector takes the zone number.
                     detectorSlot = getWirelessDevIndexByZoneName(dataGridViewWireless.Rows[e.RowIndex].Cells[dataGridViewWireless.Columns.IndexOf(wlSlot)].Value.ToString());
                     if (detectorSlot >= 0)
                     {
-                        PRiMAtoolHelpers.showDetector(detectorSlot);
+                        PRiMAtoolHelpers.showDetector(detectorSlot + 1);
                     }
 
                 }
@@ -51,11 +52,9 @@ namespace PRiMAtool
                     if (i < PRiMAtoolHelpers.zoneEolEnumList.Count)
                     {
                         tlvIndex = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.zoneEolEnumList[i], PRiMAtoolHelpers.tlv);
-                        // A record found at index 0 is treated as absent here, since only indexes
-                        // greater than zero pass.
-                        if (tlvIndex > 0)
+                        if (tlvIndex >= 0)
                         {
-                            if ((tlvIndexWlDev = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + ((i + 1).ToString()), PRiMAtoolHelpers.tlv)) > 0)
+                            if ((tlvIndexWlDev = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + ((i + 1).ToString()), PRiMAtoolHelpers.tlv)) >= 0)
                             {
                                 fieldval = -1;
                                 // A line-termination value that does not parse as an integer makes
@@ -98,12 +97,12 @@ namespace PRiMAtool
                 // firstAvailableZone is 1-based, so index firstAvailableZone - 1 reads the
                 // matching list entry; a -1 result from the search is rejected by the
                 // greater-than-zero test.
-                if (firstAvailableZone < PRiMAtoolHelpers.zoneEolEnumList.Count && firstAvailableZone > 0)
+                if (firstAvailableZone <= PRiMAtoolHelpers.zoneEolEnumList.Count && firstAvailableZone > 0)
                 {
                     tlvIndex = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.zoneEolEnumList[firstAvailableZone - 1], PRiMAtoolHelpers.tlv);
                     tlvIndexAttribute = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.zoneNameEnumList[firstAvailableZone - 1], PRiMAtoolHelpers.tlv);
 
-                    if (tlvIndex >= 0 && tlvIndexAttribute > 0)
+                    if (tlvIndex >= 0 && tlvIndexAttribute >= 0)
                     {
                         // The grid and dependent forms are refreshed only when the dialog closes
                         // with OK; a cancelled dialog leaves the view unchanged.

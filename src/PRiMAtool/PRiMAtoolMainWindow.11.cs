@@ -423,6 +423,7 @@ namespace PRiMAtool
                         }
                     }
                 }
+                PRiMAtoolHelpers.deviceProperties.MaxZones = zonesCount;
 
                 // Phone rows follow the list order built above, with "_INST" entries first.
                 foreach (string val in PRiMAtoolHelpers.phoneNumberEnumList)

@@ -213,6 +213,11 @@ namespace PRiMAtool
 			commsTimeoutTimer.Elapsed -= new System.Timers.ElapsedEventHandler(this.timeoutTimerHandler);
 			PRiMAtoolHelpers.TlvExecStatusEvent -= new System.EventHandler(this.tlvExecStatusEventHandler);
 			PRiMAtoolHelpers.CommsAuthorizationOk -= new System.EventHandler(this.CommsAuthorizationOkEventHandler);
+			// The state set while waiting for the authorisation goes back when the dialog closes.
+			if (PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.UserListReading)
+			{
+				PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+			}
 		}
 
 		private void maskedTextBoxInstCode_Click(object sender, EventArgs e)

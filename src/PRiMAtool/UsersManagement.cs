@@ -459,6 +459,8 @@ namespace PRiMAtool
         private void checkAuthThenLoadUsersList()
         {
             PRiMAtoolHelpers.panelWrite("{IDN?}");  // the panel returns CFG_INI tag only when authorized
+            // The panel's answer (GUI_EVENT_SIMPLE_STATUS) stops the timer.
+            commsTimeoutTimer.Start();
 
             PRiMAtoolHelpers.CommsAuthorizationOk -= new System.EventHandler(CommsAuthorizationOkEventHandler);
             PRiMAtoolHelpers.CommsAuthorizationOk += new System.EventHandler(CommsAuthorizationOkEventHandler);

@@ -83,7 +83,7 @@ namespace PRiMAtool
 			{
 				slotSearchIdx = 0;
 				slotSearchIdx = PRiMAtoolHelpers.findTLV((int)this.bindLineTypeTLV, PRiMAtoolHelpers.tlv);
-				if (slotSearchIdx > 0)
+				if (slotSearchIdx >= 0)
 				{
 					int tmpOutAval;
 					// The stored value is a hex index into outputsList, so "0A" selects entry 10.
@@ -104,7 +104,7 @@ namespace PRiMAtool
 					if (PRiMAtoolHelpers.tlv[slotSearchIdx].tEnum == "WL_OUT1" || PRiMAtoolHelpers.tlv[slotSearchIdx].tEnum == "WL_OUT2")
 					{
 						slotSearchIdx = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.tlv[slotSearchIdx].tEnum + "B", PRiMAtoolHelpers.tlv);
-						if (slotSearchIdx > 0)
+						if (slotSearchIdx >= 0)
 						{
 							if (int.TryParse(PRiMAtoolHelpers.tlv[slotSearchIdx].fieldvalue, NumberStyles.HexNumber, null, out tmpOutAval))
 							{
@@ -125,7 +125,7 @@ namespace PRiMAtool
 			{
 				outAconfigTLVIdx = 0;
 				outAconfigTLVIdx = PRiMAtoolHelpers.findTLV((int)this.bindLineTypeTLV, PRiMAtoolHelpers.tlv);
-				if (outAconfigTLVIdx > 0)
+				if (outAconfigTLVIdx >= 0)
 				{
 					int tmpOutAval;
 					if (int.TryParse(PRiMAtoolHelpers.tlv[outAconfigTLVIdx].fieldvalue, NumberStyles.HexNumber, null, out tmpOutAval))

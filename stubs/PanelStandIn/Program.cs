@@ -25,7 +25,7 @@ namespace PanelStandIn
     /// or special tag. Any other tag written is stored in the table; any other text command (the
     /// diagnostics ones) is acknowledged.
     /// </summary>
-    class Panel
+    partial class Panel
     {
         const ulong S_OK = 1;
         const ulong S_UNKNOWN_TLV = 0x1FUL << 32;
@@ -55,6 +55,7 @@ namespace PanelStandIn
             handlers[PanelFrame.tagText(0x3B)] = restart;
             handlers[PanelFrame.tagText(0x4B)] = setClock;
             computed[0x4B] = () => ((uint)(localSeconds() + clockOffset)).ToString("X8");
+            registerDialogs();
         }
 
         public void load(string templateFile)
@@ -254,6 +255,7 @@ namespace PanelStandIn
         {
             byte[] buffer = new byte[2048];
             StringBuilder received = new StringBuilder();
+            push = text => send(link, codepage, text);
             try
             {
                 int count;
@@ -270,13 +272,25 @@ namespace PanelStandIn
                     {
                         Console.WriteLine("broken frame dropped: " + dropped);
                     }
-                    byte[] bytes = codepage.GetBytes(reply.ToString());
-                    link.Write(bytes, 0, bytes.Length);
-                    link.Flush();
+                    send(link, codepage, reply.ToString());
                 }
             }
             catch (IOException)
             {
+            }
+        }
+
+        /// <summary>
+        /// Writes frames on the link; the answers and the frames the panel sends by itself (a
+        /// stream) may come from two threads.
+        /// </summary>
+        static void send(Stream link, Encoding codepage, string frames)
+        {
+            byte[] bytes = codepage.GetBytes(frames);
+            lock (link)
+            {
+                link.Write(bytes, 0, bytes.Length);
+                link.Flush();
             }
         }
     }
