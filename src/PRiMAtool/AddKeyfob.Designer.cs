@@ -56,7 +56,7 @@ namespace PRiMAtool
             // labelSlotNumber
             // 
             this.labelSlotNumber.AutoSize = true;
-            this.labelSlotNumber.Location = new System.Drawing.Point(130, 12);
+            this.labelSlotNumber.Location = new System.Drawing.Point(150, 12);
             this.labelSlotNumber.Name = "labelSlotNumber";
             // 
             // labelSerial
@@ -68,10 +68,10 @@ namespace PRiMAtool
             // 
             // textBoxSerial
             // 
-            this.textBoxSerial.Location = new System.Drawing.Point(130, 35);
+            this.textBoxSerial.Location = new System.Drawing.Point(150, 35);
             this.textBoxSerial.Name = "textBoxSerial";
             this.textBoxSerial.ReadOnly = true;
-            this.textBoxSerial.Size = new System.Drawing.Size(210, 20);
+            this.textBoxSerial.Size = new System.Drawing.Size(190, 20);
             // 
             // buttonBind
             // 

@@ -33,6 +33,23 @@ namespace PRiMAtool
             }
 
             /// <summary>
+            /// The levels in a window of their own (BattRSSI), which works in the OnLineView state
+            /// and leaves OnlineIdle behind, so it opens only online and idle.
+            /// </summary>
+            private void buttonWlBattRssi_Click(object sender, EventArgs e)
+            {
+                if (PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.OnlineIdle)
+                {
+                    new BattRSSI().ShowDialog();
+                    wlDevGridViewRefresh();
+                }
+                else
+                {
+                    MessageBox.Show(this, Properties.Resources.MustBeOnlineMessage, Properties.Resources.MustBeOnlineTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+
+            /// <summary>
             /// Returns the first 1-based zone number whose line-termination record exists, whose
             /// WL_HWID_Z record exists, whose value parses as an integer and which has no wireless
             /// binding yet; returns -1 when none of the first 64 zones qualifies.

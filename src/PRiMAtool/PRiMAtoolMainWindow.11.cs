@@ -250,6 +250,15 @@ namespace PRiMAtool
                             PRiMAtoolHelpers.keyfobButtonFunctionsList.Add(nodesLOOKNAMES[k].InnerText);
                         }
                     }
+                    if ((PRiMAtoolHelpers.tlv[i].fieldtype == TlvDataType.LIST) && PRiMAtoolHelpers.tlv[i].tEnum == "WL_OUT1")
+                    {
+                        XmlNodeList nodesLOOKNAMES = xmlfile.GetElementsByTagName(PRiMAtoolHelpers.tlv[i].listreference);
+                        PRiMAtoolHelpers.outputsList = new string[nodesLOOKNAMES.Count];
+                        for (int k = 0; k < nodesLOOKNAMES.Count; k++)
+                        {
+                            PRiMAtoolHelpers.outputsList[k] = nodesLOOKNAMES[k].InnerText;
+                        }
+                    }
                 }
                 int zonesCount = 0;
                 int outputsCount = 0;
