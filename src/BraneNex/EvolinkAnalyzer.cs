@@ -207,7 +207,8 @@ namespace PRiMAtool
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			// The stop request is sent before unsubscribing, and the panel state is set back to
-			// online idle once the window closes.
+			// online idle once the window closes, unless the tool is offline (the menu opens it in
+			// any state).
 			this.requestStopRssi();
 			PRiMAtoolHelpers.EvohubRssiBroadcast -= new System.EventHandler(this.evohubRssiBroadcastHandler);
 			timerEvolinkTimeout.Stop();
@@ -215,7 +216,10 @@ namespace PRiMAtool
 			timerRepeatRequest.Stop();
 			timerRepeatRequest.Elapsed -= new ElapsedEventHandler(repeatRssiBroadcastQuery);
 			timerEvolinkTimeout.Dispose();
-			PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+			if (PRiMAtoolHelpers.primaToolProperties.State != PrimaToolState.Offline)
+			{
+				PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+			}
 		}
 
 		private void invokeOnFormThread(MethodInvoker method)
