@@ -92,9 +92,10 @@ namespace PRiMAtool
             // run validateEntry.
             PRiMAtoolHelpers.primaToolProperties.DataValidation = false;
             updateForms();
-            // From here on, every control change counts as a user edit.
+            // From here on, every control change counts as a user edit. The fresh template has
+            // no unsaved changes, so the flag is cleared with the title mark.
             PRiMAtoolHelpers.primaToolProperties.DataValidation = true;
-            updateTitleBar(false);
+            notifyUnsavedChanges(false);
         }
 
         /// <summary>
@@ -381,7 +382,9 @@ namespace PRiMAtool
         /// </summary>
         private void sanityCheckTelephoneNumber(DataGridViewTextBoxCell cell)
         {
-            if (cell.Value != null)
+            // Mono raises CellValueChanged again even for an equal text, so only a changed text is
+            // written back.
+            if (cell.Value != null && (string)cell.Value != System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", ""))
                 cell.Value = System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", "");
         }
 
