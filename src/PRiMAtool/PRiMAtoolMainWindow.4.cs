@@ -236,6 +236,8 @@ public partial class PRiMAtoolMainWindow: Form
         // this is UPDATE to main data structure tlv - update TLV db
         private void updateTlvFromGridViewTextCell(DataGridViewTextBoxCell cell, int tlvIndex, int rowIndex)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             // copy cell text data into array value
             if (cell.Value != null)
             {
@@ -274,6 +276,8 @@ public partial class PRiMAtoolMainWindow: Form
         private void updateTlvFromGridViewTextCellNumber(DataGridViewTextBoxCell cell, int tlvIndex,
                                                 int rowIndex)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             // copy cell text data into array value
             int val = 0;
             int.TryParse((string) cell.Value, out val);
@@ -286,8 +290,10 @@ public partial class PRiMAtoolMainWindow: Form
                 val = 255;
             }
             // The cell is rewritten with the clamped decimal so that it shows what is actually
-            // stored.
-            cell.Value = val.ToString();
+            // stored. Mono raises CellValueChanged again even for an equal text, so an equal text
+            // is not written back.
+            if ((string)cell.Value != val.ToString())
+                cell.Value = val.ToString();
             // "X2" stores uppercase hex, for example 31 becomes "1F".
             PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = val.ToString("X2");
             if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
@@ -309,6 +315,8 @@ public partial class PRiMAtoolMainWindow: Form
 
         private void updateTlvFromGridViewComboBoxCell(DataGridViewComboBoxCell cell, int tlvIndex, int rowIndex)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             // The selected item is stored as its position in two uppercase hex digits, for example
             // the 11th item becomes "0A".
             PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = (cell.Items.IndexOf(cell.Value)).ToString("X2").ToUpper();
@@ -337,6 +345,8 @@ public partial class PRiMAtoolMainWindow: Form
         /// </summary>
         private void updateTlvFromGridViewCheckBoxCell(DataGridViewCheckBoxCell cell, int tlvIndex, int rowIndex, int bitWeight)
         {
+            if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
+                notifyUnsavedChanges(true);
             //this could be BITMASK or flag represented with one bit
             byte[] bitPos = new byte[8] {0x01, 0x02, 0x04, 0x08, 0x10, 0x20, 0x40, 0x80}; // use to mask ON bit if checkbox is ON
             // cell.Value must be a bool here, since the cast is unboxed directly.
