@@ -961,6 +961,7 @@ namespace PRiMAtool
             this.buttonEdit = new System.Windows.Forms.Button();
             this.buttonRemove = new System.Windows.Forms.Button();
             this.buttonWlRefresh = new System.Windows.Forms.Button();
+            this.buttonWlBattRssi = new System.Windows.Forms.Button();
             this.diagnostics = new System.Windows.Forms.TabPage();
             this.rtfTerminal = new System.Windows.Forms.RichTextBox();
             this.textBoxCommand = new System.Windows.Forms.TextBox();
@@ -5560,7 +5561,8 @@ namespace PRiMAtool
             this.buttonAddKpd,
             this.buttonEdit,
             this.buttonRemove,
-            this.buttonWlRefresh});
+            this.buttonWlRefresh,
+            this.buttonWlBattRssi});
             this.wlDevices.Name = "wlDevices";
             this.wlDevices.Text = "Wireless devices";
             this.dataGridViewWireless.AllowUserToAddRows = false;
@@ -5645,6 +5647,11 @@ namespace PRiMAtool
             this.buttonWlRefresh.Size = new System.Drawing.Size(120, 30);
             this.buttonWlRefresh.Text = "Refresh";
             this.buttonWlRefresh.Click += new System.EventHandler(this.buttonWlRefresh_Click);
+            this.buttonWlBattRssi.Location = new System.Drawing.Point(916, 634);
+            this.buttonWlBattRssi.Name = "buttonWlBattRssi";
+            this.buttonWlBattRssi.Size = new System.Drawing.Size(120, 30);
+            this.buttonWlBattRssi.Text = "Battery and signal";
+            this.buttonWlBattRssi.Click += new System.EventHandler(this.buttonWlBattRssi_Click);
             // 
             // diagnostics
             // 
@@ -5905,5 +5912,6 @@ namespace PRiMAtool
         #endregion
 
         private System.Windows.Forms.ToolStripMenuItem virtualKeypadToolStripMenuItem;
+        private System.Windows.Forms.Button buttonWlBattRssi;
     }
 }
