@@ -74,18 +74,6 @@ namespace PanelStandIn
             return null;
         }
 
-        int tagOf(Setting setting)
-        {
-            foreach (KeyValuePair<int, Setting> t in table)
-            {
-                if (t.Value == setting)
-                {
-                    return t.Key;
-                }
-            }
-            return -1;
-        }
-
         /// <summary>
         /// A value sent as little-endian bytes in hex ("05000000" = 5).
         /// </summary>
