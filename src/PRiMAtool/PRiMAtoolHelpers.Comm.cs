@@ -196,24 +196,6 @@ namespace PRiMAtool
             closeServer();
         }
 
-        public void openCloudCommunication()
-        {
-        }
-
-        public void closeCloudCommunication()
-        {
-        }
-
-        public static int BindViaCloud(string pairingCode, string installerCode)
-        {
-            return -1;
-        }
-
-        public static int ConnectToCloud(string key, string installerCode, UInt32 uid)
-        {
-            return -1;
-        }
-
         /// <summary>
         /// Ends the panel's session (the panel restarts it) and takes the tool offline.
         /// </summary>
@@ -224,10 +206,15 @@ namespace PRiMAtool
             {
                 closeServer();
             }
+            else if (primaToolProperties.connectionType == PRiMAtoolProperties.ConnectionType.RemoteCloud)
+            {
+                closeCloud();
+            }
         }
 
         public static void RCdeInit()
         {
+            cloudDeInit();
             ServerRunning = false;
             dropRemotePanel();
             if (ipServer != null)
@@ -340,14 +327,6 @@ namespace PRiMAtool
         public static void LogSendMessage(LogMsgType logMsgType, string msg)
         {
             LogMessageEvent?.Invoke(null, new LogMessageArgs { logMsgType = logMsgType, logMsg = msg });
-        }
-
-        public static void troubleshootConsoleConnect()
-        {
-        }
-
-        public static void troubleshootConsoleDisconnect()
-        {
         }
 
         /// <summary>
@@ -561,6 +540,7 @@ namespace PRiMAtool
                 LogSendMessage(LogMsgType.Warning, "Panel disconnected\n");
                 dropRemotePanel();
             }
+            cloudLinkEnded(link);
         }
 
         private static void linkWrite(string frame)

@@ -34,7 +34,7 @@ namespace PRiMAtool
                 }
 
                 string newVersion = "";
-                string url = @"https://updates.example/PRiMAtool/PRiMAtoolVersion.txt";
+                string url = Properties.Settings.Default.UpdateCheckUrl;
 
                 try
                 {

@@ -92,6 +92,7 @@ namespace PRiMAtool
 			PRiMAtoolHelpers.primaToolProperties.NetworkPort = PRiMAtool.Properties.Settings.Default.NetworkPort;
 			PRiMAtoolHelpers.primaToolProperties.keyAllMight = PRiMAtool.Properties.Settings.Default.keyAllMight;
 			PRiMAtoolHelpers.primaToolProperties.keyAllMightAlwaysUpdate = PRiMAtool.Properties.Settings.Default.programKeyAllMight;
+			PRiMAtoolHelpers.primaToolProperties.rcInitStatus = PRiMAtoolHelpers.RCinit();
 			PRiMAtoolHelpers.primaToolProperties.connectionType = PRiMAtoolHelpers.PRiMAtoolProperties.ConnectionType.Local;
 			PRiMAtoolHelpers.COMport.ReadBufferSize = 2048;
 			// The write buffer is set to 2 bytes while the read buffer holds 2048.

@@ -190,11 +190,11 @@ namespace PRiMAtool
                     // 0x0A1B2C3D. A zero or unparsable UID blocks the key path.
                     if (uint.TryParse(PRiMAtoolHelpers.deviceProperties.Version.UID.Replace(":", ""), NumberStyles.HexNumber, null, out UID_int) && UID_int != 0)
                     {
-                        // load the stored key from the config field
+                        // load the stored key from the config field and the one after it
                         int IndexOf47 = PRiMAtoolHelpers.findTLV(87, PRiMAtoolHelpers.tlv);
                         if (IndexOf47 >= 0)
                         {
-                            cloudKey = PRiMAtoolHelpers.tlv[IndexOf47].fieldvalue + PRiMAtoolHelpers.tlv[IndexOf47].fieldvalue;
+                            cloudKey = PRiMAtoolHelpers.tlv[IndexOf47].fieldvalue + PRiMAtoolHelpers.tlv[IndexOf47 + 1].fieldvalue;
                         }
 
                         // Only a 16-character key starts a connection; anything else shows the

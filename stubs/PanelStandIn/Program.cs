@@ -25,7 +25,7 @@ namespace PanelStandIn
     /// or special tag. Any other tag written is stored in the table; any other text command (the
     /// diagnostics ones) is acknowledged.
     /// </summary>
-    class Panel
+    partial class Panel
     {
         const ulong S_OK = 1;
         const ulong S_UNKNOWN_TLV = 0x1FUL << 32;
@@ -55,6 +55,7 @@ namespace PanelStandIn
             handlers[PanelFrame.tagText(0x3B)] = restart;
             handlers[PanelFrame.tagText(0x4B)] = setClock;
             computed[0x4B] = () => ((uint)(localSeconds() + clockOffset)).ToString("X8");
+            addCloudHandlers();
         }
 
         public void load(string templateFile)
@@ -283,7 +284,7 @@ namespace PanelStandIn
 
     static class Program
     {
-        const string usage = "PanelStandIn.exe (--serial DEVICE | --tcp HOST:PORT) --templates DIR [--model PID] [--version FSET.BUILD] [--uid HEX8] [--code INSTALLERCODE] [--lang en] [--codepage windows-1250] [--set NAME=VALUE]...";
+        const string usage = "PanelStandIn.exe (--serial DEVICE | --tcp HOST:PORT | --cloud HOST:PORT [--pairing CODE9]) --templates DIR [--model PID] [--version FSET.BUILD] [--uid HEX8] [--code INSTALLERCODE] [--lang en] [--codepage windows-1250] [--set NAME=VALUE]...";
 
         static int Main(string[] args)
         {
@@ -307,7 +308,7 @@ namespace PanelStandIn
             if (options.TryGetValue("--uid", out value)) panel.uid = value;
             if (options.TryGetValue("--code", out value)) panel.installerCode = value;
             if (options.TryGetValue("--lang", out value)) panel.lang = value;
-            if (!options.ContainsKey("--serial") && !options.ContainsKey("--tcp"))
+            if (!options.ContainsKey("--serial") && !options.ContainsKey("--tcp") && !options.ContainsKey("--cloud"))
             {
                 Console.Error.WriteLine(usage);
                 return 2;
@@ -318,6 +319,10 @@ namespace PanelStandIn
                 Console.WriteLine((panel.set(s) ? "set " : "no setting for ") + s);
             }
             Encoding codepage = Encoding.GetEncoding(options["--codepage"]);
+            if (options.TryGetValue("--cloud", out value))
+            {
+                return panel.serveCloud(value, options.ContainsKey("--pairing") ? options["--pairing"] : null, codepage);
+            }
             if (options.TryGetValue("--serial", out value))
             {
                 Console.WriteLine("listening on " + value);

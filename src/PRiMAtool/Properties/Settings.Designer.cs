@@ -164,5 +164,38 @@ namespace PRiMAtool.Properties {
                 this["UseStoredRemoteKey"] = value;
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://updates.example/PRiMAtool/PRiMAtoolVersion.txt")]
+        public string UpdateCheckUrl {
+            get {
+                return ((string)(this["UpdateCheckUrl"]));
+            }
+            set {
+                this["UpdateCheckUrl"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1:5590")]
+        public string CloudServer {
+            get {
+                return ((string)(this["CloudServer"]));
+            }
+            set {
+                this["CloudServer"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1:5591")]
+        public string SupportConsoleServer {
+            get {
+                return ((string)(this["SupportConsoleServer"]));
+            }
+            set {
+                this["SupportConsoleServer"] = value;
+            }
+        }
     }
 }
