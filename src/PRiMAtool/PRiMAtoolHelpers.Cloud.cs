@@ -237,7 +237,7 @@ namespace PRiMAtool
                     return;
                 }
                 consoleClient = client;
-                queueForConsole(null, new LogMessageArgs { logMsgType = LogMsgType.Normal, logMsg = primaToolProperties.Version + ", panel " + panelText() + "\n" });
+                queueForConsole(null, new LogMessageArgs { logMsgType = LogMsgType.Normal, logMsg = primaToolProperties.Version + " " + panelText() + "\n" });
                 LogMessageEvent += queueForConsole;
                 raiseOnUiThread(TroubleshootingConsoleRunOk, EventArgs.Empty);
                 runConsole(client);
