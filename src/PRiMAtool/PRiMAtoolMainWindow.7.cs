@@ -295,6 +295,7 @@ namespace PRiMAtool
 
         private void setTimerComOpen()
         {
+            serialReadTimer.Start();
         }
 
         private void setGuiComClose()
@@ -344,6 +345,7 @@ namespace PRiMAtool
 
         private void setTimerComClose()
         {
+            serialReadTimer.Stop();
         }
 
         private void closeComPort()
@@ -470,9 +472,9 @@ namespace PRiMAtool
                 toolStripButtonClone.Enabled = true;
             }
 
-            // The title bar is redrawn as clean, since the data in memory now matches the file
-            // just loaded.
-            updateTitleBar(false);
+            // The title bar and the unsaved flag are cleared, since the data in memory now
+            // matches the file just loaded.
+            notifyUnsavedChanges(false);
 
             // attempt loading event log
             if (!templateMode)
