@@ -56,6 +56,8 @@ namespace PanelStandIn
             handlers[PanelFrame.tagText(0x4B)] = setClock;
             computed[0x4B] = () => ((uint)(localSeconds() + clockOffset)).ToString("X8");
             registerTools();
+            registerDialogs();
+            addCloudHandlers();
         }
 
         public void load(string templateFile)
@@ -258,6 +260,7 @@ namespace PanelStandIn
         {
             byte[] buffer = new byte[2048];
             StringBuilder received = new StringBuilder();
+            push = text => send(link, codepage, text);
             try
             {
                 int count;
@@ -274,20 +277,32 @@ namespace PanelStandIn
                     {
                         Console.WriteLine("broken frame dropped: " + dropped);
                     }
-                    byte[] bytes = codepage.GetBytes(reply.ToString());
-                    link.Write(bytes, 0, bytes.Length);
-                    link.Flush();
+                    send(link, codepage, reply.ToString());
                 }
             }
             catch (IOException)
             {
             }
         }
+
+        /// <summary>
+        /// Writes frames on the link; the answers and the frames the panel sends by itself (a
+        /// stream) may come from two threads.
+        /// </summary>
+        static void send(Stream link, Encoding codepage, string frames)
+        {
+            byte[] bytes = codepage.GetBytes(frames);
+            lock (link)
+            {
+                link.Write(bytes, 0, bytes.Length);
+                link.Flush();
+            }
+        }
     }
 
     static class Program
     {
-        const string usage = "PanelStandIn.exe (--serial DEVICE | --tcp HOST:PORT) --templates DIR [--model PID] [--version FSET.BUILD] [--uid HEX8] [--code INSTALLERCODE] [--lang en] [--codepage windows-1250] [--set NAME=VALUE]...";
+        const string usage = "PanelStandIn.exe (--serial DEVICE | --tcp HOST:PORT | --cloud HOST:PORT [--pairing CODE9]) --templates DIR [--model PID] [--version FSET.BUILD] [--uid HEX8] [--code INSTALLERCODE] [--lang en] [--codepage windows-1250] [--set NAME=VALUE]...";
 
         static int Main(string[] args)
         {
@@ -311,7 +326,7 @@ namespace PanelStandIn
             if (options.TryGetValue("--uid", out value)) panel.uid = value;
             if (options.TryGetValue("--code", out value)) panel.installerCode = value;
             if (options.TryGetValue("--lang", out value)) panel.lang = value;
-            if (!options.ContainsKey("--serial") && !options.ContainsKey("--tcp"))
+            if (!options.ContainsKey("--serial") && !options.ContainsKey("--tcp") && !options.ContainsKey("--cloud"))
             {
                 Console.Error.WriteLine(usage);
                 return 2;
@@ -322,6 +337,10 @@ namespace PanelStandIn
                 Console.WriteLine((panel.set(s) ? "set " : "no setting for ") + s);
             }
             Encoding codepage = Encoding.GetEncoding(options["--codepage"]);
+            if (options.TryGetValue("--cloud", out value))
+            {
+                return panel.serveCloud(value, options.ContainsKey("--pairing") ? options["--pairing"] : null, codepage);
+            }
             if (options.TryGetValue("--serial", out value))
             {
                 Console.WriteLine("listening on " + value);

@@ -30,7 +30,6 @@ namespace PanelStandIn
 
         readonly List<LogEvent> events = new List<LogEvent>();
         readonly Dictionary<int, OPERATION_STATUS> zoneStates = new Dictionary<int, OPERATION_STATUS>();
-        PanelStatusType armState = PanelStatusType.SA_DISARM;
         Encoding logCodepage = Encoding.GetEncoding("windows-1250");
         int logSize = 250;
         bool settingsWrittenLogged;
@@ -92,9 +91,9 @@ namespace PanelStandIn
                     logEvent(arg, false);
                     return true;
                 case "arm":
-                    return setArmState(arg == "stay" ? PanelStatusType.SA_STAY_ARM : PanelStatusType.SA_AWAY_ARM, arg == "stay" ? "Armed stay" : "Armed away");
+                    return setArmState(arg == "stay" ? "armed stay" : "armed away");
                 case "disarm":
-                    return setArmState(PanelStatusType.SA_DISARM, "Disarmed");
+                    return setArmState("disarmed");
                 case "violate":
                     return setZone(number, OPERATION_STATUS.S_VIOLATION, "violated");
                 case "tamper":
@@ -115,10 +114,13 @@ namespace PanelStandIn
             Console.WriteLine("event log: " + text);
         }
 
-        bool setArmState(PanelStatusType state, string text)
+        /// <summary>
+        /// The arming state the keypad also sets (Dialogs.cs), as a mandatory event.
+        /// </summary>
+        bool setArmState(string state)
         {
             armState = state;
-            logEvent(text, true);
+            logEvent(char.ToUpper(state[0]) + state.Substring(1), true);
             return true;
         }
 
@@ -166,7 +168,7 @@ namespace PanelStandIn
         /// entry of the log, MAN_GET_FIRST of the mandatory log, the others the entry at the index
         /// given; each comes with the index of the next older one, and past the oldest comes the
         /// end marker. The log holds the last logSize events, the mandatory log the last
-        /// mandatoryLogSize mandatory ones. The device list (bit 8) has no modules here.
+        /// mandatoryLogSize mandatory ones. The device list (bit 8) is answered in Dialogs.cs.
         /// </summary>
         string logRequest(string value)
         {
@@ -179,7 +181,7 @@ namespace PanelStandIn
             {
                 List<int> section = Enumerable.Range(0, events.Count).Where(i => !mandatory || events[i].mandatory).ToList();
                 section = section.Skip(Math.Max(0, section.Count - (mandatory ? mandatoryLogSize : logSize))).ToList();
-                int at = (request & 0x100) != 0 ? -1 : (type == TLV_LOG_REQ_TYPE.TLV_LOG_RT_GET_FIRST || type == TLV_LOG_REQ_TYPE.TLV_LOG_RT_MAN_GET_FIRST)
+                int at = (type == TLV_LOG_REQ_TYPE.TLV_LOG_RT_GET_FIRST || type == TLV_LOG_REQ_TYPE.TLV_LOG_RT_MAN_GET_FIRST)
                     ? section.Count - 1 : section.FindIndex(i => (i & 0xFFF) == (int)((request >> 12) & 0xFFF));
                 if (at >= 0)
                 {
@@ -189,7 +191,7 @@ namespace PanelStandIn
             }
             if (entry == null)
             {
-                Console.WriteLine(((request & 0x100) != 0 ? "device list" : mandatory ? "mandatory log" : "event log") + " sent to its end");
+                Console.WriteLine((mandatory ? "mandatory log" : "event log") + " sent to its end");
                 return PanelFrame.composeTlv(0x31, "00000000");
             }
             uint seconds = (uint)(entry.time - new DateTime(1970, 1, 1)).TotalSeconds;
@@ -207,7 +209,8 @@ namespace PanelStandIn
             {
                 return exec(PanelFrame.tagText(0x34), (ulong)OPERATION_STATUS.S_NOT_SUPPORTED << 32);
             }
-            StringBuilder answer = new StringBuilder(((int)test).ToString("X2") + ((int)armState).ToString("X2"));
+            PanelStatusType status = armState == "armed away" ? PanelStatusType.SA_AWAY_ARM : armState == "armed stay" ? PanelStatusType.SA_STAY_ARM : PanelStatusType.SA_DISARM;
+            StringBuilder answer = new StringBuilder(((int)test).ToString("X2") + ((int)status).ToString("X2"));
             int zones = table.Values.Count(s => s.name.StartsWith("ZONE_NAME_Z", StringComparison.Ordinal));
             lock (zoneStates)
             {
@@ -219,7 +222,7 @@ namespace PanelStandIn
             }
             if (test == TLV_SYSTEM_TESTS_TYPE.TST_VIEW_INPUTS_INIT)
             {
-                Console.WriteLine("view inputs: " + armState + ", " + zones + " zones");
+                Console.WriteLine("view inputs: " + status + ", " + zones + " zones");
             }
             return PanelFrame.composeTlv(0x35, answer.ToString());
         }
