@@ -28,6 +28,8 @@ namespace PRiMAtool
             PRiMAtoolHelpers.WorkerStatusEvent += new EventHandler(workerStatusEventHandler);
             PRiMAtoolHelpers.CommProgressEvent -= new EventHandler(commProgressEventHandler);
             PRiMAtoolHelpers.CommProgressEvent += new EventHandler(commProgressEventHandler);
+            PRiMAtoolHelpers.IncomingIPConnectionEvent -= new EventHandler(incomingIPConnectionEventHandler);
+            PRiMAtoolHelpers.IncomingIPConnectionEvent += new EventHandler(incomingIPConnectionEventHandler);
             Disposed += new EventHandler(leaveCoreEvents);
             initPRiMAtool();
             setGuiComClose();
@@ -42,6 +44,21 @@ namespace PRiMAtool
             PRiMAtoolHelpers.GuiEvent -= new EventHandler(guiEventHandler);
             PRiMAtoolHelpers.WorkerStatusEvent -= new EventHandler(workerStatusEventHandler);
             PRiMAtoolHelpers.CommProgressEvent -= new EventHandler(commProgressEventHandler);
+            PRiMAtoolHelpers.IncomingIPConnectionEvent -= new EventHandler(incomingIPConnectionEventHandler);
+        }
+
+        /// <summary>
+        /// A panel dialling into the server is taken only when the installer accepts it.
+        /// </summary>
+        private void incomingIPConnectionEventHandler(object sender, EventArgs e)
+        {
+            PRiMAtoolHelpers.IncomingIPConnectionArgs args = (PRiMAtoolHelpers.IncomingIPConnectionArgs)e;
+            invokeOnFormThread(delegate
+            {
+                args.accept = MessageBox.Show(this, Properties.Resources.IpIncomingConnectionMessage + " " + args.remoteEndPoint + "\n"
+                    + Properties.Resources.IpIncomingConnectionMessageQuestion, Properties.Resources.IpIncomingConnectionTitle,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            });
         }
 
         /// <summary>

@@ -168,6 +168,7 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
             menu("remoteTCPIPViaGPRSToolStripMenuItem");
             menu("openCOMPortActionMenuItem");
+            whenMessage(Resources.IpIncomingConnectionTitle, DialogResult.Yes);
             standIn = new StandIn("--tcp 127.0.0.1:" + port, new[] { "--templates", Path.Combine(StandIn.Root(), "src/PRiMAtool/Templates"), "--model", "P64G2" }.Concat(standInArgs).ToArray());
             pumpUntil(() => written("dump 00: 1 settings sent") > 0 && PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.OnlineIdle, "online");
         }
