@@ -520,5 +520,38 @@ namespace PRiMAtool.Tests
                 Assert.Equal(StandIn.Code, PRiMAtoolHelpers.deviceProperties.InstallerCode);
             });
         }
+
+        /// <summary>
+        /// Template programming: a configuration opened as a template is cloned into the panel,
+        /// which takes the values that differ from its own.
+        /// </summary>
+        [Fact]
+        public void OpenedTemplateIsClonedIntoThePanel()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "primatool-clone-template.xml");
+            settings["PRiMAtoolTemplateProgrammingMode"] = true;
+            try
+            {
+                inMessageLoop(() =>
+                {
+                    online();
+                    DataGridView zones = (DataGridView)field("zonesGridView");
+                    zones.Rows[2].Cells["zoneName"].Value = "Cloned zone";
+                    PRiMAtoolHelpers.workFile.Name = file;
+                    PRiMAtoolHelpers.workFile.ShortName = Path.GetFileName(file);
+                    menu("saveToolStripMenuItem");
+                    PRiMAtoolHelpers.templateFile.Name = file;
+                    typeof(PRiMAtoolMainWindow).GetMethod("loadPanelConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { true });
+                    menu("toolStripButtonClone");
+                    waitWritten("write ZONE_NAME_Z3 = Cloned zone");
+                    Assert.Equal(0, written("write ZONE_NAME_Z4"));
+                });
+            }
+            finally
+            {
+                settings["PRiMAtoolTemplateProgrammingMode"] = false;
+                File.Delete(file);
+            }
+        }
     }
 }
