@@ -67,9 +67,11 @@ namespace PRiMAtool
         /// </summary>
         private void PRiMAtoolMainWindow_Shown(object sender, EventArgs e)
         {
+            // Disposed rather than closed: under Mono a Close is not acted on while the update
+            // check's message box is up on its own thread.
             foreach (Splash splash in Application.OpenForms.OfType<Splash>().ToList())
             {
-                splash.Close();
+                splash.Dispose();
             }
             if (Properties.Settings.Default.PRiMAtoolPassword != "")
             {
