@@ -188,6 +188,26 @@ namespace PRiMAtool
         }
 
         /// <summary>
+        /// The values of the settings table, taken before a dialog that writes the table itself.
+        /// </summary>
+        private string[] tlvValues()
+        {
+            return PRiMAtoolHelpers.tlv.Select(t => t.fieldvalue).ToArray();
+        }
+
+        /// <summary>
+        /// The custom SMS, Contact-ID and remote-control rights dialogs change the table without
+        /// telling the window; a value they changed marks the file unsaved.
+        /// </summary>
+        private void notifyUnsavedChangesOf(string[] before)
+        {
+            if (!before.SequenceEqual(tlvValues()))
+            {
+                notifyUnsavedChanges(true);
+            }
+        }
+
+        /// <summary>
         /// Shows the tab pages, group boxes and grid columns of the model whose template is
         /// loaded. unknown shows all of them, because the template load finds its controls by
         /// name and cannot see those on removed pages.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Media;
@@ -571,7 +572,9 @@ public partial class PRiMAtoolMainWindow: Form
                     // TLV index that the dialog edits.
                     string phIdx = remoteCtrlRightsGridView.Rows[e.RowIndex].Cells[remoteCtrlRightsGridView.Columns.IndexOf(PhoneIndex)].Value.ToString();
                     frm = new EditRemoteCtrlRights(index, phIdx);
+                    string[] before = tlvValues();
                     frm.ShowDialog();
+                    notifyUnsavedChangesOf(before);
                     // After the modal dialog closes, the description is rebuilt from the TLV,
                     // whatever button closed the dialog.
                     updateRemoteControlRightsColumn(remoteCtrlRightsGridView, RightsDescr, PRiMAtoolHelpers.tlv[index],
@@ -610,9 +613,11 @@ public partial class PRiMAtoolMainWindow: Form
                 }
 
                 CID_wizard frm = new CID_wizard(cidCodeName, cidPartName, cidZonename);
+                string[] before = tlvValues();
                 // The grid is refreshed only when the wizard returns OK.
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
+                    notifyUnsavedChangesOf(before);
                     // If no code TLV is found, an empty TLV is passed on to the preview.
                     PRiMAtoolHelpers.TLV cidCode = new PRiMAtoolHelpers.TLV();
                     int index = PRiMAtoolHelpers.findTLVbyName(cidCodeName, PRiMAtoolHelpers.tlv);

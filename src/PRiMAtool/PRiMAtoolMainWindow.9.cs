@@ -44,7 +44,9 @@ namespace PRiMAtool
             try
             {
                 CustomSMSConfig csmscfg = new CustomSMSConfig();
+                string[] before = tlvValues();
                 csmscfg.ShowDialog();
+                notifyUnsavedChangesOf(before);
             }
             catch { }
         }
@@ -54,7 +56,9 @@ namespace PRiMAtool
             try
             {
                 CustomSMSConfig csmscfg = new CustomSMSConfig();
+                string[] before = tlvValues();
                 csmscfg.ShowDialog();
+                notifyUnsavedChangesOf(before);
             }
             catch { }
 

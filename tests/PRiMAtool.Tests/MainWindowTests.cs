@@ -288,8 +288,10 @@ namespace PRiMAtool.Tests
                     find<MaskedTextBox>(d, "textBox_751").Text = "Alarm at home";
                     find<Button>(d, "buttonOK").PerformClick();
                 });
+                PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
                 customSms.PerformClick();
                 Assert.IsType<CustomSMSConfig>(dialogs.Single());
+                Assert.True(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
                 Assert.Equal("Alarm at home", PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(751, PRiMAtoolHelpers.tlv)].fieldvalue);
 
                 DataGridView messages = find<DataGridView>(w, "customMsgGridView");
@@ -301,8 +303,10 @@ namespace PRiMAtool.Tests
                     find<NumericUpDown>(d, "numericUpDownZone").Value = 7;
                     find<Button>(d, "buttonOK").PerformClick();
                 });
+                PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
                 cellClick.Invoke(messages, new object[] { new DataGridViewCellEventArgs(messages.Columns["cidViolationEdit"].Index, 1) });
                 Assert.IsType<CID_wizard>(dialogs.Single());
+                Assert.True(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
                 Assert.Equal("0000046A", PRiMAtoolHelpers.tlv[tlvByName("USER_DEFINED_ACTION_CID_CODE_2")].fieldvalue);
                 Assert.Equal("1130 - 02 - 007", messages.Rows[1].Cells["cidViolationView"].Value);
                 Assert.Equal(PRiMAtoolHelpers.highlightColor, messages.Rows[1].Cells["cidViolationView"].Style.BackColor);
@@ -315,8 +319,10 @@ namespace PRiMAtool.Tests
                     userEdit(grid, 1, "ColumnAllow", true);
                     find<Button>(d, "buttonOk").PerformClick();
                 });
+                PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
                 contentClick.Invoke(rights, new object[] { new DataGridViewCellEventArgs(rights.Columns["editRights"].Index, 2) });
                 Assert.IsType<EditRemoteCtrlRights>(dialogs.Single());
+                Assert.True(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
                 Assert.True(PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlv[tlvByName("REMOTE_CTRL_OPTIONS_TELEPHONE_3")].fieldvalue, 1));
                 Assert.Equal(PRiMAtoolHelpers.remoteCtrlRightsList[1], rights.Rows[2].Cells["RightsDescr"].Value);
             }
