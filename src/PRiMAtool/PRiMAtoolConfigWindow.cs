@@ -9,9 +9,10 @@ namespace PRiMAtool
     {
         /// <summary>
         /// Culture names for Settings.Language: the languages getXMLtemplateName has a template
-        /// suffix for. The empty name keeps the system culture.
+        /// suffix for, each with its country (Mono's page setup dialog, which installerCodePrompt
+        /// holds, refuses a neutral culture). The empty name keeps the system culture.
         /// </summary>
-        private static readonly string[] languageNames = { "", "en", "pl", "pt", "sk", "el" };
+        private static readonly string[] languageNames = { "", "en-GB", "pl-PL", "pt-PT", "sk-SK", "el-GR" };
 
         /// <summary>
         /// ConfigSetPassword changes the setting in memory at once, so the password is put back
