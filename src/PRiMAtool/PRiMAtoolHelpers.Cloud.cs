@@ -22,8 +22,6 @@ namespace PRiMAtool
         private static Stream cloudStream;
         private static bool cloudPaired;
         private static TcpClient consoleClient;
-        private static readonly bool appBindingWatched = watchAppBinding();
-
         /// <summary>
         /// Starts the cloud link: 0 when the relay's address (setting CloudServer, "host:port") can
         /// be used, -1 otherwise, for primaToolProperties.rcInitStatus.
@@ -193,17 +191,12 @@ namespace PRiMAtool
         /// A panel that refuses the app-binding request (a failed exec status for tag 161) is
         /// reported to AppBindCloud with the failure origin 9999.
         /// </summary>
-        private static bool watchAppBinding()
+        private static void reportAppBindingFailure(int origin, string status)
         {
-            TlvExecStatusEvent += (s, e) =>
+            if (origin == appBindingRequestTag && !execStatusOk(status))
             {
-                LogEntryEventArgs status = (LogEntryEventArgs)e;
-                if (status.messageOrigin == appBindingRequestTag && (Convert.ToByte(status.logEntry.Substring(0, 2), 16) & 1) == 0)
-                {
-                    LogEntryEvent?.Invoke(null, new LogEntryEventArgs { messageOrigin = appBindingFailedOrigin, logEntry = status.logEntry });
-                }
-            };
-            return true;
+                LogEntryEvent?.Invoke(null, new LogEntryEventArgs { messageOrigin = appBindingFailedOrigin, logEntry = status });
+            }
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -215,13 +214,7 @@ namespace PRiMAtool
         public static void RCdeInit()
         {
             cloudDeInit();
-            ServerRunning = false;
-            dropRemotePanel();
-            if (ipServer != null)
-            {
-                ipServer.Stop();
-                ipServer = null;
-            }
+            stopServer();
             panelLink = null;
             try
             {
@@ -469,6 +462,12 @@ namespace PRiMAtool
 
         private static void closeServer()
         {
+            stopServer();
+            goneOffline();
+        }
+
+        private static void stopServer()
+        {
             ServerRunning = false;
             dropRemotePanel();
             if (ipServer != null)
@@ -476,7 +475,6 @@ namespace PRiMAtool
                 ipServer.Stop();
                 ipServer = null;
             }
-            goneOffline();
         }
 
         /// <summary>
@@ -586,11 +584,17 @@ namespace PRiMAtool
         {
             LogSendMessage(LogMsgType.Incoming, PanelFrame.FrameStart + body + PanelFrame.FrameEnd + "\n");
             PanelFrame frame = PanelFrame.parse(body);
-            bool workerWaiting;
+            // The waiting worker's test is asked once; the frame goes to that same waiter after the
+            // GUI has had it.
+            Func<PanelFrame, bool> waiter = null;
             lock (replyLock)
             {
-                workerWaiting = frame != null && awaitedReply != null && awaitedReply(frame);
+                if (frame != null && awaitedReply != null && awaitedReply(frame))
+                {
+                    waiter = awaitedReply;
+                }
             }
+            bool workerWaiting = waiter != null;
             switch (classifyFrame(frame))
             {
                 case SpecialTLVType.STLV_TOOSHORT:
@@ -599,7 +603,7 @@ namespace PRiMAtool
                 case SpecialTLVType.STLV_STANDARD:
                     if (frame.tag == 0x4B)
                     {
-                        deviceProperties.panelRtc = new DateTime(1970, 1, 1).AddSeconds(Convert.ToUInt32(frame.value, 16));
+                        deviceProperties.panelRtc = panelTime(frame.value);
                     }
                     systemTestReceived(frame);
                     LogEntryEvent?.Invoke(null, new LogEntryEventArgs { messageOrigin = frame.tag, logEntry = frame.value });
@@ -624,13 +628,14 @@ namespace PRiMAtool
                     else if (frame.name == "EXEC" && !workerWaiting)
                     {
                         string[] exec = frame.args.Split(',');
+                        reportAppBindingFailure(PanelFrame.parseTag(exec[0]), exec[exec.Length - 1]);
                         TlvExecStatusEvent?.Invoke(null, new LogEntryEventArgs { messageOrigin = PanelFrame.parseTag(exec[0]), logEntry = exec[exec.Length - 1] });
                     }
                     break;
             }
             lock (replyLock)
             {
-                if (awaitedReply != null && awaitedReply(frame))
+                if (waiter != null && awaitedReply == waiter)
                 {
                     lastReply = frame;
                     awaitedReply = null;
@@ -648,7 +653,7 @@ namespace PRiMAtool
             string[] fields = frame.args.Split(',');
             if (frame.name == "UID")
             {
-                version.UID = Regex.Replace(frame.args.ToUpper(), "(..)(?!$)", "$1:");
+                version.UID = getDisplayStyleUID(frame.args, true);
                 return;
             }
             version.PID = fields[0];
@@ -825,7 +830,11 @@ namespace PRiMAtool
             }
         }
 
-        private static bool templateFitsPanel()
+        /// <summary>
+        /// True when the template in use is the one for deviceProperties.Version (model, feature
+        /// set and build).
+        /// </summary>
+        internal static bool templateFitsPanel()
         {
             DeviceProperties.PanelVersion fit = getTemplateVersionForPanelVersion(deviceProperties.Version);
             DeviceProperties.PanelVersion loaded = primaToolProperties.templateVersion;
@@ -841,14 +850,7 @@ namespace PRiMAtool
             }
             primaToolProperties.State = PrimaToolState.Downloading;
             raiseGuiEvent(GuiEventType.GUI_EVENT_SIMPLE_STATUS, Properties.Resources.PrimatoolStateDownloading);
-            List<int> all = new List<int>();
-            for (int i = 0; i < tlv.Length; i++)
-            {
-                if (tlv[i].actionFlag != TLVActionFlag.TLV_ignored && tlv[i].commStatus != TLVCommStatus.TLV_writeonly)
-                {
-                    all.Add(i);
-                }
-            }
+            List<int> all = tlvIndexes(t => t.actionFlag != TLVActionFlag.TLV_ignored && t.commStatus != TLVCommStatus.TLV_writeonly);
             primaToolProperties.retryAttempts = 0;
             if (!readTlvs(all, 0, PrimaToolState.Downloading))
             {
@@ -881,15 +883,8 @@ namespace PRiMAtool
             }
             primaToolProperties.State = PrimaToolState.Uploading;
             raiseGuiEvent(GuiEventType.GUI_EVENT_SIMPLE_STATUS, Properties.Resources.PrimatoolStateUploading);
-            List<int> list = new List<int>();
-            for (int i = 0; i < tlv.Length; i++)
-            {
-                if (tlv[i].actionFlag != TLVActionFlag.TLV_ignored && tlv[i].commStatus != TLVCommStatus.TLV_readonly
-                    && (job == PrimaToolState.UploadAttempt || tlv[i].valChangedDB))
-                {
-                    list.Add(i);
-                }
-            }
+            List<int> list = tlvIndexes(t => t.actionFlag != TLVActionFlag.TLV_ignored && t.commStatus != TLVCommStatus.TLV_readonly
+                && (job == PrimaToolState.UploadAttempt || t.valChangedDB));
             if (!writeTlvs(list, PrimaToolState.Uploading))
             {
                 return false;
@@ -916,23 +911,47 @@ namespace PRiMAtool
             return true;
         }
 
+        /// <summary>
+        /// A time of the panel: seconds from 1970 as 8 hex digits (its clock, its log entries).
+        /// </summary>
+        private static DateTime panelTime(string hex)
+        {
+            return new DateTime(1970, 1, 1).AddSeconds(Convert.ToUInt32(hex, 16));
+        }
+
         private static bool execSucceeded(PanelFrame ack)
         {
             string[] exec = ack.args.Split(',');
-            return ack.name == "EXEC" && (Convert.ToByte(exec[exec.Length - 1].Substring(0, 2), 16) & 1) != 0;
+            return ack.name == "EXEC" && execStatusOk(exec[exec.Length - 1]);
+        }
+
+        /// <summary>
+        /// Bit 0 of an exec status (16 hex digits, little-endian) is the panel's success.
+        /// </summary>
+        private static bool execStatusOk(string status)
+        {
+            return (Convert.ToByte(status.Substring(0, 2), 16) & 1) != 0;
         }
 
         private static List<int> markedTlvs()
         {
-            List<int> marked = new List<int>();
+            return tlvIndexes(t => t.actionFlag == TLVActionFlag.TLV_not_yet_comm);
+        }
+
+        /// <summary>
+        /// Indexes of the table's entries that keep passes, in table order.
+        /// </summary>
+        private static List<int> tlvIndexes(Func<TLV, bool> keep)
+        {
+            List<int> indexes = new List<int>();
             for (int i = 0; i < tlv.Length; i++)
             {
-                if (tlv[i].actionFlag == TLVActionFlag.TLV_not_yet_comm)
+                if (keep(tlv[i]))
                 {
-                    marked.Add(i);
+                    indexes.Add(i);
                 }
             }
-            return marked;
+            return indexes;
         }
 
         /// <summary>

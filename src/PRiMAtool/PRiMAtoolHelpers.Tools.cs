@@ -114,7 +114,7 @@ namespace PRiMAtool
                 }
                 byte[] entry = hexStringToByteArray(reply.value.Substring(8));
                 EventLogEntry logEntry = new EventLogEntry();
-                logEntry.eventTimeStamp = new DateTime(1970, 1, 1).AddSeconds(Convert.ToUInt32(reply.value.Substring(8, 8), 16));
+                logEntry.eventTimeStamp = panelTime(reply.value.Substring(8, 8));
                 logEntry.commsReport.S1report = (OPERATION_STATUS)entry[4];
                 logEntry.commsReport.S2report = (OPERATION_STATUS)entry[5];
                 logEntry.commsReport.SMSnotif = (OPERATION_STATUS)entry[6];

@@ -489,15 +489,6 @@ namespace PRiMAtool
         }
 
         /// <summary>
-        /// Raises GuiEvent GUI_EVENT_UPDATE_FORMS: the main window loads the template of
-        /// deviceProperties.Version if it is not the one in use, then refreshes the forms.
-        /// </summary>
-        private static void requestFormsUpdate()
-        {
-            GuiEvent?.Invoke(null, new GuiEventArgs { guiEventType = GuiEventType.GUI_EVENT_UPDATE_FORMS });
-        }
-
-        /// <summary>
         /// Loads a configuration file as savePanelConfigFile writes it: DATA/HEADER (UID, PID,
         /// FSET, BUILD, LANG, DID, SID, PTVER, NAME, ADDRESS, NOTES) and one DATA/RECORD per entry
         /// (T = tag in hex, V = value, D = "1" if changed). If the file's model needs another
@@ -562,12 +553,11 @@ namespace PRiMAtool
                 deviceProperties.customerNotes = customer[2];
             }
             deviceProperties.Version = fileVersion;
-            DeviceProperties.PanelVersion neededTemplate = getTemplateVersionForPanelVersion(fileVersion);
-            if (neededTemplate.panelType != primaToolProperties.templateVersion.panelType
-                || neededTemplate.Featureset != primaToolProperties.templateVersion.Featureset
-                || neededTemplate.Build != primaToolProperties.templateVersion.Build)
+            // GUI_EVENT_UPDATE_FORMS: the main window loads the template of the file's model if it
+            // is not the one in use.
+            if (!templateFitsPanel())
             {
-                requestFormsUpdate();
+                raiseGuiEvent(GuiEventType.GUI_EVENT_UPDATE_FORMS, "");
             }
 
             foreach (Tuple<int, string, bool> record in records)
@@ -594,7 +584,7 @@ namespace PRiMAtool
             {
                 primaToolProperties.UnsavedChanges = false;
             }
-            requestFormsUpdate();
+            raiseGuiEvent(GuiEventType.GUI_EVENT_UPDATE_FORMS, "");
         }
 
         /// <summary>

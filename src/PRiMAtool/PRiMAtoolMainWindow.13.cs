@@ -11,6 +11,12 @@ namespace PRiMAtool
     {
         private PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
 
+        /// <summary>
+        /// Icons of the home-control keypad preview, by the index of the template's icon list; made
+        /// once, on the first preview.
+        /// </summary>
+        private Image[] homeControlIcons;
+
         private Color[] LogMsgTypeColor = { Color.Blue, Color.Green, Color.Black, Color.Orange, Color.Red, Color.Purple };
 
         /// <summary>
@@ -91,20 +97,22 @@ namespace PRiMAtool
                     invokeOnFormThread(delegate
                     {
                         // A file or a panel of another model first gets its own template, which
-                        // resets the table to that template's defaults.
-                        DeviceProperties.PanelVersion wanted = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
-                        DeviceProperties.PanelVersion loaded = PRiMAtoolHelpers.primaToolProperties.templateVersion;
-                        if (wanted.panelType != loaded.panelType || wanted.Featureset != loaded.Featureset || wanted.Build != loaded.Build)
+                        // resets the table to that template's defaults and fills the forms.
+                        if (!PRiMAtoolHelpers.templateFitsPanel())
                         {
+                            PanelType panelType = PRiMAtoolHelpers.deviceProperties.Version.panelType;
                             setUpTabs(PanelType.unknown);
                             assignChangeNotificationEvents(onChangeEvent.Unsubscribe);
                             PRiMAtoolHelpers.primaToolProperties.DataValidation = false;
-                            loadTemplate(wanted.panelType);
-                            setUpTabs(wanted.panelType);
+                            loadTemplate(panelType);
+                            setUpTabs(panelType);
                         }
-                        PRiMAtoolHelpers.primaToolProperties.DataValidation = false;
-                        updateForms();
-                        PRiMAtoolHelpers.primaToolProperties.DataValidation = true;
+                        else
+                        {
+                            PRiMAtoolHelpers.primaToolProperties.DataValidation = false;
+                            updateForms();
+                            PRiMAtoolHelpers.primaToolProperties.DataValidation = true;
+                        }
                     });
                     break;
                 case GuiEventType.GUI_EVENT_COM_OPEN_TIMER:
@@ -389,14 +397,14 @@ namespace PRiMAtool
             Label[] labels = { labelButtonF2, labelButtonF3, labelButtonF5, labelButtonF6 };
             PictureBox[] iconBoxes = { pictureBoxButtonIconF2, pictureBoxButtonIconF3, pictureBoxButtonIconF5, pictureBoxButtonIconF6 };
             PictureBox[] pointers = { pictureBoxPointerF2, pictureBoxPointerF3, pictureBoxPointerF5, pictureBoxPointerF6 };
-            Image[] iconImages = { null, Properties.Resources.icon_control_on, Properties.Resources.icon_control_off,
-                                   Properties.Resources.icon_control_lights_on, Properties.Resources.icon_control_lights_off,
-                                   Properties.Resources.icon_control_gate_open, Properties.Resources.icon_control_gate_close,
-                                   Properties.Resources.icon_control_garage_open, Properties.Resources.icon_control_garage_close,
-                                   Properties.Resources.icon_control_roller_up, Properties.Resources.icon_control_roller_down,
-                                   Properties.Resources.icon_control_heating_on, Properties.Resources.icon_control_heating_off,
-                                   Properties.Resources.icon_control_sprinkler_on, Properties.Resources.icon_control_sprinkler_off,
-                                   Properties.Resources.icon_control_ventillation_on, Properties.Resources.icon_control_ventillation_off };
+            homeControlIcons = homeControlIcons ?? new Image[] { null, Properties.Resources.icon_control_on, Properties.Resources.icon_control_off,
+                                                                 Properties.Resources.icon_control_lights_on, Properties.Resources.icon_control_lights_off,
+                                                                 Properties.Resources.icon_control_gate_open, Properties.Resources.icon_control_gate_close,
+                                                                 Properties.Resources.icon_control_garage_open, Properties.Resources.icon_control_garage_close,
+                                                                 Properties.Resources.icon_control_roller_up, Properties.Resources.icon_control_roller_down,
+                                                                 Properties.Resources.icon_control_heating_on, Properties.Resources.icon_control_heating_off,
+                                                                 Properties.Resources.icon_control_sprinkler_on, Properties.Resources.icon_control_sprinkler_off,
+                                                                 Properties.Resources.icon_control_ventillation_on, Properties.Resources.icon_control_ventillation_off };
             labelMenuTitle.Text = (string)row.Cells[homeControlGridView.Columns.IndexOf(columnTitle)].Value;
             for (int k = 0; k < functions.Length; k++)
             {
@@ -404,7 +412,7 @@ namespace PRiMAtool
                 DataGridViewComboBoxCell icon = (DataGridViewComboBoxCell)row.Cells[homeControlGridView.Columns.IndexOf(icons[k])];
                 int iconIdx = icon.Items.IndexOf(icon.Value);
                 labels[k].Text = (function.Value == null) ? Properties.Resources.buttonLabelNotAssigned : function.Value.ToString();
-                iconBoxes[k].Image = (iconIdx >= 0 && iconIdx < iconImages.Length) ? iconImages[iconIdx] : null;
+                iconBoxes[k].Image = (iconIdx >= 0 && iconIdx < homeControlIcons.Length) ? homeControlIcons[iconIdx] : null;
                 pointers[k].Visible = (columnIndex >= homeControlGridView.Columns.IndexOf(functions[k]) && columnIndex <= homeControlGridView.Columns.IndexOf(icons[k]));
             }
         }

@@ -384,8 +384,12 @@ namespace PRiMAtool
         {
             // Mono raises CellValueChanged again even for an equal text, so only a changed text is
             // written back.
-            if (cell.Value != null && (string)cell.Value != System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", ""))
-                cell.Value = System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", "");
+            if (cell.Value != null)
+            {
+                string number = System.Text.RegularExpressions.Regex.Replace((string)cell.Value, "[^0123456789+]", "");
+                if ((string)cell.Value != number)
+                    cell.Value = number;
+            }
         }
 
         #region event_handlers

@@ -89,7 +89,8 @@ namespace PRiMAtool
         private const int indexOfLogicalOR = 28;
 
         /// <summary>
-        /// These three flags are false by default as fields, so updates run until one is set.
+        /// This flag, like the two of BraneNexMainWindow.cs, is false by default as a field, so
+        /// updates run until it is set.
         /// </summary>
         private bool doNotUpdatePartColumns;
 
@@ -1033,8 +1034,5 @@ namespace PRiMAtool
         private DataGridViewTextBoxColumn wlParam;
         private GroupBox groupBoxTestTransmissions;
         private CheckBox checkBoxAutoScroll;
-        /// <summary>
-        /// This field is the last one declared in this class.
-        /// </summary>
     }
 }
