@@ -44,9 +44,6 @@ namespace PanelStandIn
             handlers[PanelFrame.tagText(15)] = code => code == "" ? quickArm(15, "armed stay") : addUser(code);
             handlers[PanelFrame.tagText(16)] = removeUser;
             handlers[PanelFrame.tagText(101)] = setInstallerCode;
-            Func<string, string> eventLog;
-            handlers.TryGetValue(PanelFrame.tagText(0x30), out eventLog);
-            handlers[PanelFrame.tagText(0x30)] = v => (littleEndian(v) & 0x100) != 0 ? moduleEntry(littleEndian(v)) : eventLog != null ? eventLog(v) : write(0x30, v);
             handlers[PanelFrame.tagText(0x3E)] = extenderPool;
             handlers[PanelFrame.tagText(0x7C)] = registerModules;
             handlers[PanelFrame.tagText(tagBinding)] = startBinding;

@@ -168,11 +168,16 @@ namespace PanelStandIn
         /// entry of the log, MAN_GET_FIRST of the mandatory log, the others the entry at the index
         /// given; each comes with the index of the next older one, and past the oldest comes the
         /// end marker. The log holds the last logSize events, the mandatory log the last
-        /// mandatoryLogSize mandatory ones. The device list (bit 8) is answered in Dialogs.cs.
+        /// mandatoryLogSize mandatory ones. A request with bit 8 set asks for the device list
+        /// instead (moduleEntry, Dialogs.cs).
         /// </summary>
         string logRequest(string value)
         {
-            ulong request = BitConverter.ToUInt64(fromHex(value), 0);
+            ulong request = littleEndian(value);
+            if ((request & 0x100) != 0)
+            {
+                return moduleEntry(request);
+            }
             TLV_LOG_REQ_TYPE type = (TLV_LOG_REQ_TYPE)(request & 0xFF);
             bool mandatory = type >= TLV_LOG_REQ_TYPE.TLV_LOG_RT_MAN_GET_FIRST && type <= TLV_LOG_REQ_TYPE.TLV_LOG_RT_MAN_GET_PREV;
             LogEvent entry = null;
