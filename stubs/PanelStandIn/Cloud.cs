@@ -65,7 +65,7 @@ namespace PanelStandIn
             if (!onCloud)
             {
                 Console.WriteLine("app binding refused: not on the cloud");
-                return exec(PanelFrame.tagText(161), 0);
+                return exec(PanelFrame.tagText(161), (ulong)OPERATION_STATUS.S_ERROR);
             }
             string code = makeCode(9);
             Setting s;

@@ -10,9 +10,6 @@ namespace PanelStandIn
 {
     partial class Panel
     {
-        const ulong S_FULL = 0x02;
-        const ulong S_NOT_FOUND = 0x04;
-        const ulong S_WRONG_PIN = 0x0C;
         const int tagBinding = 1715;
         const int tagBindingStatus = 1716;
         const int tagBindingResponse = 1717;
@@ -130,7 +127,7 @@ namespace PanelStandIn
             if (!validCode(code) || codeInUse(code))
             {
                 Console.WriteLine("new user code " + code + " refused");
-                return exec(PanelFrame.tagText(15), S_WRONG_PIN);
+                return exec(PanelFrame.tagText(15), (ulong)OPERATION_STATUS.S_WRONG_PIN);
             }
             Setting s;
             for (int n = 1; (s = named("CODE_USER_" + n)) != null; n++)
@@ -139,11 +136,11 @@ namespace PanelStandIn
                 {
                     s.value = code;
                     Console.WriteLine("user " + n + " added");
-                    return exec(PanelFrame.tagText(15), S_OK | (ulong)(n + 3) << 6);
+                    return exec(PanelFrame.tagText(15), (ulong)OPERATION_STATUS.S_OK | (ulong)(n + 3) << 6);
                 }
             }
             Console.WriteLine("no free user left");
-            return exec(PanelFrame.tagText(15), S_FULL);
+            return exec(PanelFrame.tagText(15), (ulong)OPERATION_STATUS.S_FULL);
         }
 
         string removeUser(string index)
@@ -153,7 +150,7 @@ namespace PanelStandIn
             if (n < 1 || code == null || code.value == "")
             {
                 Console.WriteLine("remove user: no user " + n);
-                return exec(PanelFrame.tagText(16), S_NOT_FOUND);
+                return exec(PanelFrame.tagText(16), (ulong)OPERATION_STATUS.S_NOT_FOUND);
             }
             foreach (string prefix in new[] { "CODE_USER_", "NAME_OF_USER_", "PRIVIL_OF_USER_" })
             {
@@ -164,7 +161,7 @@ namespace PanelStandIn
                 }
             }
             Console.WriteLine("user " + n + " removed");
-            return exec(PanelFrame.tagText(16), S_OK);
+            return exec(PanelFrame.tagText(16), (ulong)OPERATION_STATUS.S_OK);
         }
 
         string setInstallerCode(string code)
@@ -172,11 +169,11 @@ namespace PanelStandIn
             if (!validCode(code))
             {
                 Console.WriteLine("installer code " + code + " refused");
-                return exec(PanelFrame.tagText(101), S_WRONG_PIN);
+                return exec(PanelFrame.tagText(101), (ulong)OPERATION_STATUS.S_WRONG_PIN);
             }
             installerCode = code;
             Console.WriteLine("installer code changed to " + code);
-            return exec(PanelFrame.tagText(101), S_OK);
+            return exec(PanelFrame.tagText(101), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -187,11 +184,11 @@ namespace PanelStandIn
             if (!validCode(code) || code == installerCode || !codeInUse(code))
             {
                 Console.WriteLine("keypad: wrong code " + code);
-                return exec(PanelFrame.tagText(tag), S_WRONG_PIN);
+                return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_WRONG_PIN);
             }
             setArmState(armState == "disarmed" ? arming : "disarmed");
             Console.WriteLine("keypad: " + armState);
-            return exec(PanelFrame.tagText(tag), S_OK);
+            return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_OK);
         }
 
         string quickArm(int tag, string arming)
@@ -201,7 +198,7 @@ namespace PanelStandIn
                 setArmState(arming);
             }
             Console.WriteLine("keypad quick arm: " + armState);
-            return exec(PanelFrame.tagText(tag), S_OK);
+            return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -284,7 +281,7 @@ namespace PanelStandIn
         {
             extenderRegistered = true;
             Console.WriteLine("modules registered");
-            return exec(PanelFrame.tagText(0x7C), S_OK);
+            return exec(PanelFrame.tagText(0x7C), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -301,17 +298,17 @@ namespace PanelStandIn
             {
                 bindingLine = -1;
                 Console.WriteLine("binding stopped");
-                return exec(PanelFrame.tagText(tagBinding), S_OK);
+                return exec(PanelFrame.tagText(tagBinding), (ulong)OPERATION_STATUS.S_OK);
             }
             if (!table.TryGetValue(line, out s) || slotOf(s.name) == null)
             {
                 Console.WriteLine("binding refused: no wireless line " + line);
-                return exec(PanelFrame.tagText(tagBinding), S_NOT_FOUND);
+                return exec(PanelFrame.tagText(tagBinding), (ulong)OPERATION_STATUS.S_NOT_FOUND);
             }
             bindingLine = line;
             bindingStart = Environment.TickCount;
             Console.WriteLine("binding " + s.name + ": waiting for the device");
-            return exec(PanelFrame.tagText(tagBinding), S_OK);
+            return exec(PanelFrame.tagText(tagBinding), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>

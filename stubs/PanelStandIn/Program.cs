@@ -27,9 +27,6 @@ namespace PanelStandIn
     /// </summary>
     partial class Panel
     {
-        const ulong S_OK = 1;
-        const ulong S_UNKNOWN_TLV = 0x1FUL << 32;
-
         public string pid = "P16G2";
         public string version = "2.1";
         public string lang = "en";
@@ -156,7 +153,7 @@ namespace PanelStandIn
                 return write(frame.tag, frame.value);
             }
             Console.WriteLine("command " + frame.name + (frame.args == "" ? "" : " " + frame.args));
-            return exec(frame.name, S_OK);
+            return exec(frame.name, (ulong)OPERATION_STATUS.S_OK);
         }
 
         static string exec(string key, ulong status)
@@ -170,12 +167,12 @@ namespace PanelStandIn
             if (!table.TryGetValue(tag, out s))
             {
                 Console.WriteLine("write of unknown tag " + tag + " refused");
-                return exec(PanelFrame.tagText(tag), S_UNKNOWN_TLV);
+                return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_UNKNOWN_TLV << 32);
             }
             s.value = value;
             Console.WriteLine("write " + s.name + " = " + value);
             settingWritten();
-            return exec(PanelFrame.tagText(tag), S_OK);
+            return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_OK);
         }
 
         string authorise(string code)
@@ -209,7 +206,7 @@ namespace PanelStandIn
                 }
                 else
                 {
-                    reply.Append(exec(fields[i], S_UNKNOWN_TLV));
+                    reply.Append(exec(fields[i], (ulong)OPERATION_STATUS.S_UNKNOWN_TLV << 32));
                 }
             }
             Console.WriteLine("dump " + fields[0] + ": " + (fields.Length - 1) + " settings sent");
@@ -229,7 +226,7 @@ namespace PanelStandIn
             }
             Console.WriteLine((namePrefix == "" ? "reset to factory defaults: " : "user codes reset: ") + count + " settings");
             logEvent(namePrefix == "" ? "Factory defaults restored" : "User codes reset", false);
-            return exec(command, S_OK);
+            return exec(command, (ulong)OPERATION_STATUS.S_OK);
         }
 
         string restart(string value)
@@ -250,7 +247,7 @@ namespace PanelStandIn
             long seconds = Convert.ToUInt32(value, 16);
             clockOffset = seconds - localSeconds();
             Console.WriteLine("clock set to " + new DateTime(1970, 1, 1).AddSeconds(seconds).ToString("yyyy-MM-dd HH:mm:ss"));
-            return exec(PanelFrame.tagText(0x4B), S_OK);
+            return exec(PanelFrame.tagText(0x4B), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
