@@ -74,7 +74,7 @@ namespace PanelStandIn
                 s.value = code;
             }
             Console.WriteLine("app binding code " + code);
-            return PanelFrame.composeTlv(162, "01000000" + BitConverter.ToString(Encoding.ASCII.GetBytes(code)).Replace("-", "") + "000000");
+            return PanelFrame.composeTlv(162, "01000000" + toHex(Encoding.ASCII.GetBytes(code)) + "000000");
         }
 
         /// <summary>

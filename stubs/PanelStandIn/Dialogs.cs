@@ -83,7 +83,7 @@ namespace PanelStandIn
 
         static string littleEndianHex(uint value)
         {
-            return BitConverter.ToString(BitConverter.GetBytes(value)).Replace("-", "");
+            return toHex(BitConverter.GetBytes(value));
         }
 
         static bool validCode(string code)
@@ -253,7 +253,7 @@ namespace PanelStandIn
             int statusBit = (pid.EndsWith("G2") && pid != "GSM8G2") || pid == "P64" ? 17 : 16;
             bool registered = index < list.Count - 1 || extenderRegistered;
             uint control = 1u | (uint)(index + 1) << 1 | (registered ? 1u << statusBit : 0);
-            return PanelFrame.composeTlv(0x31, littleEndianHex(control) + BitConverter.ToString(Encoding.ASCII.GetBytes(list[index])).Replace("-", ""));
+            return PanelFrame.composeTlv(0x31, littleEndianHex(control) + toHex(Encoding.ASCII.GetBytes(list[index])));
         }
 
         /// <summary>

@@ -158,7 +158,7 @@ namespace PanelStandIn
 
         static string exec(string key, ulong status)
         {
-            return PanelFrame.composeText("EXEC", key + "," + BitConverter.ToString(BitConverter.GetBytes(status)).Replace("-", ""));
+            return PanelFrame.composeText("EXEC", key + "," + toHex(BitConverter.GetBytes(status)));
         }
 
         string write(int tag, string value)
