@@ -114,15 +114,13 @@ namespace PanelStandIn
         public bool set(string nameAndValue)
         {
             int eq = nameAndValue.IndexOf('=');
-            foreach (Setting s in table.Values)
+            Setting s = eq > 0 ? named(nameAndValue.Substring(0, eq)) : null;
+            if (s == null)
             {
-                if (eq > 0 && s.name == nameAndValue.Substring(0, eq))
-                {
-                    s.value = nameAndValue.Substring(eq + 1);
-                    return true;
-                }
+                return false;
             }
-            return false;
+            s.value = nameAndValue.Substring(eq + 1);
+            return true;
         }
 
         /// <summary>
