@@ -306,6 +306,10 @@ namespace PanelStandIn
             List<string> sets = new List<string>();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
+                if (args[i].StartsWith("--"))
+                {
+                    panel.operate(args[i].Substring(2) + " " + args[i + 1]);
+                }
                 if (args[i] == "--set")
                 {
                     sets.Add(args[i + 1]);
@@ -315,6 +319,7 @@ namespace PanelStandIn
                     options[args[i]] = args[i + 1];
                 }
             }
+            panel.readConsole();
             string value;
             if (options.TryGetValue("--model", out value)) panel.pid = value;
             if (options.TryGetValue("--version", out value)) panel.version = value;

@@ -38,10 +38,7 @@ namespace PanelStandIn
         int receivedBlocks;
 
         /// <summary>
-        /// Registers the handlers of the tools windows and carries out, in their order, the
-        /// command-line options --log-size N, --event TEXT, --arm away|stay, --violate N,
-        /// --tamper N, --restore N; later the same as lines on standard input ("violate 3",
-        /// "arm away", "disarm", "event Door opened").
+        /// Registers the handlers of the tools windows.
         /// </summary>
         void registerTools()
         {
@@ -52,14 +49,15 @@ namespace PanelStandIn
             handlers["FIRMWARE_END"] = firmwareEnd;
             open.Add("FIRMWARE");
             open.Add("FIRMWARE_END");
-            string[] args = Environment.GetCommandLineArgs();
-            for (int i = 1; i + 1 < args.Length; i++)
-            {
-                if (args[i].StartsWith("--"))
-                {
-                    operate(args[i].Substring(2) + " " + args[i + 1]);
-                }
-            }
+        }
+
+        /// <summary>
+        /// From now on carries out the lines on standard input ("violate 3", "arm away", "disarm",
+        /// "event Door opened"); Main starts it once it has handed each command-line option to
+        /// operate.
+        /// </summary>
+        public void readConsole()
+        {
             new Thread(() =>
             {
                 string line;
@@ -73,7 +71,12 @@ namespace PanelStandIn
             }) { IsBackground = true }.Start();
         }
 
-        bool operate(string line)
+        /// <summary>
+        /// One line of standard input or one command-line option without its "--", in the order
+        /// given: log-size N, codepage NAME, event TEXT, arm away|stay, disarm, violate N, tamper N,
+        /// restore N; anything else is not carried out (false).
+        /// </summary>
+        public bool operate(string line)
         {
             string[] words = line.Trim().Split(new[] { ' ' }, 2);
             string arg = words.Length > 1 ? words[1] : "";
