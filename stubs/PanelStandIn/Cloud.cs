@@ -97,8 +97,7 @@ namespace PanelStandIn
                         dialFailed = false;
                         authorised = false;
                         sessionEnded = () => client.Client.Shutdown(SocketShutdown.Both);
-                        byte[] register = codepage.GetBytes(PanelFrame.composeText("REGISTER", uid + "," + pairingCode + "," + key));
-                        client.GetStream().Write(register, 0, register.Length);
+                        send(client.GetStream(), codepage, PanelFrame.composeText("REGISTER", uid + "," + pairingCode + "," + key));
                         serve(client.GetStream(), codepage);
                     }
                     Console.WriteLine("cloud connection closed");
