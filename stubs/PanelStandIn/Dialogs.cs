@@ -429,9 +429,10 @@ namespace PanelStandIn
             List<uint> devices = new List<uint>();
             for (int slot = 1; slot <= 80; slot++)
             {
-                if (boundUid(slot) != 0)
+                uint id = boundUid(slot);
+                if (id != 0)
                 {
-                    devices.Add(boundUid(slot));
+                    devices.Add(id);
                 }
             }
             int sample = evohubSample++;
