@@ -12,8 +12,7 @@ set -e
 cd "$(dirname "$0")/.."
 root=$PWD
 dotnet build src/PRiMAtool/PRiMAtool.csproj -c Release -nologo -v q
-dotnet build stubs/PanelStandIn/PanelStandIn.csproj -c Release -nologo -v q
-for p in CloudRelay SupportConsole UpdateServer; do dotnet build stubs/$p/$p.csproj -c Release -nologo -v q; done
+for p in PanelStandIn CloudRelay SupportConsole UpdateServer; do dotnet build stubs/$p/$p.csproj -c Release -nologo -v q; done
 mkdir -p stubs/bin
 gcc -shared -fPIC -o stubs/bin/ptyserial.so stubs/ptyserial.c -ldl
 exe=$root/src/PRiMAtool/bin/Release/net48/PRiMAtool.exe
@@ -59,8 +58,6 @@ sleep 1
 mono stubs/PanelStandIn/bin/Release/net48/PanelStandIn.exe --cloud 127.0.0.1:5590 --pairing CLD234567 --uid 0C1D2E3F --templates src/PRiMAtool/Templates --code 1234 &
 cloud_pids="$cloud_pids $!"
 cd src/PRiMAtool/bin/Release/net48
-if [ -n "$DISPLAY" ]; then
-    LANG=en_US.UTF-8 XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all mono PRiMAtool.exe
-else
-    LANG=en_US.UTF-8 XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all xvfb-run -a mono PRiMAtool.exe
-fi
+run=
+[ -n "$DISPLAY" ] || run="xvfb-run -a"
+LANG=en_US.UTF-8 XDG_DATA_HOME=$store LD_PRELOAD=$root/stubs/bin/ptyserial.so MONO_IOMAP=all $run mono PRiMAtool.exe
