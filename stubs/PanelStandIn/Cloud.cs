@@ -65,7 +65,7 @@ namespace PanelStandIn
             if (!onCloud)
             {
                 Console.WriteLine("app binding refused: not on the cloud");
-                return exec(PanelFrame.tagText(161), 0);
+                return exec(PanelFrame.tagText(161), (ulong)OPERATION_STATUS.S_ERROR);
             }
             string code = makeCode(9);
             Setting s;
@@ -74,7 +74,7 @@ namespace PanelStandIn
                 s.value = code;
             }
             Console.WriteLine("app binding code " + code);
-            return PanelFrame.composeTlv(162, "01000000" + BitConverter.ToString(Encoding.ASCII.GetBytes(code)).Replace("-", "") + "000000");
+            return PanelFrame.composeTlv(162, "01000000" + toHex(Encoding.ASCII.GetBytes(code)) + "000000");
         }
 
         /// <summary>
@@ -97,8 +97,7 @@ namespace PanelStandIn
                         dialFailed = false;
                         authorised = false;
                         sessionEnded = () => client.Client.Shutdown(SocketShutdown.Both);
-                        byte[] register = codepage.GetBytes(PanelFrame.composeText("REGISTER", uid + "," + pairingCode + "," + key));
-                        client.GetStream().Write(register, 0, register.Length);
+                        send(client.GetStream(), codepage, PanelFrame.composeText("REGISTER", uid + "," + pairingCode + "," + key));
                         serve(client.GetStream(), codepage);
                     }
                     Console.WriteLine("cloud connection closed");

@@ -10,9 +10,6 @@ namespace PanelStandIn
 {
     partial class Panel
     {
-        const ulong S_FULL = 0x02;
-        const ulong S_NOT_FOUND = 0x04;
-        const ulong S_WRONG_PIN = 0x0C;
         const int tagBinding = 1715;
         const int tagBindingStatus = 1716;
         const int tagBindingResponse = 1717;
@@ -44,9 +41,6 @@ namespace PanelStandIn
             handlers[PanelFrame.tagText(15)] = code => code == "" ? quickArm(15, "armed stay") : addUser(code);
             handlers[PanelFrame.tagText(16)] = removeUser;
             handlers[PanelFrame.tagText(101)] = setInstallerCode;
-            Func<string, string> eventLog;
-            handlers.TryGetValue(PanelFrame.tagText(0x30), out eventLog);
-            handlers[PanelFrame.tagText(0x30)] = v => (littleEndian(v) & 0x100) != 0 ? moduleEntry(littleEndian(v)) : eventLog != null ? eventLog(v) : write(0x30, v);
             handlers[PanelFrame.tagText(0x3E)] = extenderPool;
             handlers[PanelFrame.tagText(0x7C)] = registerModules;
             handlers[PanelFrame.tagText(tagBinding)] = startBinding;
@@ -89,7 +83,7 @@ namespace PanelStandIn
 
         static string littleEndianHex(uint value)
         {
-            return BitConverter.ToString(BitConverter.GetBytes(value)).Replace("-", "");
+            return toHex(BitConverter.GetBytes(value));
         }
 
         static bool validCode(string code)
@@ -133,7 +127,7 @@ namespace PanelStandIn
             if (!validCode(code) || codeInUse(code))
             {
                 Console.WriteLine("new user code " + code + " refused");
-                return exec(PanelFrame.tagText(15), S_WRONG_PIN);
+                return exec(PanelFrame.tagText(15), (ulong)OPERATION_STATUS.S_WRONG_PIN);
             }
             Setting s;
             for (int n = 1; (s = named("CODE_USER_" + n)) != null; n++)
@@ -142,11 +136,11 @@ namespace PanelStandIn
                 {
                     s.value = code;
                     Console.WriteLine("user " + n + " added");
-                    return exec(PanelFrame.tagText(15), S_OK | (ulong)(n + 3) << 6);
+                    return exec(PanelFrame.tagText(15), (ulong)OPERATION_STATUS.S_OK | (ulong)(n + 3) << 6);
                 }
             }
             Console.WriteLine("no free user left");
-            return exec(PanelFrame.tagText(15), S_FULL);
+            return exec(PanelFrame.tagText(15), (ulong)OPERATION_STATUS.S_FULL);
         }
 
         string removeUser(string index)
@@ -156,7 +150,7 @@ namespace PanelStandIn
             if (n < 1 || code == null || code.value == "")
             {
                 Console.WriteLine("remove user: no user " + n);
-                return exec(PanelFrame.tagText(16), S_NOT_FOUND);
+                return exec(PanelFrame.tagText(16), (ulong)OPERATION_STATUS.S_NOT_FOUND);
             }
             foreach (string prefix in new[] { "CODE_USER_", "NAME_OF_USER_", "PRIVIL_OF_USER_" })
             {
@@ -167,7 +161,7 @@ namespace PanelStandIn
                 }
             }
             Console.WriteLine("user " + n + " removed");
-            return exec(PanelFrame.tagText(16), S_OK);
+            return exec(PanelFrame.tagText(16), (ulong)OPERATION_STATUS.S_OK);
         }
 
         string setInstallerCode(string code)
@@ -175,11 +169,11 @@ namespace PanelStandIn
             if (!validCode(code))
             {
                 Console.WriteLine("installer code " + code + " refused");
-                return exec(PanelFrame.tagText(101), S_WRONG_PIN);
+                return exec(PanelFrame.tagText(101), (ulong)OPERATION_STATUS.S_WRONG_PIN);
             }
             installerCode = code;
             Console.WriteLine("installer code changed to " + code);
-            return exec(PanelFrame.tagText(101), S_OK);
+            return exec(PanelFrame.tagText(101), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -190,11 +184,11 @@ namespace PanelStandIn
             if (!validCode(code) || code == installerCode || !codeInUse(code))
             {
                 Console.WriteLine("keypad: wrong code " + code);
-                return exec(PanelFrame.tagText(tag), S_WRONG_PIN);
+                return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_WRONG_PIN);
             }
             setArmState(armState == "disarmed" ? arming : "disarmed");
             Console.WriteLine("keypad: " + armState);
-            return exec(PanelFrame.tagText(tag), S_OK);
+            return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_OK);
         }
 
         string quickArm(int tag, string arming)
@@ -204,7 +198,7 @@ namespace PanelStandIn
                 setArmState(arming);
             }
             Console.WriteLine("keypad quick arm: " + armState);
-            return exec(PanelFrame.tagText(tag), S_OK);
+            return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -259,7 +253,7 @@ namespace PanelStandIn
             int statusBit = (pid.EndsWith("G2") && pid != "GSM8G2") || pid == "P64" ? 17 : 16;
             bool registered = index < list.Count - 1 || extenderRegistered;
             uint control = 1u | (uint)(index + 1) << 1 | (registered ? 1u << statusBit : 0);
-            return PanelFrame.composeTlv(0x31, littleEndianHex(control) + BitConverter.ToString(Encoding.ASCII.GetBytes(list[index])).Replace("-", ""));
+            return PanelFrame.composeTlv(0x31, littleEndianHex(control) + toHex(Encoding.ASCII.GetBytes(list[index])));
         }
 
         /// <summary>
@@ -287,7 +281,7 @@ namespace PanelStandIn
         {
             extenderRegistered = true;
             Console.WriteLine("modules registered");
-            return exec(PanelFrame.tagText(0x7C), S_OK);
+            return exec(PanelFrame.tagText(0x7C), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -304,17 +298,17 @@ namespace PanelStandIn
             {
                 bindingLine = -1;
                 Console.WriteLine("binding stopped");
-                return exec(PanelFrame.tagText(tagBinding), S_OK);
+                return exec(PanelFrame.tagText(tagBinding), (ulong)OPERATION_STATUS.S_OK);
             }
             if (!table.TryGetValue(line, out s) || slotOf(s.name) == null)
             {
                 Console.WriteLine("binding refused: no wireless line " + line);
-                return exec(PanelFrame.tagText(tagBinding), S_NOT_FOUND);
+                return exec(PanelFrame.tagText(tagBinding), (ulong)OPERATION_STATUS.S_NOT_FOUND);
             }
             bindingLine = line;
             bindingStart = Environment.TickCount;
             Console.WriteLine("binding " + s.name + ": waiting for the device");
-            return exec(PanelFrame.tagText(tagBinding), S_OK);
+            return exec(PanelFrame.tagText(tagBinding), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -435,9 +429,10 @@ namespace PanelStandIn
             List<uint> devices = new List<uint>();
             for (int slot = 1; slot <= 80; slot++)
             {
-                if (boundUid(slot) != 0)
+                uint id = boundUid(slot);
+                if (id != 0)
                 {
-                    devices.Add(boundUid(slot));
+                    devices.Add(id);
                 }
             }
             int sample = evohubSample++;

@@ -27,9 +27,6 @@ namespace PanelStandIn
     /// </summary>
     partial class Panel
     {
-        const ulong S_OK = 1;
-        const ulong S_UNKNOWN_TLV = 0x1FUL << 32;
-
         public string pid = "P16G2";
         public string version = "2.1";
         public string lang = "en";
@@ -117,15 +114,13 @@ namespace PanelStandIn
         public bool set(string nameAndValue)
         {
             int eq = nameAndValue.IndexOf('=');
-            foreach (Setting s in table.Values)
+            Setting s = eq > 0 ? named(nameAndValue.Substring(0, eq)) : null;
+            if (s == null)
             {
-                if (eq > 0 && s.name == nameAndValue.Substring(0, eq))
-                {
-                    s.value = nameAndValue.Substring(eq + 1);
-                    return true;
-                }
+                return false;
             }
-            return false;
+            s.value = nameAndValue.Substring(eq + 1);
+            return true;
         }
 
         /// <summary>
@@ -156,12 +151,12 @@ namespace PanelStandIn
                 return write(frame.tag, frame.value);
             }
             Console.WriteLine("command " + frame.name + (frame.args == "" ? "" : " " + frame.args));
-            return exec(frame.name, S_OK);
+            return exec(frame.name, (ulong)OPERATION_STATUS.S_OK);
         }
 
         static string exec(string key, ulong status)
         {
-            return PanelFrame.composeText("EXEC", key + "," + BitConverter.ToString(BitConverter.GetBytes(status)).Replace("-", ""));
+            return PanelFrame.composeText("EXEC", key + "," + toHex(BitConverter.GetBytes(status)));
         }
 
         string write(int tag, string value)
@@ -170,12 +165,12 @@ namespace PanelStandIn
             if (!table.TryGetValue(tag, out s))
             {
                 Console.WriteLine("write of unknown tag " + tag + " refused");
-                return exec(PanelFrame.tagText(tag), S_UNKNOWN_TLV);
+                return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_UNKNOWN_TLV << 32);
             }
             s.value = value;
             Console.WriteLine("write " + s.name + " = " + value);
             settingWritten();
-            return exec(PanelFrame.tagText(tag), S_OK);
+            return exec(PanelFrame.tagText(tag), (ulong)OPERATION_STATUS.S_OK);
         }
 
         string authorise(string code)
@@ -209,7 +204,7 @@ namespace PanelStandIn
                 }
                 else
                 {
-                    reply.Append(exec(fields[i], S_UNKNOWN_TLV));
+                    reply.Append(exec(fields[i], (ulong)OPERATION_STATUS.S_UNKNOWN_TLV << 32));
                 }
             }
             Console.WriteLine("dump " + fields[0] + ": " + (fields.Length - 1) + " settings sent");
@@ -229,7 +224,7 @@ namespace PanelStandIn
             }
             Console.WriteLine((namePrefix == "" ? "reset to factory defaults: " : "user codes reset: ") + count + " settings");
             logEvent(namePrefix == "" ? "Factory defaults restored" : "User codes reset", false);
-            return exec(command, S_OK);
+            return exec(command, (ulong)OPERATION_STATUS.S_OK);
         }
 
         string restart(string value)
@@ -250,7 +245,7 @@ namespace PanelStandIn
             long seconds = Convert.ToUInt32(value, 16);
             clockOffset = seconds - localSeconds();
             Console.WriteLine("clock set to " + new DateTime(1970, 1, 1).AddSeconds(seconds).ToString("yyyy-MM-dd HH:mm:ss"));
-            return exec(PanelFrame.tagText(0x4B), S_OK);
+            return exec(PanelFrame.tagText(0x4B), (ulong)OPERATION_STATUS.S_OK);
         }
 
         /// <summary>
@@ -311,6 +306,10 @@ namespace PanelStandIn
             List<string> sets = new List<string>();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
+                if (args[i].StartsWith("--"))
+                {
+                    panel.operate(args[i].Substring(2) + " " + args[i + 1]);
+                }
                 if (args[i] == "--set")
                 {
                     sets.Add(args[i + 1]);
@@ -320,6 +319,7 @@ namespace PanelStandIn
                     options[args[i]] = args[i + 1];
                 }
             }
+            panel.readConsole();
             string value;
             if (options.TryGetValue("--model", out value)) panel.pid = value;
             if (options.TryGetValue("--version", out value)) panel.version = value;

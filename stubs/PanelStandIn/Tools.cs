@@ -38,10 +38,7 @@ namespace PanelStandIn
         int receivedBlocks;
 
         /// <summary>
-        /// Registers the handlers of the tools windows and carries out, in their order, the
-        /// command-line options --log-size N, --event TEXT, --arm away|stay, --violate N,
-        /// --tamper N, --restore N; later the same as lines on standard input ("violate 3",
-        /// "arm away", "disarm", "event Door opened").
+        /// Registers the handlers of the tools windows.
         /// </summary>
         void registerTools()
         {
@@ -52,14 +49,15 @@ namespace PanelStandIn
             handlers["FIRMWARE_END"] = firmwareEnd;
             open.Add("FIRMWARE");
             open.Add("FIRMWARE_END");
-            string[] args = Environment.GetCommandLineArgs();
-            for (int i = 1; i + 1 < args.Length; i++)
-            {
-                if (args[i].StartsWith("--"))
-                {
-                    operate(args[i].Substring(2) + " " + args[i + 1]);
-                }
-            }
+        }
+
+        /// <summary>
+        /// From now on carries out the lines on standard input ("violate 3", "arm away", "disarm",
+        /// "event Door opened"); Main starts it once it has handed each command-line option to
+        /// operate.
+        /// </summary>
+        public void readConsole()
+        {
             new Thread(() =>
             {
                 string line;
@@ -73,7 +71,12 @@ namespace PanelStandIn
             }) { IsBackground = true }.Start();
         }
 
-        bool operate(string line)
+        /// <summary>
+        /// One line of standard input or one command-line option without its "--", in the order
+        /// given: log-size N, codepage NAME, event TEXT, arm away|stay, disarm, violate N, tamper N,
+        /// restore N; anything else is not carried out (false).
+        /// </summary>
+        public bool operate(string line)
         {
             string[] words = line.Trim().Split(new[] { ' ' }, 2);
             string arg = words.Length > 1 ? words[1] : "";
@@ -168,11 +171,16 @@ namespace PanelStandIn
         /// entry of the log, MAN_GET_FIRST of the mandatory log, the others the entry at the index
         /// given; each comes with the index of the next older one, and past the oldest comes the
         /// end marker. The log holds the last logSize events, the mandatory log the last
-        /// mandatoryLogSize mandatory ones. The device list (bit 8) is answered in Dialogs.cs.
+        /// mandatoryLogSize mandatory ones. A request with bit 8 set asks for the device list
+        /// instead (moduleEntry, Dialogs.cs).
         /// </summary>
         string logRequest(string value)
         {
-            ulong request = BitConverter.ToUInt64(fromHex(value), 0);
+            ulong request = littleEndian(value);
+            if ((request & 0x100) != 0)
+            {
+                return moduleEntry(request);
+            }
             TLV_LOG_REQ_TYPE type = (TLV_LOG_REQ_TYPE)(request & 0xFF);
             bool mandatory = type >= TLV_LOG_REQ_TYPE.TLV_LOG_RT_MAN_GET_FIRST && type <= TLV_LOG_REQ_TYPE.TLV_LOG_RT_MAN_GET_PREV;
             LogEvent entry = null;
