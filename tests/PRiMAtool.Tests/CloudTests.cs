@@ -1,16 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PRiMAtool.Properties;
 using Xunit;
+using static PRiMAtool.Tests.TestUi;
 
 namespace PRiMAtool.Tests
 {
@@ -18,52 +15,18 @@ namespace PRiMAtool.Tests
     /// A replacement of stubs/ (CloudRelay, SupportConsole, UpdateServer) run for one test, on a
     /// free port of 127.0.0.1; keeps what it prints.
     /// </summary>
-    sealed class Replacement : IDisposable
+    sealed class Replacement : StubProcess
     {
         public readonly string Address;
-        readonly Process process;
-        readonly List<string> lines = new List<string>();
 
-        public Replacement(string name, string more = "")
+        public Replacement(string name, string more = "") : this(name, "127.0.0.1:" + FreePort(), more)
         {
-            Address = "127.0.0.1:" + CloudTests.FreePort();
-            string config = AppDomain.CurrentDomain.BaseDirectory.Contains("/Debug/") ? "Debug" : "Release";
-            string exe = Path.Combine(StandIn.Root(), "stubs", name, "bin", config, "net48", name + ".exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --listen " + Address + more) { UseShellExecute = false, RedirectStandardOutput = true });
-            process.OutputDataReceived += (s, e) =>
-            {
-                lock (lines)
-                {
-                    if (e.Data != null) lines.Add(e.Data);
-                }
-            };
-            process.BeginOutputReadLine();
+        }
+
+        Replacement(string name, string address, string more) : base(name, "--listen " + address + more)
+        {
+            Address = address;
             Assert.True(Wait.Until(() => Count(Address) > 0), name + " did not start");
-        }
-
-        public int Count(string text)
-        {
-            lock (lines)
-            {
-                return lines.FindAll(l => l.Contains(text)).Count;
-            }
-        }
-
-        public override string ToString()
-        {
-            lock (lines)
-            {
-                return string.Join("\n", lines);
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!process.HasExited)
-            {
-                process.Kill();
-            }
-            process.WaitForExit(3000);
         }
     }
 
@@ -83,13 +46,8 @@ namespace PRiMAtool.Tests
             + "<TLV><Code>162</Code><tlvName>APP_BINDING_CODE</tlvName><defaultVal></defaultVal><dataType>TDT_STR</dataType><PRiMAtoolForm>NONE</PRiMAtoolForm><menuDef></menuDef></TLV>\n"
             + "</TEMPLATE>\n";
 
-        /// <summary>
-        /// The program's Settings.Default (the class is internal); Dispose reloads it.
-        /// </summary>
-        static readonly ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(AboutBox1).Assembly.GetType("PRiMAtool.Properties.Settings").GetProperty("Default").GetValue(null);
-
         readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
-        readonly List<string> seen = new List<string>();
+        readonly Recorder seen;
         readonly List<IDisposable> started = new List<IDisposable>();
         readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         readonly string templates = Path.Combine(Path.GetTempPath(), "primatool-cloud-" + Process.GetCurrentProcess().Id);
@@ -97,34 +55,22 @@ namespace PRiMAtool.Tests
         public CloudTests()
         {
             PRiMAtoolHelpers.commsTimeout = 1000;
-            PRiMAtoolHelpers.tlv = new[]
-            {
+            HelpersTests.useTable(
                 tlv(1, "ZONE_NAME_Z1", "Zone 1", PRiMAtoolForm.MAIN, TLVCommStatus.TLV_standard, TLVActionFlag.TLV_not_yet_comm),
                 tlv(50, "ENTRY_DELAY", "1E", PRiMAtoolForm.MAIN, TLVCommStatus.TLV_standard, TLVActionFlag.TLV_not_yet_comm),
                 tlv(87, "CLOUD_ACCESS_KEY", "00000000", PRiMAtoolForm.READ_ONLY_TLV, TLVCommStatus.TLV_readonly, TLVActionFlag.TLV_not_yet_comm),
                 tlv(88, "CLOUD_ACCESS_KEY_2", "00000000", PRiMAtoolForm.READ_ONLY_TLV, TLVCommStatus.TLV_readonly, TLVActionFlag.TLV_not_yet_comm),
-                tlv(162, "APP_BINDING_CODE", "", PRiMAtoolForm.NONE, TLVCommStatus.TLV_direct, TLVActionFlag.TLV_ignored)
-            };
-            PRiMAtoolHelpers.tlvcopy = new string[PRiMAtoolHelpers.tlv.Length];
-            PRiMAtoolHelpers.copyTlvArray();
+                tlv(162, "APP_BINDING_CODE", "", PRiMAtoolForm.NONE, TLVCommStatus.TLV_direct, TLVActionFlag.TLV_ignored));
             PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code };
             PRiMAtoolHelpers.primaToolProperties = new PRiMAtoolHelpers.PRiMAtoolProperties { connectionType = PRiMAtoolHelpers.PRiMAtoolProperties.ConnectionType.RemoteCloud };
             Directory.CreateDirectory(templates);
             File.WriteAllText(Path.Combine(templates, "P16G2_20001_en.xml"), template);
-            PRiMAtoolHelpers.GuiEvent += onGuiEvent;
-            PRiMAtoolHelpers.WorkerStatusEvent += onWorkerStatus;
-            PRiMAtoolHelpers.LogMessageEvent += onLogMessage;
-            PRiMAtoolHelpers.TroubleshootingConsoleRunOk += onConsoleRunOk;
-            PRiMAtoolHelpers.TroubleshootingConsoleRunFailed += onConsoleRunFailed;
+            seen = new Recorder();
         }
 
         public void Dispose()
         {
-            PRiMAtoolHelpers.GuiEvent -= onGuiEvent;
-            PRiMAtoolHelpers.WorkerStatusEvent -= onWorkerStatus;
-            PRiMAtoolHelpers.LogMessageEvent -= onLogMessage;
-            PRiMAtoolHelpers.TroubleshootingConsoleRunOk -= onConsoleRunOk;
-            PRiMAtoolHelpers.TroubleshootingConsoleRunFailed -= onConsoleRunFailed;
+            seen.Dispose();
             PRiMAtoolHelpers.RCdeInit();
             started.Reverse();
             started.ForEach(p => p.Dispose());
@@ -138,104 +84,10 @@ namespace PRiMAtool.Tests
             return new PRiMAtoolHelpers.TLV { tField = tag, tEnum = name, fieldvalue = value, primatoolform = form, commStatus = commStatus, actionFlag = actionFlag };
         }
 
-        public static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
         T start<T>(T process) where T : IDisposable
         {
             started.Add(process);
             return process;
-        }
-
-        void record(string what)
-        {
-            lock (seen)
-            {
-                seen.Add(what);
-            }
-        }
-
-        int count(string prefix)
-        {
-            lock (seen)
-            {
-                return seen.FindAll(s => s.StartsWith(prefix)).Count;
-            }
-        }
-
-        string all()
-        {
-            lock (seen)
-            {
-                return string.Join("\n", seen);
-            }
-        }
-
-        void onGuiEvent(object sender, EventArgs e)
-        {
-            PRiMAtoolHelpers.GuiEventArgs args = (PRiMAtoolHelpers.GuiEventArgs)e;
-            record("Gui:" + args.guiEventType + ":" + args.text);
-        }
-
-        void onWorkerStatus(object sender, EventArgs e)
-        {
-            record("Worker:" + ((PRiMAtoolHelpers.WorkerStatusBroadcastArgs)e).workerStatusBroadcastType);
-        }
-
-        void onLogMessage(object sender, EventArgs e)
-        {
-            PRiMAtoolHelpers.LogMessageArgs args = (PRiMAtoolHelpers.LogMessageArgs)e;
-            record("Log:" + args.logMsgType + ":" + args.logMsg);
-        }
-
-        void onConsoleRunOk(object sender, EventArgs e)
-        {
-            record("ConsoleRunOk");
-        }
-
-        void onConsoleRunFailed(object sender, EventArgs e)
-        {
-            record("ConsoleRunFailed");
-        }
-
-        /// <summary>
-        /// Runs act once on the UI thread when condition holds (polled by a form timer); dialogs
-        /// block, so each step is set up before the call that opens its form.
-        /// </summary>
-        static void when(Func<bool> condition, Action act)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (condition())
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    act();
-                }
-            };
-            timer.Start();
-        }
-
-        static Form shown(Func<Form, bool> match)
-        {
-            return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-        }
-
-        static void whenShown(Func<Form, bool> match, Action<Form> act)
-        {
-            when(() => shown(match) != null, () => act(shown(match)));
-        }
-
-        static T control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         /// <summary>
@@ -263,32 +115,25 @@ namespace PRiMAtool.Tests
             {
                 control<TextBoxBase>(d, "textBoxInstCode").Text = StandIn.Code;
                 enter(d);
-                control<Button>(d, "buttonOK").PerformClick();
+                click(d, "buttonOK");
             });
             DialogResult result = new PairingRemoteDownloading().ShowDialog();
             if (result == DialogResult.OK)
             {
-                int before = count("Gui:GUI_EVENT_COMM_AUTH_OK");
+                int before = seen.Count("Gui:GUI_EVENT_COMM_AUTH_OK");
                 helpers.openCloudCommunication();
-                Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK") > before), all());
+                Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_COMM_AUTH_OK") > before), seen.ToString());
             }
             return result;
         }
 
         string run(PrimaToolState state)
         {
-            int before = count("Worker:");
+            int before = seen.Count("Worker:");
             PRiMAtoolHelpers.primaToolProperties.State = state;
             PRiMAtoolHelpers.checkPanelResponding();
-            Assert.True(Wait.Until(() =>
-            {
-                Application.DoEvents();
-                return count("Worker:") > before;
-            }, 20000), all());
-            lock (seen)
-            {
-                return seen.FindLast(s => s.StartsWith("Worker:")).Substring(7);
-            }
+            Assert.True(Wait.Pumping(() => seen.Count("Worker:") > before, 20000), seen.ToString());
+            return seen.Entries.FindLast(s => s.StartsWith("Worker:")).Substring(7);
         }
 
         static string value(int tag)
@@ -311,7 +156,7 @@ namespace PRiMAtool.Tests
                     when(() => control<Button>(d, "buttonOK").Enabled, () =>
                     {
                         control<TextBoxBase>(d, "textBoxPairingCodePrompt").Text = "CLD-234-567";
-                        control<Button>(d, "buttonOK").PerformClick();
+                        click(d, "buttonOK");
                     });
                 });
             }));
@@ -348,13 +193,13 @@ namespace PRiMAtool.Tests
             Replacement relay = startCloud(out panel);
 
             Assert.Equal(0, PRiMAtoolHelpers.ConnectToCloud("0123456789ABCDEF", StandIn.Code, 0x0A1B2C3D));
-            Assert.True(Wait.Until(() => count("Log:Warning:Cloud: refused") == 1), all());
+            Assert.True(Wait.Until(() => seen.Count("Log:Warning:Cloud: refused") == 1), seen.ToString());
             Assert.Equal(1, relay.Count("wrong key"));
             Assert.Equal(0, PRiMAtoolHelpers.BindViaCloud(Pairing, "4321"));
             Assert.True(Wait.Until(() => relay.Count("wrong installer code") == 1), relay.ToString());
             Assert.True(panel.WaitFor("wrong installer code 4321 refused"));
-            Assert.True(Wait.Until(() => count("Log:Warning:Cloud: refused") == 2), all());
-            Assert.Equal(0, count("Gui:GUI_EVENT_SIMPLE_STATUS"));
+            Assert.True(Wait.Until(() => seen.Count("Log:Warning:Cloud: refused") == 2), seen.ToString());
+            Assert.Equal(0, seen.Count("Gui:GUI_EVENT_SIMPLE_STATUS"));
 
             relay.Dispose();
             Assert.True(PRiMAtoolHelpers.BindViaCloud(Pairing, StandIn.Code) < 0);
@@ -366,14 +211,14 @@ namespace PRiMAtool.Tests
             StandIn panel;
             startCloud(out panel);
             Assert.Equal(0, PRiMAtoolHelpers.BindViaCloud(Pairing, StandIn.Code));
-            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_SIMPLE_STATUS:" + Resources.LabelCloud) == 1), all());
+            Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_SIMPLE_STATUS:" + Resources.LabelCloud) == 1), seen.ToString());
             helpers.openCloudCommunication();
-            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK") == 1), all());
+            Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_COMM_AUTH_OK") == 1), seen.ToString());
 
             PRiMAtoolHelpers.performRemoteDisconnect();
             Assert.True(panel.WaitFor("restart: session ended"), panel.ToString());
             Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
-            Assert.Equal(1, count("Gui:GUI_EVENT_GUI_COM_CLOSE"));
+            Assert.Equal(1, seen.Count("Gui:GUI_EVENT_GUI_COM_CLOSE"));
         }
 
         /// <summary>
@@ -383,7 +228,7 @@ namespace PRiMAtool.Tests
         {
             whenShown(f => f is AppBindCloud, d =>
             {
-                control<Button>(d, "buttonBindNew").PerformClick();
+                click(d, "buttonBindNew");
                 when(() => replied(d), () =>
                 {
                     check(d);
@@ -410,10 +255,10 @@ namespace PRiMAtool.Tests
         public void AppBindingRefusedByAPanelOffTheCloudShowsTheFailure()
         {
             PRiMAtoolHelpers.primaToolProperties.connectionType = PRiMAtoolHelpers.PRiMAtoolProperties.ConnectionType.Remote;
-            PRiMAtoolHelpers.primaToolProperties.NetworkPort = FreePort();
+            PRiMAtoolHelpers.primaToolProperties.NetworkPort = StubProcess.FreePort();
             helpers.openNetworkServer();
             StandIn panel = start(new StandIn("--tcp 127.0.0.1:" + PRiMAtoolHelpers.primaToolProperties.NetworkPort, "--templates", templates));
-            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK") == 1), all());
+            Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_COMM_AUTH_OK") == 1), seen.ToString());
 
             string failure = null;
             bindApp(d => shown(f => f.Text == Resources.CloudConnFailedTitle) != null, d =>
@@ -434,8 +279,8 @@ namespace PRiMAtool.Tests
             settings["SupportConsoleServer"] = console.Address;
             whenShown(f => f is TroubleshootAssistant, d =>
             {
-                control<Button>(d, "buttonRemoteConsole").PerformClick();
-                when(() => count("ConsoleRunOk") > 0, () =>
+                click(d, "buttonRemoteConsole");
+                when(() => seen.Count("ConsoleRunOk") > 0, () =>
                 {
                     buttonEnabledWhileRunning = control<Button>(d, "buttonRemoteConsole").Enabled;
                     PRiMAtoolHelpers.panelWrite("{IDN?}");
@@ -448,15 +293,15 @@ namespace PRiMAtool.Tests
             Assert.True(Wait.Until(() => console.Count("ended") == 1), console.ToString());
             Assert.False(PRiMAtoolHelpers.primaToolProperties.assistanceRemoteConsoleActive);
 
-            settings["SupportConsoleServer"] = "127.0.0.1:" + FreePort();
+            settings["SupportConsoleServer"] = "127.0.0.1:" + StubProcess.FreePort();
             whenShown(f => f is TroubleshootAssistant, d =>
             {
-                control<Button>(d, "buttonRemoteConsole").PerformClick();
-                when(() => count("ConsoleRunFailed") > 0, () => d.Close());
+                click(d, "buttonRemoteConsole");
+                when(() => seen.Count("ConsoleRunFailed") > 0, () => d.Close());
             });
             new TroubleshootAssistant().ShowDialog();
-            Assert.Equal(1, count("ConsoleRunOk"));
-            Assert.Equal(1, count("ConsoleRunFailed"));
+            Assert.Equal(1, seen.Count("ConsoleRunOk"));
+            Assert.Equal(1, seen.Count("ConsoleRunFailed"));
         }
 
         /// <summary>

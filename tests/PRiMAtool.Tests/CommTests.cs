@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using PRiMAtool;
 using Xunit;
@@ -18,7 +16,7 @@ namespace PRiMAtool.Tests
     public class CommTests : IDisposable
     {
         readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
-        readonly List<string> seen = new List<string>();
+        readonly Recorder seen;
         readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         readonly int port;
         StandIn standIn;
@@ -26,101 +24,21 @@ namespace PRiMAtool.Tests
         public CommTests()
         {
             PRiMAtoolHelpers.commsTimeout = 1500;
-            PRiMAtoolHelpers.tlv = StandIn.Table();
-            PRiMAtoolHelpers.tlvcopy = new string[PRiMAtoolHelpers.tlv.Length];
-            PRiMAtoolHelpers.copyTlvArray();
+            HelpersTests.useTable(StandIn.Table());
             PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code };
             PRiMAtoolHelpers.primaToolProperties = new PRiMAtoolHelpers.PRiMAtoolProperties();
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            port = StubProcess.FreePort();
             PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
-            PRiMAtoolHelpers.GuiEvent += onGuiEvent;
-            PRiMAtoolHelpers.WorkerStatusEvent += onWorkerStatus;
-            PRiMAtoolHelpers.LogEntryEvent += onLogEntry;
-            PRiMAtoolHelpers.TlvExecStatusEvent += onExecStatus;
-            PRiMAtoolHelpers.CommsAuthorizationOk += onAuthorizationOk;
-            PRiMAtoolHelpers.IncomingIPConnectionEvent += onIncoming;
-            PRiMAtoolHelpers.LogMessageEvent += onLogMessage;
+            seen = new Recorder();
         }
 
         public void Dispose()
         {
-            PRiMAtoolHelpers.GuiEvent -= onGuiEvent;
-            PRiMAtoolHelpers.WorkerStatusEvent -= onWorkerStatus;
-            PRiMAtoolHelpers.LogEntryEvent -= onLogEntry;
-            PRiMAtoolHelpers.TlvExecStatusEvent -= onExecStatus;
-            PRiMAtoolHelpers.CommsAuthorizationOk -= onAuthorizationOk;
-            PRiMAtoolHelpers.IncomingIPConnectionEvent -= onIncoming;
-            PRiMAtoolHelpers.LogMessageEvent -= onLogMessage;
+            seen.Dispose();
             PRiMAtoolHelpers.sendPeriodicChars = false;
             PRiMAtoolHelpers.RCdeInit();
             standIn?.Dispose();
             PRiMAtoolHelpers.commsTimeout = savedTimeout;
-        }
-
-        void record(string what)
-        {
-            lock (seen)
-            {
-                seen.Add(what);
-            }
-        }
-
-        int count(string prefix)
-        {
-            lock (seen)
-            {
-                return seen.FindAll(s => s.StartsWith(prefix)).Count;
-            }
-        }
-
-        int indexOf(string prefix)
-        {
-            lock (seen)
-            {
-                return seen.FindIndex(s => s.StartsWith(prefix));
-            }
-        }
-
-        void onGuiEvent(object sender, EventArgs e)
-        {
-            PRiMAtoolHelpers.GuiEventArgs args = (PRiMAtoolHelpers.GuiEventArgs)e;
-            record("Gui:" + args.guiEventType + ":" + args.text);
-        }
-
-        void onWorkerStatus(object sender, EventArgs e)
-        {
-            record("Worker:" + ((PRiMAtoolHelpers.WorkerStatusBroadcastArgs)e).workerStatusBroadcastType);
-        }
-
-        void onLogEntry(object sender, EventArgs e)
-        {
-            PRiMAtoolHelpers.LogEntryEventArgs args = (PRiMAtoolHelpers.LogEntryEventArgs)e;
-            record("Entry:" + args.messageOrigin + "=" + args.logEntry);
-        }
-
-        void onExecStatus(object sender, EventArgs e)
-        {
-            PRiMAtoolHelpers.LogEntryEventArgs args = (PRiMAtoolHelpers.LogEntryEventArgs)e;
-            record("Exec:" + args.messageOrigin + "=" + args.logEntry);
-        }
-
-        void onAuthorizationOk(object sender, EventArgs e)
-        {
-            record("AuthOk");
-        }
-
-        void onIncoming(object sender, EventArgs e)
-        {
-            record("Incoming");
-        }
-
-        void onLogMessage(object sender, EventArgs e)
-        {
-            PRiMAtoolHelpers.LogMessageArgs args = (PRiMAtoolHelpers.LogMessageArgs)e;
-            record("Log:" + args.logMsgType + ":" + args.logMsg);
         }
 
         /// <summary>
@@ -133,7 +51,7 @@ namespace PRiMAtool.Tests
             helpers.openNetworkServer();
             standIn = new StandIn("--tcp 127.0.0.1:" + port, standInArgs);
             Assert.True(Wait.Until(() => PRiMAtoolHelpers.deviceProperties.Version.UID == "0A:1B:2C:3D"), standIn.ToString());
-            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK:") + count("Gui:GUI_EVENT_PROMPT_INST_CODE") > 0), standIn.ToString());
+            Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_COMM_AUTH_OK:") + seen.Count("Gui:GUI_EVENT_PROMPT_INST_CODE") > 0), standIn.ToString());
             PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
         }
 
@@ -143,7 +61,7 @@ namespace PRiMAtool.Tests
         /// </summary>
         string run(PrimaToolState state)
         {
-            int before = count("Worker:");
+            int before = seen.Count("Worker:");
             PRiMAtoolHelpers.primaToolProperties.State = state;
             PRiMAtoolHelpers.checkPanelResponding();
             return finished(state == PrimaToolState.UploadAttempt || state == PrimaToolState.DeltaUploadAttempt ? PRiMAtoolHelpers.uploadPanelBW : PRiMAtoolHelpers.downloadPanelBW, before);
@@ -152,11 +70,9 @@ namespace PRiMAtool.Tests
         string finished(System.ComponentModel.BackgroundWorker worker, int before)
         {
             Assert.True(Wait.Until(() => !worker.IsBusy, 20000), standIn?.ToString());
-            Wait.Until(() => count("Worker:") > before, 500);
-            lock (seen)
-            {
-                return seen.Count(s => s.StartsWith("Worker:")) > before ? seen.FindLast(s => s.StartsWith("Worker:")).Substring(7) : "none";
-            }
+            Wait.Until(() => seen.Count("Worker:") > before, 500);
+            List<string> entries = seen.Entries;
+            return entries.Count(s => s.StartsWith("Worker:")) > before ? entries.FindLast(s => s.StartsWith("Worker:")).Substring(7) : "none";
         }
 
         static string value(string name)
@@ -213,11 +129,11 @@ namespace PRiMAtool.Tests
                 PRiMAtoolHelpers.COMport.WriteBufferSize = 2;
 
                 helpers.openComPort();
-                Assert.True(PRiMAtoolHelpers.COMport.IsOpen, string.Join("\n", seen));
+                Assert.True(PRiMAtoolHelpers.COMport.IsOpen, seen.ToString());
                 Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
                 Assert.True(PRiMAtoolHelpers.primaToolProperties.portBackgroundBusy);
-                Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_SIMPLE_STATUS:P16G2 0A:1B:2C:3D") > 0), string.Join("\n", seen));
-                Assert.True(indexOf("Gui:GUI_EVENT_GUI_COM_OPEN") < indexOf("Gui:GUI_EVENT_COM_OPEN_TIMER"));
+                Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_SIMPLE_STATUS:P16G2 0A:1B:2C:3D") > 0), seen.ToString());
+                Assert.True(seen.IndexOf("Gui:GUI_EVENT_GUI_COM_OPEN") < seen.IndexOf("Gui:GUI_EVENT_COM_OPEN_TIMER"));
                 Assert.Equal("P16G2", PRiMAtoolHelpers.deviceProperties.Version.PID);
                 Assert.Equal(2, PRiMAtoolHelpers.deviceProperties.Version.Featureset);
 
@@ -228,7 +144,7 @@ namespace PRiMAtool.Tests
                 helpers.closeComPort();
                 Assert.False(PRiMAtoolHelpers.COMport.IsOpen);
                 Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
-                Assert.True(indexOf("Gui:GUI_EVENT_COM_CLOSE_TIMER") < indexOf("Gui:GUI_EVENT_GUI_COM_CLOSE"));
+                Assert.True(seen.IndexOf("Gui:GUI_EVENT_COM_CLOSE_TIMER") < seen.IndexOf("Gui:GUI_EVENT_GUI_COM_CLOSE"));
             }
         }
 
@@ -236,8 +152,8 @@ namespace PRiMAtool.Tests
         public void RemoteDownloadShowsTheStandInsValuesAndTakesTheCopy()
         {
             goOnlineRemote("--set", "ENTRY_DELAY=2D", "--set", "ZONE_NAME_Z1=Front door");
-            Assert.Equal(1, count("Incoming"));
-            Assert.Equal(1, count("Gui:GUI_EVENT_GUI_COM_OPEN"));
+            Assert.Equal(1, seen.Count("Incoming"));
+            Assert.Equal(1, seen.Count("Gui:GUI_EVENT_GUI_COM_OPEN"));
 
             Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
 
@@ -249,15 +165,12 @@ namespace PRiMAtool.Tests
             Assert.DoesNotContain(PRiMAtoolHelpers.tlv, t => t.valChangedDB);
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
             Assert.True(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
-            Assert.Equal(2, count("AuthOk"));
-            Assert.Equal(1, count("Gui:GUI_EVENT_UPDATE_FORMS"));
-            Assert.True(indexOf("Gui:GUI_EVENT_UPDATE_FORMS") < indexOf("Worker:DOWNLOAD_COMPLETED"));
+            Assert.Equal(2, seen.Count("AuthOk"));
+            Assert.Equal(1, seen.Count("Gui:GUI_EVENT_UPDATE_FORMS"));
+            Assert.True(seen.IndexOf("Gui:GUI_EVENT_UPDATE_FORMS") < seen.IndexOf("Worker:DOWNLOAD_COMPLETED"));
             Assert.Equal(HandshakeProgress.Completed, PRiMAtoolHelpers.primaToolProperties.handshakeProgress);
-            Assert.True(Wait.Until(() => count("Gui:GUI_EVENT_COMM_AUTH_OK:") == 2), string.Join("\n", seen));
-            lock (seen)
-            {
-                Assert.Single(seen, s => s.StartsWith("Gui:GUI_EVENT_COMM_AUTH_OK:") && s.EndsWith("P16G2_0A1B2C3D.xml"));
-            }
+            Assert.True(Wait.Until(() => seen.Count("Gui:GUI_EVENT_COMM_AUTH_OK:") == 2), seen.ToString());
+            Assert.Single(seen.Entries, s => s.StartsWith("Gui:GUI_EVENT_COMM_AUTH_OK:") && s.EndsWith("P16G2_0A1B2C3D.xml"));
         }
 
         [Fact]
@@ -284,30 +197,42 @@ namespace PRiMAtool.Tests
             Assert.Equal("Back door", value("ZONE_NAME_Z1"));
         }
 
-        [Fact]
-        public void WrongInstallerCodeAsksForTheCodeAndTheRightOneGoesThrough()
+        /// <summary>
+        /// Online with the installer code 9999, which the stand-in refuses, then a download;
+        /// answer runs at the tool's prompt for the code.
+        /// </summary>
+        string downloadWithWrongCode(Action answer)
         {
             PRiMAtoolHelpers.deviceProperties.InstallerCode = "9999";
             EventHandler prompt = (s, e) =>
             {
                 if (((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType == GuiEventType.GUI_EVENT_PROMPT_INST_CODE)
                 {
-                    PRiMAtoolHelpers.deviceProperties.InstallerCode = StandIn.Code;
-                    PRiMAtoolHelpers.primaToolProperties.awaitingAuthorization = false;
-                    PRiMAtoolHelpers.requestAuthorization();
+                    answer();
                 }
             };
             PRiMAtoolHelpers.GuiEvent += prompt;
             try
             {
                 goOnlineRemote("--set", "ENTRY_DELAY=2D");
-                Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
+                return run(PrimaToolState.DownloadAttempt);
             }
             finally
             {
                 PRiMAtoolHelpers.GuiEvent -= prompt;
             }
-            Assert.Equal(1, count("Gui:GUI_EVENT_PROMPT_INST_CODE"));
+        }
+
+        [Fact]
+        public void WrongInstallerCodeAsksForTheCodeAndTheRightOneGoesThrough()
+        {
+            Assert.Equal("DOWNLOAD_COMPLETED", downloadWithWrongCode(() =>
+            {
+                PRiMAtoolHelpers.deviceProperties.InstallerCode = StandIn.Code;
+                PRiMAtoolHelpers.primaToolProperties.awaitingAuthorization = false;
+                PRiMAtoolHelpers.requestAuthorization();
+            }));
+            Assert.Equal(1, seen.Count("Gui:GUI_EVENT_PROMPT_INST_CODE"));
             Assert.Equal(1, standIn.Count("wrong installer code 9999 refused"));
             Assert.Equal("2D", value("ENTRY_DELAY"));
         }
@@ -315,37 +240,32 @@ namespace PRiMAtool.Tests
         [Fact]
         public void RefusedCodeThatIsNotCorrectedEndsTheDownload()
         {
-            PRiMAtoolHelpers.deviceProperties.InstallerCode = "9999";
-            EventHandler abort = (s, e) =>
+            Assert.Equal("none", downloadWithWrongCode(() =>
             {
-                if (((PRiMAtoolHelpers.GuiEventArgs)e).guiEventType == GuiEventType.GUI_EVENT_PROMPT_INST_CODE)
-                {
-                    PRiMAtoolHelpers.primaToolProperties.awaitingAuthorization = false;
-                    PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
-                }
-            };
-            PRiMAtoolHelpers.GuiEvent += abort;
-            try
-            {
-                goOnlineRemote("--set", "ENTRY_DELAY=2D");
-                Assert.Equal("none", run(PrimaToolState.DownloadAttempt));
-            }
-            finally
-            {
-                PRiMAtoolHelpers.GuiEvent -= abort;
-            }
+                PRiMAtoolHelpers.primaToolProperties.awaitingAuthorization = false;
+                PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+            }));
             Assert.Equal("1E", value("ENTRY_DELAY"));
             Assert.Equal(0, standIn.Count("dump 00: 4"));
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
         }
 
+        /// <summary>
+        /// The tool's server open and a FakePanel that answers so dialled into it.
+        /// </summary>
+        FakePanel dialIn(Func<string, string> answer)
+        {
+            helpers.openNetworkServer();
+            FakePanel panel = new FakePanel(port, answer);
+            Assert.True(Wait.Until(() => seen.Count("Incoming") == 1));
+            return panel;
+        }
+
         [Fact]
         public void SilentPanelTimesOutTheHandshake()
         {
-            helpers.openNetworkServer();
-            using (new FakePanel(port, body => ""))
+            using (dialIn(body => ""))
             {
-                Assert.True(Wait.Until(() => count("Incoming") == 1));
                 Assert.Equal("DOWNLOAD_TIMEOUT", run(PrimaToolState.DownloadAttempt));
             }
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
@@ -356,24 +276,20 @@ namespace PRiMAtool.Tests
         [Fact]
         public void BrokenFrameIsDroppedAndNotTakenAsTheAnswer()
         {
-            helpers.openNetworkServer();
-            using (new FakePanel(port, body => body == "IDN?" ? "{IDN:P16G2{3b}" : ""))
+            using (dialIn(body => body == "IDN?" ? "{IDN:P16G2{3b}" : ""))
             {
-                Assert.True(Wait.Until(() => count("Incoming") == 1));
                 Assert.Equal("DOWNLOAD_TIMEOUT", run(PrimaToolState.DownloadAttempt));
             }
-            Assert.True(count("Log:Error:Broken frame dropped: {IDN:P16G2") > 0, string.Join("\n", seen));
-            Assert.True(count("Log:Error:Frame too short: 3b") > 0);
+            Assert.True(seen.Count("Log:Error:Broken frame dropped: {IDN:P16G2") > 0, seen.ToString());
+            Assert.True(seen.Count("Log:Error:Frame too short: 3b") > 0);
             Assert.Equal("", PRiMAtoolHelpers.deviceProperties.Version.PID);
         }
 
         [Fact]
         public void StopEndsARunningDownload()
         {
-            helpers.openNetworkServer();
-            using (new FakePanel(port, body => body == "IDN?" ? "{IDN:P16G2,2,1,en,0,0}" : body == "UID?" ? "{UID:0A1B2C3D}" : body.StartsWith("AUTH") ? "{AUTH_OK}" : ""))
+            using (dialIn(body => body == "IDN?" ? "{IDN:P16G2,2,1,en,0,0}" : body == "UID?" ? "{UID:0A1B2C3D}" : body.StartsWith("AUTH") ? "{AUTH_OK}" : ""))
             {
-                Assert.True(Wait.Until(() => count("Incoming") == 1));
                 PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
                 PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.DownloadAttempt;
                 PRiMAtoolHelpers.checkPanelResponding();
@@ -385,7 +301,7 @@ namespace PRiMAtool.Tests
                 Assert.True(Wait.Until(() => !PRiMAtoolHelpers.downloadPanelBW.IsBusy));
                 Assert.True(watch.ElapsedMilliseconds < PRiMAtoolHelpers.commsTimeout, watch.ElapsedMilliseconds.ToString());
             }
-            Assert.Equal(0, count("Worker:"));
+            Assert.Equal(0, seen.Count("Worker:"));
             Assert.Equal(PrimaToolState.OnlineIdle, PRiMAtoolHelpers.primaToolProperties.State);
         }
 
@@ -425,15 +341,15 @@ namespace PRiMAtool.Tests
             goOnlineRemote();
             PRiMAtoolHelpers.panelWrite("{3b000010}");
             Assert.True(standIn.WaitFor("restart: session ended"), standIn.ToString());
-            Assert.True(Wait.Until(() => count("Incoming") == 2), standIn.ToString());
+            Assert.True(Wait.Until(() => seen.Count("Incoming") == 2), standIn.ToString());
 
             PRiMAtoolHelpers.ServerRestart = true;
-            Assert.True(Wait.Until(() => count("Incoming") == 3), standIn.ToString());
+            Assert.True(Wait.Until(() => seen.Count("Incoming") == 3), standIn.ToString());
 
             PRiMAtoolHelpers.performRemoteDisconnect();
             Assert.True(standIn.WaitFor("restart: session ended", 2));
             Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
-            Assert.Equal(1, count("Gui:GUI_EVENT_GUI_COM_CLOSE"));
+            Assert.Equal(1, seen.Count("Gui:GUI_EVENT_GUI_COM_CLOSE"));
         }
 
         [Fact]
@@ -445,20 +361,18 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.tlv[entryDelay].fieldvalue = "00";
             PRiMAtoolHelpers.tlv[entryDelay].actionFlag = TLVActionFlag.TLV_not_yet_comm;
 
-            int before = count("Worker:");
+            int before = seen.Count("Worker:");
             PRiMAtoolHelpers.requestTlvDump(0x30);
             Assert.Equal("DOWNLOAD_COMPLETED", finished(PRiMAtoolHelpers.downloadPanelBW, before));
             Assert.True(standIn.WaitFor("dump 30: 1 settings sent"), standIn.ToString());
             Assert.Equal("2D", value("ENTRY_DELAY"));
             Assert.Equal("2D", PRiMAtoolHelpers.tlvcopy[entryDelay]);
 
-            before = count("Worker:");
+            before = seen.Count("Worker:");
             PRiMAtoolHelpers.requestDownloadTlv(50);
             Assert.Equal("DOWNLOAD_COMPLETED", finished(PRiMAtoolHelpers.downloadPanelBW, before));
-            lock (seen)
-            {
-                Assert.True(seen.LastIndexOf("Entry:50=2D") < seen.LastIndexOf("Worker:DOWNLOAD_COMPLETED"));
-            }
+            List<string> entries = seen.Entries;
+            Assert.True(entries.LastIndexOf("Entry:50=2D") < entries.LastIndexOf("Worker:DOWNLOAD_COMPLETED"));
 
             bool? result = null;
             System.ComponentModel.RunWorkerCompletedEventHandler completed = (s, e) => result = (bool)e.Result;
@@ -477,7 +391,7 @@ namespace PRiMAtool.Tests
             Assert.True(result.Value);
             Assert.Equal(1, standIn.Count("write "));
             Assert.Equal(1, standIn.Count("write ZONE_NAME_Z1 = Hall"));
-            Assert.Equal(0, count("Exec:"));
+            Assert.Equal(0, seen.Count("Exec:"));
         }
 
         [Fact]
@@ -488,8 +402,8 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.panelWrite("{CONSOLE_ON}");
             Assert.True(standIn.WaitFor("command RFCW0"), standIn.ToString());
             Assert.True(standIn.WaitFor("command CONSOLE_ON"));
-            Assert.True(Wait.Until(() => count("Exec:-1=0100000000000000") == 2));
-            Assert.True(count("Log:Outgoing:{RFCW0}") > 0);
+            Assert.True(Wait.Until(() => seen.Count("Exec:-1=0100000000000000") == 2));
+            Assert.True(seen.Count("Log:Outgoing:{RFCW0}") > 0);
 
             PRiMAtoolHelpers.sendPeriodicPeriod = 1;
             PRiMAtoolHelpers.sendPeriodicChars = true;
@@ -521,7 +435,7 @@ namespace PRiMAtool.Tests
             {
                 Assert.Equal("DOWNLOAD_COMPLETED", run(PrimaToolState.DownloadAttempt));
                 Assert.Equal("2D", value("ENTRY_DELAY"));
-                Assert.Equal(2, count("Gui:GUI_EVENT_UPDATE_FORMS"));
+                Assert.Equal(2, seen.Count("Gui:GUI_EVENT_UPDATE_FORMS"));
 
                 PRiMAtoolHelpers.primaToolProperties.templateVersion = other;
                 Assert.Equal("none", run(PrimaToolState.UploadAttempt));
@@ -530,7 +444,7 @@ namespace PRiMAtool.Tests
             {
                 PRiMAtoolHelpers.GuiEvent -= mainWindow;
             }
-            Assert.Equal(1, count("Gui:GUI_EVENT_FORCE_DIFFVER_UPLOAD"));
+            Assert.Equal(1, seen.Count("Gui:GUI_EVENT_FORCE_DIFFVER_UPLOAD"));
             Assert.Equal(0, standIn.Count("write "));
         }
     }

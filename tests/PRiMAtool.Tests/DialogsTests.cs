@@ -1,15 +1,11 @@
 using System;
-using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using PRiMAtool.Properties;
 using Xunit;
+using static PRiMAtool.Tests.TestUi;
 
 namespace PRiMAtool.Tests
 {
@@ -20,7 +16,6 @@ namespace PRiMAtool.Tests
     [Collection("PRiMAtoolHelpers static state")]
     public class DialogsTests : IDisposable
     {
-        private static readonly ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(AboutBox1).Assembly.GetType("PRiMAtool.Properties.Settings").GetProperty("Default").GetValue(null);
         private readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         private readonly object savedDevice = settings["defaultDevice"];
         private StandIn standIn;
@@ -31,9 +26,7 @@ namespace PRiMAtool.Tests
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             PRiMAtoolHelpers.commsTimeout = 1000;
-            settings["checkForUpdates"] = false;
-            settings["settingsUpgradeRequired"] = false;
-            settings["PRiMAtoolPassword"] = "";
+            quietStart();
             settings["defaultDevice"] = Resources.FriendlyNamePRIMA64;
             PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code };
             PRiMAtoolHelpers.primaToolProperties = new PRiMAtoolHelpers.PRiMAtoolProperties();
@@ -80,26 +73,18 @@ namespace PRiMAtool.Tests
         /// </summary>
         private void whenShown(Func<Form, bool> match, Action<Form> act)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            TestUi.whenShown(match, form =>
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
-                if (form != null)
+                try
                 {
-                    timer.Stop();
-                    timer.Dispose();
-                    try
-                    {
-                        act(form);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = failure ?? ex;
-                        form.Close();
-                    }
+                    act(form);
                 }
-            };
-            timer.Start();
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    form.Close();
+                }
+            }, last: true);
         }
 
         private void whenMessage(string title, DialogResult answer = DialogResult.OK)
@@ -107,25 +92,9 @@ namespace PRiMAtool.Tests
             whenShown(f => f.Text == title, m => m.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == answer.ToString()).PerformClick());
         }
 
-        private static void pumpUntil(Func<bool> condition, string what, int milliseconds = 10000)
+        private static void pumpUntil(Func<bool> condition, string what)
         {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < milliseconds, what);
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static T control<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        private static void click(Control parent, string name)
-        {
-            control<Button>(parent, name).PerformClick();
+            Assert.True(Wait.Pumping(condition, 10000), what);
         }
 
         private object field(string name)
@@ -135,7 +104,7 @@ namespace PRiMAtool.Tests
 
         private void menu(string name)
         {
-            ((ToolStripItem)field(name)).PerformClick();
+            item(window, name).PerformClick();
         }
 
         private int written(string text)
@@ -161,10 +130,7 @@ namespace PRiMAtool.Tests
         {
             window = new PRiMAtoolMainWindow();
             window.Show();
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = StubProcess.FreePort();
             PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
             menu("remoteTCPIPViaGPRSToolStripMenuItem");
             menu("openCOMPortActionMenuItem");

@@ -1,10 +1,9 @@
 using System;
-using System.Configuration;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using PRiMAtool.Properties;
 using Xunit;
+using static PRiMAtool.Tests.TestUi;
 
 namespace PRiMAtool.Tests
 {
@@ -12,38 +11,19 @@ namespace PRiMAtool.Tests
     public class FormsTests
     {
         /// <summary>
-        /// The program's Settings.Default (the class is internal).
+        /// Runs test on the default settings, and puts the defaults back after it.
         /// </summary>
-        private static readonly ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(AboutBox1).Assembly.GetType("PRiMAtool.Properties.Settings").GetProperty("Default").GetValue(null);
-
-        /// <summary>
-        /// Runs act on the UI thread once a shown form matches; dialogs block, so each step is
-        /// set up before the call that opens its form.
-        /// </summary>
-        private static void whenShown(Func<Form, bool> match, Action<Form> act)
+        private static void withDefaultSettings(Action test)
         {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            settings.Reset();
+            try
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    act(form);
-                }
-            };
-            timer.Start();
-        }
-
-        private static T control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static void click(Form form, string name)
-        {
-            control<Button>(form, name).PerformClick();
+                test();
+            }
+            finally
+            {
+                settings.Reset();
+            }
         }
 
         /// <summary>
@@ -62,8 +42,7 @@ namespace PRiMAtool.Tests
         [Fact]
         public void ConfigWindowSavesAndPushesTheDefaultDeviceThePasswordAndThePort()
         {
-            settings.Reset();
-            try
+            withDefaultSettings(() =>
             {
                 whenShown(f => f is PRiMAtoolConfigWindow, w =>
                 {
@@ -80,20 +59,15 @@ namespace PRiMAtool.Tests
                 Assert.Equal(Resources.FriendlyNamePRIMA64, settings["defaultDevice"]);
                 Assert.Equal("s3cret", settings["PRiMAtoolPassword"]);
                 Assert.Equal(5123, settings["NetworkPort"]);
-            }
-            finally
-            {
-                settings.Reset();
-            }
+            });
         }
 
         [Fact]
         public void ConfigWindowAnswersCancelWhenNothingIsKeptAndPutsThePasswordBack()
         {
-            settings.Reset();
-            settings["PRiMAtoolPassword"] = "old-one";
-            try
+            withDefaultSettings(() =>
             {
+                settings["PRiMAtoolPassword"] = "old-one";
                 whenShown(f => f is PRiMAtoolConfigWindow, w => click(w, "buttonOK"));
                 Assert.Equal(DialogResult.Cancel, new PRiMAtoolConfigWindow().ShowDialog());
 
@@ -108,18 +82,13 @@ namespace PRiMAtool.Tests
                 Assert.Equal(DialogResult.Cancel, new PRiMAtoolConfigWindow().ShowDialog());
                 Assert.Equal("new-one", passwordInMemory);
                 Assert.Equal("old-one", settings["PRiMAtoolPassword"]);
-            }
-            finally
-            {
-                settings.Reset();
-            }
+            });
         }
 
         [Fact]
         public void ConfigWindowKeepsACustomComPortName()
         {
-            settings.Reset();
-            try
+            withDefaultSettings(() =>
             {
                 whenShown(f => f is PRiMAtoolConfigWindow, w =>
                 {
@@ -138,11 +107,7 @@ namespace PRiMAtool.Tests
                 });
                 new PRiMAtoolConfigWindow().ShowDialog();
                 Assert.Equal("COM7", shownName);
-            }
-            finally
-            {
-                settings.Reset();
-            }
+            });
         }
 
         [Fact]

@@ -21,7 +21,10 @@ namespace PRiMAtool.Tests
             return new PRiMAtoolHelpers.TLV { tField = tag, tEnum = name, fieldvalue = value, fieldtype = type, primatoolform = PRiMAtoolForm.MAIN, actionFlag = TLVActionFlag.TLV_not_yet_comm };
         }
 
-        private static void useTable(params PRiMAtoolHelpers.TLV[] table)
+        /// <summary>
+        /// Makes table the tool's table, with its copy as a load or a transfer leaves it.
+        /// </summary>
+        internal static void useTable(params PRiMAtoolHelpers.TLV[] table)
         {
             PRiMAtoolHelpers.tlv = table;
             PRiMAtoolHelpers.tlvcopy = new string[table.Length];

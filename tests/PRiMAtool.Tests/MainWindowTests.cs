@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using PRiMAtool;
 using Xunit;
+using static PRiMAtool.Tests.TestUi;
 
 namespace PRiMAtool.Tests
 {
@@ -26,48 +26,21 @@ namespace PRiMAtool.Tests
         {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(MainWindowTests).Assembly.CodeBase).LocalPath));
             Directory.CreateDirectory(folder);
-            setting("settingsUpgradeRequired", false);
-            setting("checkForUpdates", false);
-            setting("PRiMAtoolAdvancedMode", false);
-            setting("PRiMAtoolAlwaysUploadAll", false);
-            setting("PRiMAtoolDataPath", folder);
-            setting("defaultDevice", "");
-            setting("Language", "en");
-        }
-
-        private static void setting(string name, object value)
-        {
-            Type settings = typeof(PRiMAtoolMainWindow).Assembly.GetType("PRiMAtool.Properties.Settings");
-            settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
+            quietStart();
+            settings["PRiMAtoolAdvancedMode"] = false;
+            settings["PRiMAtoolAlwaysUploadAll"] = false;
+            settings["PRiMAtoolDataPath"] = folder;
+            settings["defaultDevice"] = "";
+            settings["Language"] = "en";
         }
 
         private static PRiMAtoolMainWindow open()
         {
-            setting("PRiMAtoolPassword", "");
+            settings["PRiMAtoolPassword"] = "";
             PRiMAtoolMainWindow w = new PRiMAtoolMainWindow();
             w.Show();
             Application.DoEvents();
             return w;
-        }
-
-        private static T find<T>(Control w, string name) where T : Control
-        {
-            return (T)w.Controls.Find(name, true).Single();
-        }
-
-        private static ToolStripItem item(Form w, string name)
-        {
-            IEnumerable<ToolStripItem> all(ToolStripItemCollection items)
-            {
-                foreach (ToolStripItem i in items)
-                {
-                    yield return i;
-                    if (i is ToolStripDropDownItem d)
-                        foreach (ToolStripItem c in all(d.DropDownItems))
-                            yield return c;
-                }
-            }
-            return all(w.MainMenuStrip.Items).Concat(all(find<ToolStrip>(w, "mainMenu").Items)).Single(i => i.Name == name);
         }
 
         /// <summary>
@@ -76,24 +49,12 @@ namespace PRiMAtool.Tests
         private static List<Form> answer(Action<Form> act)
         {
             List<Form> seen = new List<Form>();
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
+            whenShown(f => f.Modal, f =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible);
-                if (f != null)
-                {
-                    t.Stop();
-                    seen.Add(f);
-                    act(f);
-                }
-            };
-            t.Start();
+                seen.Add(f);
+                act(f);
+            });
             return seen;
-        }
-
-        private static string boxText(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
 
         private static void newFile(PRiMAtoolMainWindow w, string menuItem)
@@ -164,17 +125,17 @@ namespace PRiMAtool.Tests
         {
             Splash splash = new Splash();
             splash.Show();
-            setting("PRiMAtoolPassword", "4321");
+            settings["PRiMAtoolPassword"] = "4321";
             List<Form> prompts = answer(prompt =>
             {
-                find<TextBox>(prompt, "passwordBox").Text = "4321";
-                find<Button>(prompt, "buttonOK").PerformClick();
+                control<TextBox>(prompt, "passwordBox").Text = "4321";
+                click(prompt, "buttonOK");
             });
             using (PRiMAtoolMainWindow w = new PRiMAtoolMainWindow())
             {
                 w.Show();
                 Application.DoEvents();
-                setting("PRiMAtoolPassword", "");
+                settings["PRiMAtoolPassword"] = "";
 
                 Assert.IsType<passwordPrompt>(prompts.Single());
                 Assert.True(splash.IsDisposed);
@@ -182,20 +143,20 @@ namespace PRiMAtool.Tests
                 Assert.StartsWith(Properties.Resources.DefaultFilename + " [PRiMA16]", w.Text);
                 Assert.DoesNotContain("*", w.Text);
                 Assert.Equal(new[] { "general", "partitions", "zones", "outputs", "reporting", "notification", "remoteAccess", "customMessages", "schedulers", "gsm", "homeControl" },
-                    find<TabControl>(w, "tabControlMainTabs").TabPages.Cast<TabPage>().Select(p => p.Name));
-                Assert.Equal(16, find<DataGridView>(w, "zonesGridView").Rows.Count);
-                Assert.Equal(4, find<DataGridView>(w, "outputsGridView").Rows.Count);
-                Assert.Equal(9, find<DataGridView>(w, "numbersGridView").Rows.Count);
-                Assert.Equal(Properties.Resources.TelNoDescrInst, find<DataGridView>(w, "numbersGridView").Rows[0].Cells[0].Value);
-                Assert.Equal(8, find<DataGridView>(w, "remoteCtrlRightsGridView").Rows.Count);
-                Assert.Equal(4, find<DataGridView>(w, "customMsgGridView").Rows.Count);
-                Assert.Equal(2, find<DataGridView>(w, "homeControlGridView").Rows.Count);
-                Assert.True(find<DataGridView>(w, "smsControlGridView").Rows.Count > 0);
-                Assert.Equal("Zone 1", find<DataGridView>(w, "zonesGridView").Rows[0].Cells["zoneName"].Value);
-                Assert.True(find<ComboBox>(w, "comboBox_139").Enabled);
-                Assert.Equal(15, find<NumericUpDown>(w, "numericUpDown_138").Value);
-                Assert.Equal("internet", find<MaskedTextBox>(w, "textBox_182").Text);
-                Assert.True(find<CheckBox>(w, "checkBox_131_0").Checked);
+                    control<TabControl>(w, "tabControlMainTabs").TabPages.Cast<TabPage>().Select(p => p.Name));
+                Assert.Equal(16, control<DataGridView>(w, "zonesGridView").Rows.Count);
+                Assert.Equal(4, control<DataGridView>(w, "outputsGridView").Rows.Count);
+                Assert.Equal(9, control<DataGridView>(w, "numbersGridView").Rows.Count);
+                Assert.Equal(Properties.Resources.TelNoDescrInst, control<DataGridView>(w, "numbersGridView").Rows[0].Cells[0].Value);
+                Assert.Equal(8, control<DataGridView>(w, "remoteCtrlRightsGridView").Rows.Count);
+                Assert.Equal(4, control<DataGridView>(w, "customMsgGridView").Rows.Count);
+                Assert.Equal(2, control<DataGridView>(w, "homeControlGridView").Rows.Count);
+                Assert.True(control<DataGridView>(w, "smsControlGridView").Rows.Count > 0);
+                Assert.Equal("Zone 1", control<DataGridView>(w, "zonesGridView").Rows[0].Cells["zoneName"].Value);
+                Assert.True(control<ComboBox>(w, "comboBox_139").Enabled);
+                Assert.Equal(15, control<NumericUpDown>(w, "numericUpDown_138").Value);
+                Assert.Equal("internet", control<MaskedTextBox>(w, "textBox_182").Text);
+                Assert.True(control<CheckBox>(w, "checkBox_131_0").Checked);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Modal);
             }
         }
@@ -205,16 +166,16 @@ namespace PRiMAtool.Tests
         {
             using (PRiMAtoolMainWindow w = open())
             {
-                TabControl tabs = find<TabControl>(w, "tabControlMainTabs");
+                TabControl tabs = control<TabControl>(w, "tabControlMainTabs");
                 var models = new[] { ("pRiMA6ToolStripMenuItem", "[PRiMA6]", 6, 2), ("pRiMA12ToolStripMenuItem", "[PRiMA12]", 12, 3),
                                      ("pRiMA64ToolStripMenuItem", "[PRiMA64]", 64, 8), ("Gsm8ToolStripMenuItem", "[GSM-8]", 8, 4),
                                      ("PRiMA16ToolStripMenuItem", "[PRiMA16]", 16, 4) };
                 foreach (var (menuItem, title, zones, outputs) in models)
                 {
                     newFile(w, menuItem);
-                    DataGridView zoneGrid = find<DataGridView>(w, "zonesGridView");
+                    DataGridView zoneGrid = control<DataGridView>(w, "zonesGridView");
                     Assert.Equal((title, zones, outputs, zones == 64, zones == 64, zones != 64 && zones != 8, zones == 64, zones == 64, zones == 8, false),
-                        (w.Text.Contains(title) ? title : w.Text, zoneGrid.Rows.Count, find<DataGridView>(w, "outputsGridView").Rows.Count,
+                        (w.Text.Contains(title) ? title : w.Text, zoneGrid.Rows.Count, control<DataGridView>(w, "outputsGridView").Rows.Count,
                          tabs.TabPages.ContainsKey("partitions64"), tabs.TabPages.ContainsKey("wlDevices"), tabs.TabPages.ContainsKey("partitions"),
                          zoneGrid.Columns["StayArm"].Visible, zoneGrid.Columns["Part1"].Visible, tabs.TabPages.ContainsKey("gsm") && !tabs.TabPages.ContainsKey("homeControl"),
                          tabs.TabPages.ContainsKey("diagnostics")));
@@ -223,7 +184,7 @@ namespace PRiMAtool.Tests
                 List<Form> boxes = answer(box => box.DialogResult = DialogResult.No);
                 item(w, "pRiMA6ToolStripMenuItem").PerformClick();
                 Assert.Single(boxes);
-                Assert.Equal(16, find<DataGridView>(w, "zonesGridView").Rows.Count);
+                Assert.Equal(16, control<DataGridView>(w, "zonesGridView").Rows.Count);
             }
         }
 
@@ -233,9 +194,9 @@ namespace PRiMAtool.Tests
             using (PRiMAtoolMainWindow w = open())
             {
                 Color changed = PRiMAtoolHelpers.highlightColor;
-                DataGridView zones = find<DataGridView>(w, "zonesGridView");
-                DataGridView outputs = find<DataGridView>(w, "outputsGridView");
-                DataGridView numbers = find<DataGridView>(w, "numbersGridView");
+                DataGridView zones = control<DataGridView>(w, "zonesGridView");
+                DataGridView outputs = control<DataGridView>(w, "outputsGridView");
+                DataGridView numbers = control<DataGridView>(w, "numbersGridView");
 
                 userEdit(zones, 2, "zoneName", "Kitchen");
                 Assert.EndsWith("]* - " + PRiMAtoolHelpers.primaToolProperties.Version, w.Text);
@@ -254,23 +215,23 @@ namespace PRiMAtool.Tests
                 Assert.Equal("+441234", numbers.Rows[1].Cells["TelNumber"].Value);
                 Assert.Equal("+441234", PRiMAtoolHelpers.tlv[tlvByName("TELEPHONE_NUMBER_1")].fieldvalue);
                 Assert.Equal(changed, numbers.Rows[1].Cells["TelNumber"].Style.BackColor);
-                Assert.Equal(Properties.Resources.TelNoDescrStandard + " 1 (+441234)", find<DataGridView>(w, "remoteCtrlRightsGridView").Rows[0].Cells["PhoneIndex"].Value);
+                Assert.Equal(Properties.Resources.TelNoDescrStandard + " 1 (+441234)", control<DataGridView>(w, "remoteCtrlRightsGridView").Rows[0].Cells["PhoneIndex"].Value);
 
                 numbers.CurrentCell = numbers.Rows[0].Cells["TelNumber"];
-                find<BitmaskCtrl.BitmaskCtrl>(w, "telephonePartsSelector").Value = 3;
-                Assert.Equal(Properties.Resources.TelNoDescrInst, find<Label>(w, "selectionTelephoneName").Text);
+                control<BitmaskCtrl.BitmaskCtrl>(w, "telephonePartsSelector").Value = 3;
+                Assert.Equal(Properties.Resources.TelNoDescrInst, control<Label>(w, "selectionTelephoneName").Text);
                 Assert.Equal("03", PRiMAtoolHelpers.tlv[tlvByName(PRiMAtoolHelpers.telPartAssignEnumList[0])].fieldvalue);
-                Assert.Equal(changed, find<Panel>(w, "panelTelPartitions").BackColor);
+                Assert.Equal(changed, control<Panel>(w, "panelTelPartitions").BackColor);
 
-                CheckBox reported = find<CheckBox>(w, "checkBox_721_3");
+                CheckBox reported = control<CheckBox>(w, "checkBox_721_3");
                 reported.Checked = true;
                 Assert.Equal("08", PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(721, PRiMAtoolHelpers.tlv)].fieldvalue);
                 Assert.Equal(changed, reported.BackColor);
 
-                DateTimePicker time = find<DateTimePicker>(w, "dateTime_411");
+                DateTimePicker time = control<DateTimePicker>(w, "dateTime_411");
                 time.Checked = true;
                 time.Value = new DateTime(2020, 1, 1, 7, 45, 0);
-                Assert.Equal(changed, find<Panel>(w, "panelDateTime_411").BackColor);
+                Assert.Equal(changed, control<Panel>(w, "panelDateTime_411").BackColor);
             }
         }
 
@@ -279,14 +240,14 @@ namespace PRiMAtool.Tests
         {
             using (PRiMAtoolMainWindow w = open())
             {
-                find<TabControl>(w, "tabControlMainTabs").SelectedTab = find<TabPage>(w, "reporting");
-                find<ComboBox>(w, "comboBox_712").SelectedIndex = 2;
-                Button customSms = find<Button>(w, "buttonCustomSmsConfig");
+                control<TabControl>(w, "tabControlMainTabs").SelectedTab = control<TabPage>(w, "reporting");
+                control<ComboBox>(w, "comboBox_712").SelectedIndex = 2;
+                Button customSms = control<Button>(w, "buttonCustomSmsConfig");
                 Assert.True(customSms.Visible);
                 List<Form> dialogs = answer(d =>
                 {
-                    find<MaskedTextBox>(d, "textBox_751").Text = "Alarm at home";
-                    find<Button>(d, "buttonOK").PerformClick();
+                    control<MaskedTextBox>(d, "textBox_751").Text = "Alarm at home";
+                    click(d, "buttonOK");
                 });
                 PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
                 customSms.PerformClick();
@@ -294,14 +255,14 @@ namespace PRiMAtool.Tests
                 Assert.True(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
                 Assert.Equal("Alarm at home", PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(751, PRiMAtoolHelpers.tlv)].fieldvalue);
 
-                DataGridView messages = find<DataGridView>(w, "customMsgGridView");
+                DataGridView messages = control<DataGridView>(w, "customMsgGridView");
                 MethodInfo cellClick = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 dialogs = answer(d =>
                 {
-                    find<MaskedTextBox>(d, "textBoxEvtCode").Text = "1130";
-                    find<NumericUpDown>(d, "numericUpDownPart").Value = 2;
-                    find<NumericUpDown>(d, "numericUpDownZone").Value = 7;
-                    find<Button>(d, "buttonOK").PerformClick();
+                    control<MaskedTextBox>(d, "textBoxEvtCode").Text = "1130";
+                    control<NumericUpDown>(d, "numericUpDownPart").Value = 2;
+                    control<NumericUpDown>(d, "numericUpDownZone").Value = 7;
+                    click(d, "buttonOK");
                 });
                 PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
                 cellClick.Invoke(messages, new object[] { new DataGridViewCellEventArgs(messages.Columns["cidViolationEdit"].Index, 1) });
@@ -311,13 +272,13 @@ namespace PRiMAtool.Tests
                 Assert.Equal("1130 - 02 - 007", messages.Rows[1].Cells["cidViolationView"].Value);
                 Assert.Equal(PRiMAtoolHelpers.highlightColor, messages.Rows[1].Cells["cidViolationView"].Style.BackColor);
 
-                DataGridView rights = find<DataGridView>(w, "remoteCtrlRightsGridView");
+                DataGridView rights = control<DataGridView>(w, "remoteCtrlRightsGridView");
                 MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 dialogs = answer(d =>
                 {
-                    DataGridView grid = find<DataGridView>(d, "editRightsGridView");
+                    DataGridView grid = control<DataGridView>(d, "editRightsGridView");
                     userEdit(grid, 1, "ColumnAllow", true);
-                    find<Button>(d, "buttonOk").PerformClick();
+                    click(d, "buttonOk");
                 });
                 PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
                 contentClick.Invoke(rights, new object[] { new DataGridViewCellEventArgs(rights.Columns["editRights"].Index, 2) });
@@ -333,20 +294,20 @@ namespace PRiMAtool.Tests
         {
             using (PRiMAtoolMainWindow w = open())
             {
-                ContextMenuStrip menu = find<CheckBox>(w, "checkBox_741_0").ContextMenuStrip;
+                ContextMenuStrip menu = control<CheckBox>(w, "checkBox_741_0").ContextMenuStrip;
                 string[] channel2 = Enumerable.Range(741, 5).SelectMany(f => Enumerable.Range(0, 8).Select(b => "checkBox_" + f + "_" + b)).ToArray();
-                find<ComboBox>(w, "comboBox_791").SelectedIndex = 2;
-                find<TabControl>(w, "tabControlMainTabs").SelectedTab = find<TabPage>(w, "reporting");
+                control<ComboBox>(w, "comboBox_791").SelectedIndex = 2;
+                control<TabControl>(w, "tabControlMainTabs").SelectedTab = control<TabPage>(w, "reporting");
 
-                rightClick(find<CheckBox>(w, "checkBox_743_5"));
+                rightClick(control<CheckBox>(w, "checkBox_743_5"));
                 menu.Items["toolStripMenuItemSelectAll"].PerformClick();
-                Assert.All(channel2, n => Assert.True(find<CheckBox>(w, n).Checked, n));
-                Assert.False(find<CheckBox>(w, "checkBox_721_0").Checked);
+                Assert.All(channel2, n => Assert.True(control<CheckBox>(w, n).Checked, n));
+                Assert.False(control<CheckBox>(w, "checkBox_721_0").Checked);
                 Assert.Equal("FF", PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(745, PRiMAtoolHelpers.tlv)].fieldvalue);
 
-                rightClick(find<CheckBox>(w, "checkBox_741_0"));
+                rightClick(control<CheckBox>(w, "checkBox_741_0"));
                 menu.Items["toolStripMenuItemDeselectAll"].PerformClick();
-                Assert.All(channel2, n => Assert.False(find<CheckBox>(w, n).Checked, n));
+                Assert.All(channel2, n => Assert.False(control<CheckBox>(w, n).Checked, n));
                 Assert.Contains("*", w.Text);
             }
         }
@@ -356,8 +317,8 @@ namespace PRiMAtool.Tests
         {
             using (PRiMAtoolMainWindow w = open())
             {
-                TextBox name = find<TextBox>(w, "auxCustomerName");
-                TextBox notes = find<TextBox>(w, "auxCustomerNotes");
+                TextBox name = control<TextBox>(w, "auxCustomerName");
+                TextBox notes = control<TextBox>(w, "auxCustomerNotes");
                 focusWindow(w);
                 name.Text = "Smith";
                 name.Focus();
@@ -386,10 +347,10 @@ namespace PRiMAtool.Tests
             File.Delete(Path.ChangeExtension(file, ".log"));
             using (PRiMAtoolMainWindow w = open())
             {
-                userEdit(find<DataGridView>(w, "zonesGridView"), 4, "zoneName", "Garage");
-                find<CheckBox>(w, "checkBox_132_6").Checked = true;
-                find<DateTimePicker>(w, "dateTime_421").Checked = true;
-                find<DateTimePicker>(w, "dateTime_421").Value = new DateTime(2020, 1, 1, 22, 15, 0);
+                userEdit(control<DataGridView>(w, "zonesGridView"), 4, "zoneName", "Garage");
+                control<CheckBox>(w, "checkBox_132_6").Checked = true;
+                control<DateTimePicker>(w, "dateTime_421").Checked = true;
+                control<DateTimePicker>(w, "dateTime_421").Value = new DateTime(2020, 1, 1, 22, 15, 0);
                 PRiMAtoolHelpers.eventLog.Add(new PRiMAtoolHelpers.EventLogEntry { eventTimeStamp = new DateTime(2024, 5, 6, 7, 8, 9), eventDescr = "Zone 5 alarm" });
                 PRiMAtoolHelpers.workFile.Name = file;
                 PRiMAtoolHelpers.workFile.ShortName = "site.xml";
@@ -401,18 +362,18 @@ namespace PRiMAtool.Tests
 
                 newFile(w, "pRiMA64ToolStripMenuItem");
                 Assert.Empty(PRiMAtoolHelpers.eventLog);
-                Assert.Equal("Zone 5", find<DataGridView>(w, "zonesGridView").Rows[4].Cells["zoneName"].Value);
+                Assert.Equal("Zone 5", control<DataGridView>(w, "zonesGridView").Rows[4].Cells["zoneName"].Value);
 
                 PRiMAtoolHelpers.workFile.Name = file;
                 PRiMAtoolHelpers.workFile.ShortName = "site.xml";
                 typeof(PRiMAtoolMainWindow).GetMethod("loadPanelConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(w, new object[] { false });
                 Assert.StartsWith("site.xml [PRiMA16", w.Text);
                 Assert.DoesNotContain("*", w.Text);
-                Assert.Equal(16, find<DataGridView>(w, "zonesGridView").Rows.Count);
-                Assert.Equal("Garage", find<DataGridView>(w, "zonesGridView").Rows[4].Cells["zoneName"].Value);
-                Assert.True(find<CheckBox>(w, "checkBox_132_6").Checked);
-                Assert.True(find<DateTimePicker>(w, "dateTime_421").Checked);
-                Assert.Equal("22:15", find<DateTimePicker>(w, "dateTime_421").Value.ToString("HH:mm"));
+                Assert.Equal(16, control<DataGridView>(w, "zonesGridView").Rows.Count);
+                Assert.Equal("Garage", control<DataGridView>(w, "zonesGridView").Rows[4].Cells["zoneName"].Value);
+                Assert.True(control<CheckBox>(w, "checkBox_132_6").Checked);
+                Assert.True(control<DateTimePicker>(w, "dateTime_421").Checked);
+                Assert.Equal("22:15", control<DateTimePicker>(w, "dateTime_421").Value.ToString("HH:mm"));
                 Assert.Equal("Zone 5 alarm", PRiMAtoolHelpers.eventLog.Single().eventDescr);
             }
         }
@@ -426,7 +387,7 @@ namespace PRiMAtool.Tests
                 item(w, "exitToolStripMenuItem").PerformClick();
                 Assert.Equal(Properties.Resources.ApplicationExitConfirmMessage, boxText(boxes.Single()));
 
-                find<CheckBox>(w, "checkBox_050_1").Checked = true;
+                control<CheckBox>(w, "checkBox_050_1").Checked = true;
                 boxes = answer(box => box.DialogResult = DialogResult.No);
                 w.Close();
                 Assert.Equal(Properties.Resources.ApplicationExitConfirmMessageUnsaved, boxText(boxes.Single()));
@@ -441,7 +402,7 @@ namespace PRiMAtool.Tests
             using (PRiMAtoolMainWindow w = open())
             {
                 ErrorProvider errors = (ErrorProvider)typeof(PRiMAtoolMainWindow).GetField("userEntryError", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
-                MaskedTextBox text(string n) => find<MaskedTextBox>(w, "textBox_" + n);
+                MaskedTextBox text(string n) => control<MaskedTextBox>(w, "textBox_" + n);
 
                 text("711").Text = "ab-12 cd9";
                 Assert.Equal("AB12CD", text("711").Text);

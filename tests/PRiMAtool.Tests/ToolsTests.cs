@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using PRiMAtool.Properties;
 using Xunit;
+using static PRiMAtool.Tests.TestUi;
 
 namespace PRiMAtool.Tests
 {
@@ -40,12 +41,6 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.eventLog.Clear();
         }
 
-        static void setting(string name, object value)
-        {
-            Type settings = typeof(PRiMAtoolMainWindow).Assembly.GetType("PRiMAtool.Properties.Settings");
-            settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
-        }
-
         /// <summary>
         /// The program started with the stand-in's serial line as its COM port, then Online; the
         /// installer code is the one the installer would type at the prompt. The handshake ends
@@ -56,50 +51,17 @@ namespace PRiMAtool.Tests
             pty = new PtyPair();
             standIn = new StandIn("--serial " + pty.B, standInArgs);
             Assert.True(standIn.WaitFor("listening on"), standIn.ToString());
-            setting("settingsUpgradeRequired", false);
-            setting("checkForUpdates", false);
-            setting("PRiMAtoolPassword", "");
-            setting("PRiMAtoolDataPath", folder);
-            setting("defaultDevice", "");
-            setting("SelectedCOMportName", pty.A);
+            quietStart();
+            settings["PRiMAtoolDataPath"] = folder;
+            settings["defaultDevice"] = "";
+            settings["SelectedCOMportName"] = pty.A;
             window = new PRiMAtoolMainWindow();
             window.Show();
             Application.DoEvents();
             PRiMAtoolHelpers.deviceProperties.InstallerCode = StandIn.Code;
             PRiMAtoolHelpers.deviceProperties.panelRtc = default(DateTime);
-            item("openCOMPortActionMenuItem").PerformClick();
-            Assert.True(pumpUntil(() => PRiMAtoolHelpers.deviceProperties.panelRtc.Year > 2000), standIn.ToString());
-        }
-
-        ToolStripItem item(string name)
-        {
-            return window.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())
-                .Concat(((ToolStrip)window.Controls.Find("mainMenu", true).Single()).Items.Cast<ToolStripItem>()).First(i => i.Name == name);
-        }
-
-        /// <summary>
-        /// Runs act on the UI thread once a shown form matches (a message box is a form here).
-        /// </summary>
-        static Timer whenShown(Func<Form, bool> match, Action<Form> act)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form != null)
-                {
-                    timer.Stop();
-                    timer.Dispose();
-                    act(form);
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static string boxText(Form box)
-        {
-            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            item(window, "openCOMPortActionMenuItem").PerformClick();
+            Assert.True(Wait.Pumping(() => PRiMAtoolHelpers.deviceProperties.panelRtc.Year > 2000), standIn.ToString());
         }
 
         /// <summary>
@@ -121,22 +83,8 @@ namespace PRiMAtool.Tests
         static bool? readEventLog()
         {
             System.Threading.Tasks.Task<bool?> reading = System.Threading.Tasks.Task.Run(() => PRiMAtoolHelpers.readEventLog());
-            Assert.True(pumpUntil(() => reading.IsCompleted));
+            Assert.True(Wait.Pumping(() => reading.IsCompleted));
             return reading.Result;
-        }
-
-        static bool pumpUntil(Func<bool> condition)
-        {
-            return Wait.Until(() =>
-            {
-                Application.DoEvents();
-                return condition();
-            }, 15000);
-        }
-
-        static T control<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
         }
 
         static string[] column(DataGridView grid, int index)
@@ -148,7 +96,7 @@ namespace PRiMAtool.Tests
         public void EventLogIsReadShownExportedAndSavedWithTheConfiguration()
         {
             goOnline("--event", "Door opened", "--arm", "away");
-            item("eventLogMenuItem").PerformClick();
+            item(window, "eventLogMenuItem").PerformClick();
             EventLog log = Application.OpenForms.OfType<EventLog>().Single();
             string asked = null;
             string done = null;
@@ -162,8 +110,8 @@ namespace PRiMAtool.Tests
                     end.Close();
                 });
             });
-            control<Button>(log, "buttonRead").PerformClick();
-            Assert.True(pumpUntil(() => done != null), standIn.ToString());
+            click(log, "buttonRead");
+            Assert.True(Wait.Pumping(() => done != null), standIn.ToString());
 
             Assert.Equal(Resources.DownloadEventsBody, asked);
             Assert.Equal(Resources.LogReadCompleteBody, done);
@@ -178,7 +126,7 @@ namespace PRiMAtool.Tests
             File.Delete(csv);
             whenFileDialogShown((SaveFileDialog)typeof(PRiMAtoolMainWindow).GetField("saveFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window), csv);
             whenShown(f => f.Text == Resources.EventsExportSuccessTitle, box => box.Close());
-            control<Button>(log, "buttonExport").PerformClick();
+            click(log, "buttonExport");
             string[] lines = File.ReadAllLines(csv);
             Assert.Equal(string.Join(",", Resources.CsvTitleTimeStamp, Resources.CsvTitleDescr, Resources.CsvTitleS1status, Resources.CsvTitleS2status, Resources.CsvTitleSMSstatus, Resources.CsvTitleVoiceStatus), lines[0]);
             Assert.Equal(events, lines.Skip(1).Select(l => l.Split(',')[1]));
@@ -186,15 +134,15 @@ namespace PRiMAtool.Tests
             string file = Path.Combine(folder, "site.xml");
             PRiMAtoolHelpers.workFile.Name = file;
             PRiMAtoolHelpers.workFile.ShortName = "site.xml";
-            item("saveToolStripMenuItem").PerformClick();
+            item(window, "saveToolStripMenuItem").PerformClick();
             Assert.Contains("\tDoor opened", File.ReadAllText(Path.ChangeExtension(file, ".log")));
             log.Close();
 
             // Offline, the window shows the log loaded with the configuration.
-            item("closeCOMPortActionMenuItem").PerformClick();
+            item(window, "closeCOMPortActionMenuItem").PerformClick();
             PRiMAtoolHelpers.eventLog.Clear();
             typeof(PRiMAtoolMainWindow).GetMethod("loadPanelConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { false });
-            item("toolStripEventLog").PerformClick();
+            item(window, "toolStripEventLog").PerformClick();
             log = Application.OpenForms.OfType<EventLog>().Single();
             Assert.Equal(events, column(control<DataGridView>(log, "eventLogGridView"), 1));
             log.Close();
@@ -224,12 +172,12 @@ namespace PRiMAtool.Tests
             goOnline("--arm", "away", "--violate", "1");
             FieldInfo guiEvent = typeof(PRiMAtoolHelpers).GetField("GuiEvent", BindingFlags.NonPublic | BindingFlags.Static);
             int handlers = ((Delegate)guiEvent.GetValue(null)).GetInvocationList().Length;
-            item("toolStripOnlineView").PerformClick();
+            item(window, "toolStripOnlineView").PerformClick();
             OnlineView view = Application.OpenForms.OfType<OnlineView>().Single();
             Assert.Equal(PrimaToolState.OnLineView, PRiMAtoolHelpers.primaToolProperties.State);
             Label state = control<Label>(view, "labelPanelStatus");
             ListView zones = control<ListView>(view, "zonesListView");
-            Assert.True(pumpUntil(() => state.Text == Resources.SA_AWAY_ARM_Text && zones.Items.Count == 1), standIn.ToString());
+            Assert.True(Wait.Pumping(() => state.Text == Resources.SA_AWAY_ARM_Text && zones.Items.Count == 1), standIn.ToString());
             Assert.Equal("zone_viol", zones.Items[0].ImageKey);
             Assert.Equal("Z1 Zone 1", zones.Items[0].Text);
 
@@ -264,29 +212,23 @@ namespace PRiMAtool.Tests
                 control<ComboBox>(w, "comboBoxDevice").SelectedItem = deviceText;
                 OpenFileDialog dialog = (OpenFileDialog)w.GetType().GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
                 whenFileDialogShown(dialog, file);
-                control<Button>(w, "buttonBrowse").PerformClick();
+                click(w, "buttonBrowse");
                 filter = dialog.Filter + " in " + dialog.InitialDirectory;
                 Timer refusal = whenShown(f => f.Modal && !(f is FirmwareUpdateWindow), box =>
                 {
                     result = boxText(box);
                     box.Close();
                 });
-                control<Button>(w, "buttonUpdate").PerformClick();
-                Timer end = new Timer { Interval = 50 };
-                end.Tick += (s, e) =>
+                click(w, "buttonUpdate");
+                Func<string> status = () => control<Label>(w, "labelStatus").Text;
+                when(() => result != null || status() == Resources.FirmwareUpdateProcessStatusMCUUpdateOK || status() == Resources.FirmwareUpdateProcessStatusMCUUpdateFail, () =>
                 {
-                    string status = control<Label>(w, "labelStatus").Text;
-                    if (result != null || status == Resources.FirmwareUpdateProcessStatusMCUUpdateOK || status == Resources.FirmwareUpdateProcessStatusMCUUpdateFail)
-                    {
-                        end.Stop();
-                        refusal.Dispose();
-                        result = result ?? status;
-                        w.Close();
-                    }
-                };
-                end.Start();
+                    refusal.Dispose();
+                    result = result ?? status();
+                    w.Close();
+                });
             });
-            item("firmwareUpdateToolStripMenuItem").PerformClick();
+            item(window, "firmwareUpdateToolStripMenuItem").PerformClick();
             return result;
         }
 
