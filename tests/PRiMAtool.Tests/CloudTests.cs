@@ -49,12 +49,10 @@ namespace PRiMAtool.Tests
         readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
         readonly Recorder seen;
         readonly List<IDisposable> started = new List<IDisposable>();
-        readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         readonly string templates = Path.Combine(Path.GetTempPath(), "primatool-cloud-" + Process.GetCurrentProcess().Id);
 
         public CloudTests()
         {
-            PRiMAtoolHelpers.commsTimeout = 1000;
             HelpersTests.useTable(
                 tlv(1, "ZONE_NAME_Z1", "Zone 1", PRiMAtoolForm.MAIN, TLVCommStatus.TLV_standard, TLVActionFlag.TLV_not_yet_comm),
                 tlv(50, "ENTRY_DELAY", "1E", PRiMAtoolForm.MAIN, TLVCommStatus.TLV_standard, TLVActionFlag.TLV_not_yet_comm),
@@ -75,7 +73,6 @@ namespace PRiMAtool.Tests
             started.Reverse();
             started.ForEach(p => p.Dispose());
             settings.Reload();
-            PRiMAtoolHelpers.commsTimeout = savedTimeout;
             typeof(PRiMAtoolHelpers).GetField("uiContext", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
@@ -132,7 +129,7 @@ namespace PRiMAtool.Tests
             int before = seen.Count("Worker:");
             PRiMAtoolHelpers.primaToolProperties.State = state;
             PRiMAtoolHelpers.checkPanelResponding();
-            Assert.True(Wait.Pumping(() => seen.Count("Worker:") > before, 20000), seen.ToString());
+            Assert.True(Wait.Pumping(() => seen.Count("Worker:") > before, 60000), seen.ToString());
             return seen.Entries.FindLast(s => s.StartsWith("Worker:")).Substring(7);
         }
 

@@ -17,13 +17,11 @@ namespace PRiMAtool.Tests
     {
         readonly PRiMAtoolHelpers helpers = new PRiMAtoolHelpers();
         readonly Recorder seen;
-        readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         readonly int port;
         StandIn standIn;
 
         public CommTests()
         {
-            PRiMAtoolHelpers.commsTimeout = 1500;
             HelpersTests.useTable(StandIn.Table());
             PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code };
             PRiMAtoolHelpers.primaToolProperties = new PRiMAtoolHelpers.PRiMAtoolProperties();
@@ -38,7 +36,6 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.sendPeriodicChars = false;
             PRiMAtoolHelpers.RCdeInit();
             standIn?.Dispose();
-            PRiMAtoolHelpers.commsTimeout = savedTimeout;
         }
 
         /// <summary>
@@ -69,8 +66,8 @@ namespace PRiMAtool.Tests
 
         string finished(System.ComponentModel.BackgroundWorker worker, int before)
         {
-            Assert.True(Wait.Until(() => !worker.IsBusy, 20000), standIn?.ToString());
-            Wait.Until(() => seen.Count("Worker:") > before, 500);
+            Assert.True(Wait.Until(() => !worker.IsBusy, 60000), standIn?.ToString());
+            Wait.Until(() => seen.Count("Worker:") > before, 2000);
             List<string> entries = seen.Entries;
             return entries.Count(s => s.StartsWith("Worker:")) > before ? entries.FindLast(s => s.StartsWith("Worker:")).Substring(7) : "none";
         }

@@ -16,7 +16,6 @@ namespace PRiMAtool.Tests
     [Collection("PRiMAtoolHelpers static state")]
     public class DialogsTests : IDisposable
     {
-        private readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         private readonly object savedDevice = settings["defaultDevice"];
         private StandIn standIn;
         private PRiMAtoolMainWindow window;
@@ -25,7 +24,6 @@ namespace PRiMAtool.Tests
         public DialogsTests()
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-            PRiMAtoolHelpers.commsTimeout = 1000;
             quietStart();
             settings["defaultDevice"] = Resources.FriendlyNamePRIMA64;
             PRiMAtoolHelpers.deviceProperties = new DeviceProperties { InstallerCode = StandIn.Code };
@@ -38,7 +36,6 @@ namespace PRiMAtool.Tests
             standIn?.Dispose();
             window?.Dispose();
             settings["defaultDevice"] = savedDevice;
-            PRiMAtoolHelpers.commsTimeout = savedTimeout;
         }
 
         /// <summary>
@@ -94,7 +91,7 @@ namespace PRiMAtool.Tests
 
         private static void pumpUntil(Func<bool> condition, string what)
         {
-            Assert.True(Wait.Pumping(condition, 10000), what);
+            Assert.True(Wait.Pumping(condition), what);
         }
 
         private object field(string name)

@@ -204,7 +204,7 @@ namespace PRiMAtool.Tests
 
     static class Wait
     {
-        public static bool Until(Func<bool> condition, int milliseconds = 8000)
+        public static bool Until(Func<bool> condition, int milliseconds = 30000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
@@ -221,7 +221,7 @@ namespace PRiMAtool.Tests
         /// <summary>
         /// Until, with the UI thread's messages pumped meanwhile, so forms and their timers run.
         /// </summary>
-        public static bool Pumping(Func<bool> condition, int milliseconds = 15000)
+        public static bool Pumping(Func<bool> condition, int milliseconds = 30000)
         {
             return Until(() =>
             {

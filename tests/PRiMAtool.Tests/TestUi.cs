@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 
 namespace PRiMAtool.Tests
 {
@@ -17,6 +19,41 @@ namespace PRiMAtool.Tests
         /// The program's Settings.Default (the class is internal); its setters are this[name] = value.
         /// </summary>
         public static readonly ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(AboutBox1).Assembly.GetType("PRiMAtool.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        static TestUi()
+        {
+            new Thread(closeForgottenForms) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// A modal form that no step answers holds every step below it, as they wait inside its
+        /// loop: once one has been open for three minutes, they are closed, the newest first, and
+        /// named on the console, so the test fails instead of hanging the run.
+        /// </summary>
+        static void closeForgottenForms()
+        {
+            Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
+            while (true)
+            {
+                Thread.Sleep(1000);
+                try
+                {
+                    List<Form> modal = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList();
+                    opened = modal.ToDictionary(f => f, f => opened.TryGetValue(f, out DateTime t) ? t : DateTime.Now);
+                    if (modal.Any(f => DateTime.Now - opened[f] > TimeSpan.FromMinutes(3)))
+                    {
+                        Form forgotten = modal.Last();
+                        Console.WriteLine("Closed, left open: " + forgotten.Text + (forgotten.GetType().Name == "MessageBoxForm" ? ": " + boxText(forgotten) : ""));
+                        opened.Remove(forgotten);
+                        forgotten.BeginInvoke(new Action(forgotten.Close));
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // The forms changed while they were listed; the next round lists them again.
+                }
+            }
+        }
 
         /// <summary>
         /// A start without the settings upgrade, the update check and the password prompt.

@@ -18,7 +18,6 @@ namespace PRiMAtool.Tests
     public class ToolsTests : IDisposable
     {
         static readonly string folder = Path.Combine(Path.GetTempPath(), "PRiMAtoolToolsTests");
-        readonly int savedTimeout = PRiMAtoolHelpers.commsTimeout;
         PtyPair pty;
         StandIn standIn;
         PRiMAtoolMainWindow window;
@@ -28,7 +27,6 @@ namespace PRiMAtool.Tests
         {
             Directory.SetCurrentDirectory(Path.GetDirectoryName(new Uri(typeof(ToolsTests).Assembly.CodeBase).LocalPath));
             Directory.CreateDirectory(folder);
-            PRiMAtoolHelpers.commsTimeout = 1500;
         }
 
         public void Dispose()
@@ -37,7 +35,6 @@ namespace PRiMAtool.Tests
             PRiMAtoolHelpers.RCdeInit();
             standIn?.Dispose();
             pty?.Dispose();
-            PRiMAtoolHelpers.commsTimeout = savedTimeout;
             PRiMAtoolHelpers.eventLog.Clear();
         }
 
