@@ -505,7 +505,11 @@ namespace PRiMAtool.Tests
                     menu("saveToolStripMenuItem");
                     PRiMAtoolHelpers.templateFile.Name = file;
                     typeof(PRiMAtoolMainWindow).GetMethod("loadPanelConfigFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { true });
-                    menu("toolStripButtonClone");
+                    using (Recorder seen = new Recorder())
+                    {
+                        menu("toolStripButtonClone");
+                        pumpUntil(() => seen.Count("Worker:UPLOAD_COMPLETED") == 1, "upload completed");
+                    }
                     waitWritten("write ZONE_NAME_Z3 = Cloned zone");
                     Assert.Equal(0, written("write ZONE_NAME_Z4"));
                 });
