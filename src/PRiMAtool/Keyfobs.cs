@@ -109,14 +109,17 @@ namespace PRiMAtool
 
         /// <summary>
         /// Detaches from the shared static helper events so the closed form is not kept alive or
-        /// called back, and hands the tool state back to OnlineIdle.
+        /// called back, and hands an online tool's state back to OnlineIdle.
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             PRiMAtoolHelpers.uploadPanelBW.RunWorkerCompleted -= uploadOperationComplete;
             PRiMAtoolHelpers.WorkerStatusEvent -= workerStatusEventHandler;
             PRiMAtoolHelpers.CommsAuthorizationOk -= CommsAuthorizationOkEventHandler;
-            PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+            if (PRiMAtoolHelpers.primaToolProperties.State != PrimaToolState.Offline)
+            {
+                PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+            }
         }
 
         private void initKeyfobs()

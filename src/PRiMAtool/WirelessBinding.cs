@@ -434,7 +434,10 @@ namespace PRiMAtool
 			// The helper event is static, so it must be released here or the closed form keeps
 			// receiving binding responses.
 			this.statusRequestTimer.Elapsed -= new ElapsedEventHandler(this.StatusRequestEventHandler);
-			PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+			if (PRiMAtoolHelpers.primaToolProperties.State != PrimaToolState.Offline)
+			{
+				PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.OnlineIdle;
+			}
 			PRiMAtoolHelpers.LogEntryEvent -= new EventHandler(this.BindResponseHandler);
 			if (bindSuccessful)
 			{

@@ -125,7 +125,7 @@ namespace PRiMAtool.Tests
         /// </summary>
         private void online(params string[] standInArgs)
         {
-            window = new PRiMAtoolMainWindow();
+            window = window ?? new PRiMAtoolMainWindow();
             window.Show();
             int port = StubProcess.FreePort();
             PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
@@ -225,6 +225,12 @@ namespace PRiMAtool.Tests
         {
             inMessageLoop(() =>
             {
+                window = new PRiMAtoolMainWindow();
+                window.Show();
+                whenShown(f => f is Keyfobs, w => w.Close());
+                menu("keyfobsToolStripMenuItem");
+                Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
+
                 online("--set", "CODE_USER_1=1111");
                 whenShown(f => f is Keyfobs, w =>
                 {
@@ -316,9 +322,15 @@ namespace PRiMAtool.Tests
         {
             inMessageLoop(() =>
             {
-                online();
+                window = new PRiMAtoolMainWindow();
+                window.Show();
                 TabControl tabs = (TabControl)field("tabControlMainTabs");
                 tabs.SelectedTab = (TabPage)field("wlDevices");
+                whenShown(f => f is WirelessBinding, b => click(b, "buttonClose"));
+                click(window, "buttonAddDetector");
+                Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
+
+                online();
                 DataGridView grid = (DataGridView)field("dataGridViewWireless");
                 foreach (string add in new[] { "buttonAddDetector", "buttonAddOut", "buttonAddRelay", "buttonAddKpd" })
                 {
