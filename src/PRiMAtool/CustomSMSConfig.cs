@@ -15,8 +15,8 @@ namespace PRiMAtool
         {
             InitializeComponent();
             // Loading the boxes after subscribing means every assignment raises TextChanged, so
-            // the TLV values are trimmed, written back and compared with tlvcopy before the dialog
-            // is shown.
+            // the TLV values are written back and compared with tlvcopy before the dialog is
+            // shown.
             updateFormsFromTLVArray();
         }
 
@@ -26,8 +26,8 @@ namespace PRiMAtool
         /// </summary>
         private void updateFormsFromTLVArray()
         {
-            // Must run before the assignments below so the initial values go through the same trim
-            // and change-highlight path as user edits.
+            // Must run before the assignments below so the initial values go through the same
+            // change-highlight path as user edits.
             assignChangeNotificationEvents(onChangeEvent.Subscribe);
 
             // findTLV result is used as an index with no check, so every field from 751 to 762
@@ -128,17 +128,11 @@ namespace PRiMAtool
                             mtb = (MaskedTextBox)Controls.Find(str, true).FirstOrDefault();
                             if(mtb != null)
                             {
-                                // Trimming and resetting Text raises TextChanged again; the nested
-                                // call finds the text already trimmed and stores the same value.
-                                mtb.Text = mtb.Text.Trim();
-                                // Puts the caret at the end, because reassigning Text would
-                                // otherwise move it to the start while the user is typing.
-                                mtb.Select(mtb.Text.Length, 0);
                                 PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].fieldvalue = mtb.Text;
                                 
                                 if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                                 {
-                                    // The comparison uses the trimmed text against tlvcopy, the
+                                    // The comparison uses the text as typed against tlvcopy, the
                                     // snapshot taken when the configuration was loaded, so undoing
                                     // an edit clears both the flag and the highlight.
                                     if (mtb.Text == PRiMAtoolHelpers.tlvcopy[PRiMAtoolHelpers_index])

@@ -246,7 +246,8 @@ namespace PRiMAtool.Tests
                 Assert.True(customSms.Visible);
                 List<Form> dialogs = answer(d =>
                 {
-                    control<MaskedTextBox>(d, "textBox_751").Text = "Alarm at home";
+                    foreach (char typed in " at home")
+                        control<MaskedTextBox>(d, "textBox_751").Text += typed;
                     click(d, "buttonOK");
                 });
                 PRiMAtoolHelpers.primaToolProperties.UnsavedChanges = false;
