@@ -203,7 +203,7 @@ namespace PRiMAtool
         /// Opens a session with the remote-support console (setting SupportConsoleServer); while
         /// it runs, every line of the communication log is queued in remoteTrblshtConsoleTxQueue
         /// and sent to it. TroubleshootingConsoleRunOk or RunFailed tells the outcome, on the UI
-        /// thread; RunFailed also when the console goes away.
+        /// thread; RunFailed also when the session ends or the console goes away.
         /// </summary>
         public static void troubleshootConsoleConnect()
         {
@@ -294,6 +294,7 @@ namespace PRiMAtool
                         client.GetStream().Write(bytes, 0, bytes.Length);
                     }
                 }
+                raiseOnUiThread(TroubleshootingConsoleRunFailed, EventArgs.Empty);
             }
             catch (Exception)
             {

@@ -273,6 +273,7 @@ namespace PRiMAtool.Tests
         {
             Replacement console = start(new Replacement("SupportConsole"));
             bool buttonEnabledWhileRunning = true;
+            bool idleAfterLog = false;
             settings["SupportConsoleServer"] = console.Address;
             whenShown(f => f is TroubleshootAssistant, d =>
             {
@@ -281,11 +282,17 @@ namespace PRiMAtool.Tests
                 {
                     buttonEnabledWhileRunning = control<Button>(d, "buttonRemoteConsole").Enabled;
                     PRiMAtoolHelpers.panelWrite("{IDN?}");
-                    when(() => console.Count("Outgoing\t{IDN?}") > 0, () => d.Close());
+                    when(() => console.Count("Outgoing\t{IDN?}") > 0, () =>
+                    {
+                        click(d, "buttonCreateLog");
+                        idleAfterLog = Wait.Pumping(() => control<Button>(d, "buttonRemoteConsole").Enabled && !control<PictureBox>(d, "pictureBoxSpinner").Visible);
+                        d.Close();
+                    });
                 });
             });
             new TroubleshootAssistant().ShowDialog();
             Assert.False(buttonEnabledWhileRunning);
+            Assert.True(idleAfterLog);
             Assert.Equal(1, console.Count("PRiMAtool 2.0.0.0"));
             Assert.True(Wait.Until(() => console.Count("ended") == 1), console.ToString());
             Assert.False(PRiMAtoolHelpers.primaToolProperties.assistanceRemoteConsoleActive);
@@ -298,7 +305,7 @@ namespace PRiMAtool.Tests
             });
             new TroubleshootAssistant().ShowDialog();
             Assert.Equal(1, seen.Count("ConsoleRunOk"));
-            Assert.Equal(1, seen.Count("ConsoleRunFailed"));
+            Assert.Equal(2, seen.Count("ConsoleRunFailed"));
         }
 
         /// <summary>
