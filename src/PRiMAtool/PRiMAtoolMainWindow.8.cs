@@ -34,9 +34,8 @@ namespace PRiMAtool
             lockAllControls();
             // initial state: assume GSM8 or PRiMA16 gen2 installer phone number count (3), which ends on installer phone index 0 (first installer phone)
             PRiMAtoolHelpers.indexOfInstallerPhoneNo = 0;
-            // Sets the event log capacity for each model family. The GSM and ATX cases set no log
-            // counts, so FullLogCount and MandatoryLogCount keep whatever values the previous
-            // panel left behind.
+            // Sets the event log capacity for each model family. The GSM and ATX models have no
+            // log size of their own, so their log is read to the panel's end marker.
             switch (panelType)
             {
                 case PanelType.PRiMA64:
@@ -72,6 +71,7 @@ namespace PRiMAtool
                 case PanelType.ATXLTE8P:
                 case PanelType.ATXLTE8:
                 case PanelType.ATXLTE4:
+                    PRiMAtoolHelpers.deviceProperties.FullLogCount = PRiMAtoolHelpers.deviceProperties.MandatoryLogCount = int.MaxValue;
                     PRiMAtoolHelpers.indexOfInstallerPhoneNo = 0;
                     break;
                 case PanelType.PICO8:

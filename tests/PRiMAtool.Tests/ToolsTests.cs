@@ -163,6 +163,25 @@ namespace PRiMAtool.Tests
             Assert.Equal(new[] { "Installer session started", Resources.LogEndOfEventLog }, PRiMAtoolHelpers.eventLog.Select(e => e.eventDescr));
         }
 
+        /// <summary>
+        /// A model without a log size of its own reads its log and its mandatory log to the
+        /// panel's end markers, also after a configuration of a model with sizes.
+        /// </summary>
+        [Fact]
+        public void LogOfAModelWithoutASizeIsReadToItsEnd()
+        {
+            goOnline("--templates", Path.Combine(StandIn.Root(), "src/PRiMAtool/Templates"), "--model", "GSM8G2", "--event", "Door opened", "--arm", "away");
+            foreach (string model in new[] { "pRiMA6ToolStripMenuItem", "Gsm8ToolStripMenuItem" })
+            {
+                whenShown(f => f.Text == Resources.NewFileConfirmTitle, box => box.DialogResult = DialogResult.Yes);
+                item(window, model).PerformClick();
+            }
+            Assert.True(readEventLog());
+            Assert.Equal(new[] { "Installer session started", "Installer session started", "Armed away", "Door opened", Resources.LogEndOfEventLog },
+                PRiMAtoolHelpers.eventLog.Select(e => e.eventDescr));
+            Assert.True(standIn.WaitFor("mandatory log sent to its end"), standIn.ToString());
+        }
+
         [Fact]
         public void OnlineViewShowsTheArmedStateAndAViolatedZone()
         {
