@@ -152,12 +152,11 @@ namespace PRiMAtool
         }
 
         /// <summary>
-        /// Sends the raw text of the command box to the panel. It is logged first, so the outgoing
-        /// line shows up in the log even if the write fails.
+        /// Sends the raw text of the command box to the panel. panelWrite logs it first, so the
+        /// outgoing line shows up in the log even if the write fails.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            Log(LogMsgType.Outgoing, textBoxCommand.Text);
             PRiMAtoolHelpers.panelWrite(textBoxCommand.Text);
         }
 

@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using PRiMAtool;
 using Xunit;
+using static PRiMAtool.Tests.TestUi;
 
 namespace PRiMAtool.Tests
 {
@@ -394,8 +396,25 @@ namespace PRiMAtool.Tests
         [Fact]
         public void DiagnosticsSendsReachTheStandInAndRepeat()
         {
-            goOnlineRemote();
-            PRiMAtoolHelpers.panelWrite("{RFCW0}");
+            object advancedMode = settings["PRiMAtoolAdvancedMode"];
+            quietStart();
+            settings["PRiMAtoolAdvancedMode"] = true;
+            using (PRiMAtoolMainWindow window = new PRiMAtoolMainWindow())
+            {
+                window.Show();
+                PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
+                item(window, "remoteTCPIPViaGPRSToolStripMenuItem").PerformClick();
+                item(window, "openCOMPortActionMenuItem").PerformClick();
+                whenShown(f => f.Text == Properties.Resources.IpIncomingConnectionTitle, box => box.DialogResult = DialogResult.Yes);
+                standIn = new StandIn("--tcp 127.0.0.1:" + port);
+                Assert.True(Wait.Pumping(() => standIn.Count("dump 00") > 0 && PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.OnlineIdle), standIn.ToString());
+                control<TabControl>(window, "tabControlMainTabs").SelectedTab = control<TabPage>(window, "diagnostics");
+                control<TextBox>(window, "textBoxCommand").Text = "{RFCW0}";
+                click(window, "buttonDiagSend");
+                Assert.True(Wait.Pumping(() => seen.Count("Exec:-1=0100000000000000") == 1), standIn.ToString());
+                Assert.Equal(2, control<RichTextBox>(window, "rtfTerminal").Text.Split(new[] { "{RFCW0}" }, StringSplitOptions.None).Length);
+            }
+            settings["PRiMAtoolAdvancedMode"] = advancedMode;
             PRiMAtoolHelpers.panelWrite("{CONSOLE_ON}");
             Assert.True(standIn.WaitFor("command RFCW0"), standIn.ToString());
             Assert.True(standIn.WaitFor("command CONSOLE_ON"));
