@@ -242,7 +242,12 @@ namespace PanelStandIn
 
         string setClock(string value)
         {
-            long seconds = Convert.ToUInt32(value, 16);
+            uint seconds;
+            if (!uint.TryParse(value, System.Globalization.NumberStyles.HexNumber, null, out seconds))
+            {
+                Console.WriteLine("clock value " + value + " refused");
+                return exec(PanelFrame.tagText(0x4B), (ulong)OPERATION_STATUS.S_SYNTAX_ERROR);
+            }
             clockOffset = seconds - localSeconds();
             Console.WriteLine("clock set to " + new DateTime(1970, 1, 1).AddSeconds(seconds).ToString("yyyy-MM-dd HH:mm:ss"));
             return exec(PanelFrame.tagText(0x4B), (ulong)OPERATION_STATUS.S_OK);
