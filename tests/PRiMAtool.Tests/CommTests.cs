@@ -402,12 +402,7 @@ namespace PRiMAtool.Tests
             using (PRiMAtoolMainWindow window = new PRiMAtoolMainWindow())
             {
                 window.Show();
-                PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
-                item(window, "remoteTCPIPViaGPRSToolStripMenuItem").PerformClick();
-                item(window, "openCOMPortActionMenuItem").PerformClick();
-                whenShown(f => f.Text == Properties.Resources.IpIncomingConnectionTitle, box => box.DialogResult = DialogResult.Yes);
-                standIn = new StandIn("--tcp 127.0.0.1:" + port);
-                Assert.True(Wait.Pumping(() => standIn.Count("dump 00") > 0 && PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.OnlineIdle), standIn.ToString());
+                Assert.True(onlineRemote(window, out standIn), standIn.ToString());
                 control<TabControl>(window, "tabControlMainTabs").SelectedTab = control<TabPage>(window, "diagnostics");
                 control<TextBox>(window, "textBoxCommand").Text = "{RFCW0}";
                 click(window, "buttonDiagSend");

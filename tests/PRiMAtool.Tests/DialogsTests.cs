@@ -127,13 +127,7 @@ namespace PRiMAtool.Tests
         {
             window = window ?? new PRiMAtoolMainWindow();
             window.Show();
-            int port = StubProcess.FreePort();
-            PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
-            menu("remoteTCPIPViaGPRSToolStripMenuItem");
-            menu("openCOMPortActionMenuItem");
-            whenMessage(Resources.IpIncomingConnectionTitle, DialogResult.Yes);
-            standIn = new StandIn("--tcp 127.0.0.1:" + port, new[] { "--templates", Path.Combine(StandIn.Root(), "src/PRiMAtool/Templates"), "--model", "P64G2" }.Concat(standInArgs).ToArray());
-            pumpUntil(() => written("dump 00: 1 settings sent") > 0 && PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.OnlineIdle, "online");
+            Assert.True(onlineRemote(window, out standIn, new[] { "--templates", Path.Combine(StandIn.Root(), "src/PRiMAtool/Templates"), "--model", "P64G2" }.Concat(standInArgs).ToArray()), "online");
         }
 
         /// <summary>

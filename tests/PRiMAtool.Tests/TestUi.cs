@@ -122,6 +122,22 @@ namespace PRiMAtool.Tests
         }
 
         /// <summary>
+        /// The window goes online over remote TCP/IP on a free port, as the installer does, and
+        /// the stand-in dials in; true once the handshake has ended with the installer code
+        /// accepted.
+        /// </summary>
+        public static bool onlineRemote(PRiMAtoolMainWindow window, out StandIn standIn, params string[] standInArgs)
+        {
+            int port = StubProcess.FreePort();
+            PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
+            item(window, "remoteTCPIPViaGPRSToolStripMenuItem").PerformClick();
+            item(window, "openCOMPortActionMenuItem").PerformClick();
+            whenShown(f => f.Text == Properties.Resources.IpIncomingConnectionTitle, box => box.DialogResult = DialogResult.Yes);
+            StandIn started = standIn = new StandIn("--tcp 127.0.0.1:" + port, standInArgs);
+            return Wait.Pumping(() => started.Count("dump 00: 1 settings sent") > 0 && PRiMAtoolHelpers.primaToolProperties.State == PrimaToolState.OnlineIdle);
+        }
+
+        /// <summary>
         /// The item of that name in the window's menus, at any level, or in its tool bar.
         /// </summary>
         public static ToolStripItem item(Form w, string name)
