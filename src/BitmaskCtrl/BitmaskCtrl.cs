@@ -8,7 +8,8 @@ namespace BitmaskCtrl
 
     /// <summary>
     /// Shows up to 64 bits of a ulong as a grid of cells. Clicking, dragging or pressing Space
-    /// toggles bits. Cells wrap onto power-of-two line counts when AutoLayout is on.
+    /// toggles bits. Cells wrap onto power-of-two line counts, at most BitCount, when AutoLayout
+    /// is on.
     /// </summary>
     public class BitmaskCtrl : System.Windows.Forms.UserControl
     {
@@ -237,7 +238,7 @@ namespace BitmaskCtrl
             int oldIndex = this.mSelectedIndex;
             // count is cells per line. For 16 bits on 2 lines, count is 8 and each cell is Width/8
             // wide.
-            int count = this.mBitCount / this.mCountLines;
+            int count = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
             float countPerLineF = (float)this.mBitsDrawRect.Width / (float)count;
             float linesF = (float)this.mBitsDrawRect.Height / (float)this.mCountLines;
             // Index is column + row * count. With 20-pixel cells, 8 per line and x = 45 in row 1,
@@ -298,7 +299,7 @@ namespace BitmaskCtrl
                 return;
             using (Brush bkg = new SolidBrush(this.BackColor))
                 e.Graphics.FillRectangle(bkg, this.ClientRectangle);
-            int count = this.mBitCount / this.mCountLines;
+            int count = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
             float countPerLineF = (float)this.mBitsDrawRect.Width / (float)count;
             float linesF = (float)this.mBitsDrawRect.Height / (float)this.mCountLines;
             SizeF cellSizeF = new SizeF(countPerLineF, linesF);
@@ -362,9 +363,10 @@ namespace BitmaskCtrl
         }
 
         /// <summary>
-        /// When AutoLayout is false, a single line is used. Otherwise the line count doubles, up to
-        /// BitCount, until cells as wide as the widest label fit. For a 12-pixel label, 32 bits and
-        /// width 200: 384 is too wide, so 2 lines give 192.
+        /// When AutoLayout is false, a single line is used. Otherwise the line count doubles, capped
+        /// at BitCount, until cells as wide as the widest label fit. For a 12-pixel label, 32 bits
+        /// and width 200: 384 is too wide, so 2 lines give 192. A line holds BitCount / lines
+        /// cells, rounded up, so 10 bits on 4 lines take 3 a line.
         /// </summary>
         private void RecalculateLayout()
         {
@@ -382,7 +384,7 @@ namespace BitmaskCtrl
                 while ((_sSz.Width * this.mBitCount / this.mCountLines) > this.mBitsDrawRect.Width &&
                     this.mCountLines < this.mBitCount)
                 {
-                    this.mCountLines <<= 1;
+                    this.mCountLines = Math.Min(this.mCountLines << 1, this.mBitCount);
                 }
             }
 
@@ -397,7 +399,7 @@ namespace BitmaskCtrl
             if (null != this.mBrNotSetBit)
                 this.mBrNotSetBit.Dispose();
 
-            int count = this.mBitCount / this.mCountLines;
+            int count = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
             float countPerLineF = (float)this.mBitsDrawRect.Width / (float)count;
             float linesF = (float)this.mBitsDrawRect.Height / (float)this.mCountLines;
             SizeF cellSizeF = new SizeF(countPerLineF, linesF);

@@ -233,6 +233,29 @@ namespace PRiMAtool.Tests
                 time.Value = new DateTime(2020, 1, 1, 7, 45, 0);
                 Assert.Equal(changed, control<Panel>(w, "panelDateTime_411").BackColor);
             }
+
+            // A bit count that does not fill its lines, on a narrow control: it paints, and the
+            // mouse reaches every bit inside the control.
+            foreach (var (bits, width) in new[] { (12, 5), (10, 52) })
+            {
+                using (BitmaskCtrl.BitmaskCtrl mask = new BitmaskCtrl.BitmaskCtrl { Size = new Size(width, 42), BitCount = bits })
+                using (Bitmap shot = new Bitmap(width, 42))
+                using (Graphics g = Graphics.FromImage(shot))
+                {
+                    MethodInfo on(string name) => typeof(BitmaskCtrl.BitmaskCtrl).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                    on("OnPaint").Invoke(mask, new object[] { new PaintEventArgs(g, mask.ClientRectangle) });
+                    HashSet<int> reached = new HashSet<int>();
+                    for (int x = 1; x < width - 1; x++)
+                    {
+                        for (int y = 1; y < 41; y++)
+                        {
+                            on("OnMouseMove").Invoke(mask, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+                            reached.Add(mask.SelectedIndex);
+                        }
+                    }
+                    Assert.Equal(bits, reached.Count);
+                }
+            }
         }
 
         [Fact]
