@@ -412,7 +412,7 @@ namespace BitmaskCtrl
         }
 
         /// <summary>
-        /// The brushes are owned by the control and freed with it.
+        /// The brushes and the string format are owned by the control and freed with it.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
@@ -420,6 +420,8 @@ namespace BitmaskCtrl
                 this.mBrSetBit.Dispose();
             if (disposing && this.mBrNotSetBit != null)
                 this.mBrNotSetBit.Dispose();
+            if (disposing && this.mSF != null)
+                this.mSF.Dispose();
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
