@@ -449,7 +449,9 @@ namespace PRiMAtool
             // "_1" entries.
             if ((tlvExecStatus & 0x1) != 0 & tlvStatusUserId >= 4)
             {
-                setUserNameAndRightsAndCode(tlvStatusUserId, string.Empty);
+                // The status comes on the comms thread; the name and rights are read from the
+                // dialog's controls on its own thread.
+                invokeOnFormThread(() => { setUserNameAndRightsAndCode(tlvStatusUserId, string.Empty); });
 
                 invokeOnFormThread(() =>
                 {
@@ -527,6 +529,13 @@ namespace PRiMAtool
 
             if (editMode == AddEditMode.EDIT_MODE)
             {
+                // An empty code keeps the stored one; a new code must pass the same check as a
+                // new user's.
+                if (userCode != string.Empty && !this.validateUserCode(userCode))
+                {
+                    MessageBox.Show(Resources.UserAddInvalidCodeBody, Resources.UserAddInvalidCodeTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0x40000);
+                    return;
+                }
                 PRiMAtoolHelpers.panelWrite("{IDN?}"); //better safe than sorry
                 // In edit mode the user already has an index, so the name, rights and code are
                 // uploaded directly without waiting for a status reply.

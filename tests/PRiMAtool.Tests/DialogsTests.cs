@@ -179,6 +179,10 @@ namespace PRiMAtool.Tests
                     whenShown(f => f is AddUserForm, a =>
                     {
                         Assert.Equal(Resources.EditUserAltTitle, a.Text);
+                        control<MaskedTextBox>(a, "maskedTextBoxCode").Text = "12";
+                        whenMessage(Resources.UserAddInvalidCodeTitle);
+                        click(a, "buttonAdd");
+                        control<MaskedTextBox>(a, "maskedTextBoxCode").Text = "";
                         control<TextBox>(a, "textBoxUsername").Text = "Bobby";
                         CheckedListBox rights = control<CheckedListBox>(a, "checkedListBoxRights");
                         for (int i = 0; i < rights.Items.Count; i++)
@@ -191,6 +195,7 @@ namespace PRiMAtool.Tests
                     waitWritten("write NAME_OF_USER_2 = Bobby");
                     waitWritten("write PRIVIL_OF_USER_2 = 00000001");
                     listed(u, 2, "Bobby");
+                    Assert.Equal(0, written("write CODE_USER_2 = 12"));
 
                     select(grid, 0);
                     whenShown(f => f is AddKeyfob, k =>
