@@ -421,7 +421,7 @@ namespace PRiMAtool
                     remoteCtrlRightsGridView.CellContentClick -= new DataGridViewCellEventHandler(remoteCtrlRightsGridView_CellContentClick);
                     remoteCtrlRightsGridView.CellValueChanged -= new DataGridViewCellEventHandler(remoteCtrlRightsGridView_ValueChanged);
                     remoteCtrlRightsGridView.CurrentCellDirtyStateChanged -= new EventHandler(dataGridViewDirtyStateChanged);
-                    customMsgGridView.CellContentClick -= new DataGridViewCellEventHandler(customMsgGridView_CellContentClick);
+                    customMsgGridView.CellClick -= new DataGridViewCellEventHandler(customMsgGridView_CellContentClick);
                     customMsgGridView.CurrentCellDirtyStateChanged -= new EventHandler(dataGridViewDirtyStateChanged);
                     customMsgGridView.CellValueChanged -= new DataGridViewCellEventHandler(customMsgGridView_ValueChanged);
 
