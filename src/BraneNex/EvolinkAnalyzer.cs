@@ -89,9 +89,12 @@ namespace PRiMAtool
 		private void evohubRssiBroadcastHandler(object sender, System.EventArgs e)
 		{
 			// Restarting the timeout on every report means the no-data prompt only appears after 5
-			// seconds with no report at all.
-			timerEvolinkTimeout.Stop();
-			timerEvolinkTimeout.Start();
+			// seconds with no report at all. While the prompt is open the timer stays stopped.
+			if (timerEvolinkTimeout.Enabled)
+			{
+				timerEvolinkTimeout.Stop();
+				timerEvolinkTimeout.Start();
+			}
 			string rssiBroadcastString = string.Empty;
 			int currentRssiValue = 0;
 			EvohubRssiTypes rssiCommand = EvohubRssiTypes.NONE;
@@ -154,9 +157,8 @@ namespace PRiMAtool
 			int topMargin = 1;
 			int bottomMargin = statusStrip1.Height + 1;
 			float scaleInterval;
-			// The division is done in integers before the float assignment, so a drawable height
-			// of 250 gives a step of 2, not 2.5, and heights under 100 give 0 and draw no bars.
-			scaleInterval = (this.ClientRectangle.Height - (topMargin + bottomMargin)) / 100;
+			// One of the 100 scale steps, so a drawable height of 250 gives a step of 2.5.
+			scaleInterval = (this.ClientRectangle.Height - (topMargin + bottomMargin)) / 100f;
 
 			System.Drawing.Drawing2D.LinearGradientBrush redToBlue = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, this.ClientRectangle.Height), Color.FromArgb(255, 255, 0, 0), Color.FromArgb(255, 0, 0, 160));
 			System.Drawing.Drawing2D.LinearGradientBrush greenToLime = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, this.ClientRectangle.Height), Color.FromArgb(255, 0, 255, 0), Color.FromArgb(255, 255, 100, 0));
@@ -197,6 +199,9 @@ namespace PRiMAtool
 			catch
 			{
 			}
+			redToBlue.Dispose();
+			greenToLime.Dispose();
+			whiteToBlu.Dispose();
 			cursorXPos += barWidth;
 			// The cursor wraps back to the left edge a few pixels before the right edge, so the
 			// marker line stays inside the window.
