@@ -400,11 +400,17 @@ namespace PRiMAtool
                             System.Threading.Thread.Sleep(10);
                         }
 
-                        // Nothing is requested when prepareUserMgmtDownloadList returns 0.
+                        // When prepareUserMgmtDownloadList returns 0 (no active users), nothing is
+                        // requested and the empty list is shown.
                         if (!(PRiMAtoolHelpers.downloadPanelBW.IsBusy) && (PRiMAtoolHelpers.prepareUserMgmtDownloadList(activeUsersBitmask) > 0))
                         {
                             PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.UserListReading;
                             PRiMAtoolHelpers.requestTlvDump(0x30);
+                        }
+                        else
+                        {
+                            userMgmtState = UserMgmtState.IDLE;
+                            rebuildUsersList();
                         }
                     }
                     else if (userMgmtState == UserMgmtState.WAIT_FOR_USER_RECORDS)
@@ -525,6 +531,11 @@ namespace PRiMAtool
             if (dataGridViewUsers.CurrentCell != null)
             {
                 rowNumber = dataGridViewUsers.CurrentCell.RowIndex;
+                // A current cell past the end of usersList is ignored.
+                if (rowNumber >= usersList.Count)
+                {
+                    return;
+                }
 
                 DialogResult result = (new AddUserForm(AddEditMode.EDIT_MODE, usersList[rowNumber])).ShowDialog();
                 if (result == DialogResult.OK)
@@ -595,6 +606,7 @@ namespace PRiMAtool
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            base.OnFormClosing(e);
             dataGridViewUsers.CellContentClick -= new DataGridViewCellEventHandler(dataGridViewUsers_CellContentClick);
             PRiMAtoolHelpers.LogEntryEvent -= new System.EventHandler(userEntryEventHandler);
             PRiMAtoolHelpers.WorkerStatusEvent -= new System.EventHandler(workerStatusEventHandler);

@@ -213,6 +213,12 @@ namespace PRiMAtool.Tests
                     click(u, "buttonRemove");
                     waitWritten("user 2 removed");
                     listed(u, 1, "Anna");
+
+                    select(grid, 0);
+                    whenMessage(Resources.UserMgmtRemoveUserConfirmTitle, DialogResult.Yes);
+                    click(u, "buttonRemove");
+                    waitWritten("user 1 removed");
+                    pumpUntil(() => control<Button>(u, "buttonAdd").Enabled && grid.Rows.Count == 0, "no users listed");
                     u.Close();
                 });
                 menu("usersManagementToolStripMenuItem");
