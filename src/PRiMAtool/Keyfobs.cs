@@ -262,11 +262,11 @@ namespace PRiMAtool
                     currentKeyfob.keyfobSlot = ii;
                     currentKeyfob.serialNo = serialCandidate;
                     tlvIndex = PRiMAtoolHelpers.findTLVbyName("USER_RC_TX_DEV_" + ii.ToString(), PRiMAtoolHelpers.tlv);
+                    // Every keyfob has a user object, which callers read without checking. A
+                    // missing or unparsable USER_RC_TX_DEV_n leaves user index 0 (no user).
+                    currentKeyfob.keyfobUser = new UsersManagement.User();
                     if ((tlvIndex >= 0) && (int.TryParse(PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue, System.Globalization.NumberStyles.HexNumber, null, out tlvValueHex)))
                     {
-                        // The user object is created only when USER_RC_TX_DEV_n parses. Callers
-                        // later read keyfobUser.UserIndex without checking it.
-                        currentKeyfob.keyfobUser = new UsersManagement.User();
                         currentKeyfob.keyfobUser.UserIndex = (uint)tlvValueHex;
                         currentKeyfob.keyfobUser.Username = getUserName(currentKeyfob.keyfobUser.UserIndex);
                     }

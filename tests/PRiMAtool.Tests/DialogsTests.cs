@@ -232,9 +232,17 @@ namespace PRiMAtool.Tests
             {
                 window = new PRiMAtoolMainWindow();
                 window.Show();
-                whenShown(f => f is Keyfobs, w => w.Close());
+                PRiMAtoolHelpers.TLV serial = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLVbyName("RC_TX_DEV_2", PRiMAtoolHelpers.tlv)];
+                serial.fieldvalue = "0A1B2C3D";
+                PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLVbyName("USER_RC_TX_DEV_2", PRiMAtoolHelpers.tlv)].fieldvalue = "";
+                whenShown(f => f is Keyfobs, w =>
+                {
+                    Assert.Equal(Resources.UsernameDefaultUndef, control<DataGridView>(w, "dataGridViewKeyfobs").Rows[0].Cells[2].Value);
+                    w.Close();
+                });
                 menu("keyfobsToolStripMenuItem");
                 Assert.Equal(PrimaToolState.Offline, PRiMAtoolHelpers.primaToolProperties.State);
+                serial.fieldvalue = "0";
 
                 online("--set", "CODE_USER_1=1111");
                 whenShown(f => f is Keyfobs, w =>
