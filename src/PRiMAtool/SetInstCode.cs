@@ -92,8 +92,8 @@ namespace PRiMAtool
 
 		private void CommsAuthorizationOkEventHandler(object sender, EventArgs e)
 		{
-			// This handler detaches after the first authorization, so a later authorization
-			// elsewhere does not send the code again.
+			// This handler detaches after each authorization, so a later authorization elsewhere
+			// does not send the code again; Set attaches it again for its own request.
 			PRiMAtoolHelpers.CommsAuthorizationOk -= new System.EventHandler(this.CommsAuthorizationOkEventHandler);
 			updateInstCode();
 		}
@@ -187,6 +187,8 @@ namespace PRiMAtool
 			// authorization succeeds.
 			if (!checkBoxForcedUpdate.Checked)
 			{
+				PRiMAtoolHelpers.CommsAuthorizationOk -= new System.EventHandler(this.CommsAuthorizationOkEventHandler);
+				PRiMAtoolHelpers.CommsAuthorizationOk += new System.EventHandler(this.CommsAuthorizationOkEventHandler);
 				PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.UserListReading;
 				PRiMAtoolHelpers.requestAuthorization();
 				return;
@@ -205,11 +207,12 @@ namespace PRiMAtool
 		}
 
 		/// <summary>
-		/// The panel events are static, so they are detached here to stop a closed form from being
-		/// kept alive or called.
+		/// The panel events are static, so they are detached here, and the timer stopped, to stop a
+		/// closed form from being kept alive or called.
 		/// </summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
+			commsTimeoutTimer.Stop();
 			commsTimeoutTimer.Elapsed -= new System.Timers.ElapsedEventHandler(this.timeoutTimerHandler);
 			PRiMAtoolHelpers.TlvExecStatusEvent -= new System.EventHandler(this.tlvExecStatusEventHandler);
 			PRiMAtoolHelpers.CommsAuthorizationOk -= new System.EventHandler(this.CommsAuthorizationOkEventHandler);

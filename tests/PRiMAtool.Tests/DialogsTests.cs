@@ -423,6 +423,42 @@ namespace PRiMAtool.Tests
             });
         }
 
+        /// <summary>
+        /// A panel that leaves the first code change unanswered: after the timeout, Set sends the
+        /// code again once authorised.
+        /// </summary>
+        [Fact]
+        public void SetInstallerCodeSendsTheCodeAgainAfterATimeout()
+        {
+            int port = StubProcess.FreePort();
+            string code = PanelFrame.tagText(101);
+            int sent = 0;
+            PRiMAtoolHelpers.primaToolProperties.NetworkPort = port;
+            inMessageLoop(() =>
+            {
+                new PRiMAtoolHelpers().openNetworkServer();
+                using (new FakePanel(port, body => body == "IDN?" ? "{IDN:P64G2,2,1,en,0,0}" : body == "UID?" ? "{UID:0A1B2C3D}" : body.StartsWith("AUTH") ? "{AUTH_OK}"
+                    : body.StartsWith("DUMP") ? "{DUMP_COMPLETE}" : body.StartsWith(code) && ++sent == 2 ? PanelFrame.composeText("EXEC", code + ",0100000000000000") : ""))
+                {
+                    pumpUntil(() => PRiMAtoolHelpers.primaToolProperties.handshakeProgress == HandshakeProgress.Completed, "online");
+                    whenShown(f => f is SetInstCode, s =>
+                    {
+                        control<MaskedTextBox>(s, "maskedTextBoxInstCode").Text = "5678";
+                        control<MaskedTextBox>(s, "maskedTextBoxInstCodeVerify").Text = "5678";
+                        bool timedOut = false;
+                        whenShown(f => f.Text == Resources.PanelNotRespondingTitle, m => { timedOut = true; m.Close(); });
+                        click(s, "buttonSetCode");
+                        pumpUntil(() => timedOut, "no answer times out");
+                        whenMessage(Resources.InstCodeChangeSuccessfullTitle);
+                        click(s, "buttonSetCode");
+                        pumpUntil(() => sent == 2, "the code is sent again");
+                    });
+                    new SetInstCode().ShowDialog();
+                }
+                Assert.Equal("5678", PRiMAtoolHelpers.deviceProperties.InstallerCode);
+            });
+        }
+
         [Fact]
         public void VirtualKeypadArmsAndDisarmsWithAUserCode()
         {
