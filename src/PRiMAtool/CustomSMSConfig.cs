@@ -30,20 +30,27 @@ namespace PRiMAtool
             // change-highlight path as user edits.
             assignChangeNotificationEvents(onChangeEvent.Subscribe);
 
-            // findTLV result is used as an index with no check, so every field from 751 to 762
-            // must exist in the loaded array.
-            textBox_751.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(751, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_752.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(752, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_753.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(753, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_754.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(754, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_755.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(755, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_756.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(756, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_757.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(757, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_758.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(758, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_759.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(759, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_760.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(760, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_761.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(761, PRiMAtoolHelpers.tlv)].fieldvalue;
-            textBox_762.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(762, PRiMAtoolHelpers.tlv)].fieldvalue;
+            // A configuration that lacks one of the fields 751 to 762 is reported as incompatible,
+            // as in the scan above, and the boxes from that field on stay empty.
+            try
+            {
+                textBox_751.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(751, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_752.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(752, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_753.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(753, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_754.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(754, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_755.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(755, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_756.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(756, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_757.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(757, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_758.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(758, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_759.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(759, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_760.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(760, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_761.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(761, PRiMAtoolHelpers.tlv)].fieldvalue;
+                textBox_762.Text = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers.findTLV(762, PRiMAtoolHelpers.tlv)].fieldvalue;
+            }
+            catch
+            {
+                MessageBox.Show(Properties.Resources.ErrorConfigFileNotCompatibleWithPRiMAtoolVersion);
+            }
         }
 
         // ---------------------------------------------------------------------------------------------------------------------
@@ -163,6 +170,7 @@ namespace PRiMAtool
         // ---------------------------------------------------------------------------------------------------------------------
         protected override void OnFormClosing(FormClosingEventArgs e)
         { 
+            base.OnFormClosing(e);
             // Removes the handlers from the same boxes that were subscribed, so closing does not
             // leave TextChanged wired to this form.
             assignChangeNotificationEvents(onChangeEvent.Unsubscribe);
