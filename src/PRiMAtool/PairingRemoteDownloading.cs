@@ -19,7 +19,7 @@ namespace PRiMAtool
         uint UID_int;
         
         /// <summary>
-        /// Stays true unless OK starts pairing; when true, closing sets the tool state to Offline.
+        /// Stays true until pairing succeeds; when true, closing sets the tool state to Offline.
         /// </summary>
         Boolean abortCodeEntry = true;
         string bindCode = string.Empty;
@@ -136,7 +136,9 @@ namespace PRiMAtool
         {
             invokeOnFormThread(delegate()
             {
-                // An incoming panel connection ends the dialog as a successful pairing.
+                // An incoming panel connection ends the dialog as a successful pairing, so closing
+                // does not put the tool offline.
+                abortCodeEntry = false; // onFormClosing()
                 DialogResult = DialogResult.OK;
                 Close();
             });
@@ -144,10 +146,6 @@ namespace PRiMAtool
 
         private void initPairing()
         {
-            // Cleared before the pairing attempt so that closing on success does not put the tool
-            // offline.
-            abortCodeEntry = false; // onFormClosing()
-
             retryAttempts = 0;
 
             // The installer code is stored globally before validation and is cleared again if the
@@ -247,6 +245,7 @@ namespace PRiMAtool
                 case GuiEventType.GUI_EVENT_SIMPLE_STATUS:
                     MethodInvoker method = new MethodInvoker(delegate()
                     {
+                        abortCodeEntry = false; // onFormClosing()
                         DialogResult = DialogResult.OK;
                         Close();
                     });
