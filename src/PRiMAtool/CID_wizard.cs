@@ -52,7 +52,7 @@ namespace PRiMAtool
             { "1-322", "Bell 2 fault" }, { "3-322", "Bell 2 restore" },
             { "1-400", "Disarm" }, { "3-400", "Arm" },
             { "1-401", "Disarm by user" }, { "3-401", "Arm by user" },
-            { "1-403", "Automatic arm" }, { "3-403", "Automatic disarm" },
+            { "1-403", "Automatic disarm" }, { "3-403", "Automatic arm" },
             { "1-407", "Remote disarm" }, { "3-407", "Remote arm" }
         };
 
@@ -89,9 +89,9 @@ namespace PRiMAtool
             // create a copy of the custom CID object
             customCIDcopy = PRiMAtoolHelpers.buildCustomCid(cidCodeTlv, cidPartTlv, cidZoneTlv, true);
 
-            // An exception in any step leaves the remaining fields at their designer defaults.
-            // Setting Value outside the control's Minimum..Maximum range throws, so the partition
-            // must be 0..99 and the zone 0..255.
+            // An exception in any step leaves the remaining fields at their designer defaults,
+            // and OK is then disabled. Setting Value outside the control's Minimum..Maximum range
+            // throws, so the partition must be 0..99 and the zone 0..255.
             try
             {
 
@@ -137,7 +137,11 @@ namespace PRiMAtool
                     numericUpDownZone.BackColor = System.Drawing.SystemColors.Window;
                 }
             }
-            catch { }
+            catch
+            {
+                // The fields left at their defaults must not be written over the stored values.
+                buttonOK.Enabled = false;
+            }
         }
 
         /// <summary>
