@@ -432,7 +432,8 @@ namespace PRiMAtool
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			// The helper event is static, so it must be released here or the closed form keeps
-			// receiving binding responses.
+			// receiving binding responses. The status poll stops with the form.
+			this.statusRequestTimer.Stop();
 			this.statusRequestTimer.Elapsed -= new ElapsedEventHandler(this.StatusRequestEventHandler);
 			if (PRiMAtoolHelpers.primaToolProperties.State != PrimaToolState.Offline)
 			{
