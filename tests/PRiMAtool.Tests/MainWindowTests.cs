@@ -180,6 +180,7 @@ namespace PRiMAtool.Tests
                          zoneGrid.Columns["StayArm"].Visible, zoneGrid.Columns["Part1"].Visible, tabs.TabPages.ContainsKey("gsm") && !tabs.TabPages.ContainsKey("homeControl"),
                          tabs.TabPages.ContainsKey("diagnostics")));
                 }
+                Assert.Equal(PRiMAtoolHelpers.tlv.Count(t => t.tEnum.StartsWith("USER_DEFINED_ACTION_")), PRiMAtoolHelpers.customSmsTextViolationEnumList.Count);
 
                 List<Form> boxes = answer(box => box.DialogResult = DialogResult.No);
                 item(w, "pRiMA6ToolStripMenuItem").PerformClick();
