@@ -172,7 +172,7 @@ namespace PRiMAtool
                     if(row > 0)
                     {
 		        DataGridViewTextBoxCell cell = outputsGridView.Rows[row - 1].Cells[outputsGridView.Columns.IndexOf(outputFriendlyName)] as DataGridViewTextBoxCell;
-			PRiMAtoolHelpers.tlv[m].fieldvalue = (string)cell.Value;
+			PRiMAtoolHelpers.tlv[m].fieldvalue = (((string)cell.Value != null) ? ((string)cell.Value) : (string.Empty));
                     }
 		}
                 else if(PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[m].tEnum, "OUTPUT_ATTRIBUTES_OUT"))
@@ -423,11 +423,16 @@ namespace PRiMAtool
                                 // box, so edited text maps back to a list index.
                                 control.SelectedIndex = control.FindString(control.Text);
                                 // No item matched the text. The text is then read as a number,
-                                // with 0 if it does not parse, and capped at the last item index.
+                                // with 0 if it does not parse or is negative, and capped at the last
+                                // item index.
                                 if(control.SelectedIndex == -1)
 				{
                                     int val = 0;
                                     int.TryParse(control.Text, out val);
+                                    if(val < 0)
+                                    {
+                                        val = 0;
+                                    }
 					if(val >= control.Items.Count)
 					{
 						val = control.Items.Count - 1;
@@ -525,13 +530,13 @@ namespace PRiMAtool
 						{
 							checkBox += bitmask;
 						}
-        
-						bitmask <<= 1;
 					}
                             else
                             {
                                 Log(LogMsgType.Error, "Failed to locate control " + id + "\n");
                             }
+				        // A missing box still takes its bit's place.
+				        bitmask <<= 1;
 			        }
 			        PRiMAtoolHelpers.tlv[m].fieldvalue = checkBox.ToString("X2");
 		        }
