@@ -204,7 +204,7 @@ public partial class PRiMAtoolMainWindow: Form
                     {
                         // TLV could change only after data is read from DB
                         int index1 = PRiMAtoolHelpers.findTLVbyName(tlvEntry.tEnum, PRiMAtoolHelpers.tlv);
-                        if ((index1 > 0) && (PRiMAtoolHelpers.tlv[index1].fieldvalue.ToUpper() !=
+                        if ((index1 >= 0) && (PRiMAtoolHelpers.tlv[index1].fieldvalue.ToUpper() !=
                                             PRiMAtoolHelpers.tlvcopy[index1].ToUpper()))
                         {
                             // Changed cells use the same colour no matter which stripe they are

@@ -48,10 +48,9 @@ namespace PRiMAtool
                             rightsRowIndex - 1))
                         {
                             #region ...clear the changed-in-DB flag and set normal color...
-                            // This flag belongs to the whole TLV, but it is set from one bit. A
-                            // change in another row's bit can still be present while this flag is
-                            // cleared.
-                            PRiMAtoolHelpers.tlv[tlvIdx].valChangedDB = false;
+                            // This flag belongs to the whole TLV, so it stays set while another
+                            // row's bit still differs from the snapshot.
+                            PRiMAtoolHelpers.tlv[tlvIdx].valChangedDB = PRiMAtoolHelpers.tlv[tlvIdx].fieldvalue.ToUpper() != PRiMAtoolHelpers.tlvcopy[tlvIdx].ToUpper();
 
                             // Even slot numbers (2, 4, ...) get the alternate stripe, so the
                             // restored colour matches the zebra pattern of the row.
