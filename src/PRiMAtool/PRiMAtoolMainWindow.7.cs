@@ -566,8 +566,8 @@ namespace PRiMAtool
                     {
                         StringBuilder csv = new StringBuilder();
                         // The header row and each data row have six comma-separated columns ending
-                        // in the platform newline. Values are written as they are, with no
-                        // quoting.
+                        // in the platform newline. A description with a comma, quote or line break
+                        // is quoted, its quotes doubled.
                         string newLine = string.Format("{0},{1},{2},{3},{4},{5}{6}",
                             Properties.Resources.CsvTitleTimeStamp,
                             Properties.Resources.CsvTitleDescr,
@@ -584,6 +584,10 @@ namespace PRiMAtool
                             // HH:mm), so seconds are dropped.
                             string num1 = evRecord.eventTimeStamp.ToString("dd.MM.yyyy HH:mm");
                             string num2 = evRecord.eventDescr;                                                                                                                         
+                            if (num2.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                            {
+                                num2 = "\"" + num2.Replace("\"", "\"\"") + "\"";
+                            }
                             newLine = string.Format("{0},{1},{2},{3},{4},{5}{6}", num1, num2, PRiMAtoolHelpers.checkStatus(evRecord.commsReport.S1report),
                                     PRiMAtoolHelpers.checkStatus(evRecord.commsReport.S2report), PRiMAtoolHelpers.checkStatus(evRecord.commsReport.SMSnotif),
                                     PRiMAtoolHelpers.checkStatus(evRecord.commsReport.VoiceNotif), System.Environment.NewLine);
@@ -641,15 +645,16 @@ namespace PRiMAtool
                 PRiMAtoolHelpers.workFile.ShortName = panelFileInfo.Name;
                 savePanelConfigFile(PRiMAtoolHelpers.workFile.Name);
 
-                // save log file, if existing
-                if (PRiMAtoolHelpers.eventLog.Count > 0)
+                // save log file, if existing; a failed save has reset the work file to the
+                // default name, and then no log is written
+                if (PRiMAtoolHelpers.eventLog.Count > 0 && PRiMAtoolHelpers.workFile.Name != Properties.Resources.DefaultFilename)
                 {
                     PRiMAtoolHelpers.logFile.Name = Path.GetDirectoryName(PRiMAtoolHelpers.workFile.Name) + @"\" + Path.GetFileNameWithoutExtension(PRiMAtoolHelpers.workFile.Name) + @".log";
                     PRiMAtoolHelpers.logFile.ShortName = Path.GetFileNameWithoutExtension(PRiMAtoolHelpers.workFile.Name) + @".log";
                     PRiMAtoolHelpers.saveLogFile(PRiMAtoolHelpers.logFile.Name);
                 }
 
-                updateTitleBar(false);
+                updateTitleBar(PRiMAtoolHelpers.primaToolProperties.UnsavedChanges);
             }
         }
 
@@ -813,8 +818,9 @@ namespace PRiMAtool
             {
                 savePanelConfigFile(PRiMAtoolHelpers.workFile.Name);
 
-                // save log file, if existing
-                if (PRiMAtoolHelpers.eventLog.Count > 0)
+                // save log file, if existing; a failed save has reset the work file to the
+                // default name, and then no log is written
+                if (PRiMAtoolHelpers.eventLog.Count > 0 && PRiMAtoolHelpers.workFile.Name != Properties.Resources.DefaultFilename)
                 {
                     PRiMAtoolHelpers.logFile.Name = Path.GetDirectoryName(PRiMAtoolHelpers.workFile.Name) + @"\" + Path.GetFileNameWithoutExtension(PRiMAtoolHelpers.workFile.Name) + @".log";
                     PRiMAtoolHelpers.logFile.ShortName = Path.GetFileNameWithoutExtension(PRiMAtoolHelpers.workFile.Name) + @".log";
