@@ -333,8 +333,12 @@ namespace PRiMAtool
                     try
                     {
                         // Text that does not parse as an int, such as letters or more than 10
-                        // digits, sets the error even when the length was fine.
-                        Convert.ToInt32(txtCtrl.Text);
+                        // digits, sets the error even when the length was fine. An empty box is
+                        // not checked.
+                        if (txtCtrl.Text.Length > 0)
+                        {
+                            Convert.ToInt32(txtCtrl.Text);
+                        }
                     }
                     catch
                     {
