@@ -41,10 +41,12 @@ namespace PRiMAtool
                     // This sets the protocol for the whole process, not just this request.
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                    System.Net.WebClient wc = new System.Net.WebClient();
-                    Stream stream = wc.OpenRead(url);
-                    StreamReader sr = new StreamReader(stream);
-                    newVersion = sr.ReadToEnd();
+                    using (System.Net.WebClient wc = new System.Net.WebClient())
+                    using (Stream stream = wc.OpenRead(url))
+                    using (StreamReader sr = new StreamReader(stream))
+                    {
+                        newVersion = sr.ReadToEnd();
+                    }
 
                 }
                 catch
