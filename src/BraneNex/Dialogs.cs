@@ -488,7 +488,10 @@ namespace PRiMAtool
             // A status reply means the panel answered, so the timeout must not fire afterwards.
             commsTimeoutTimer.Stop();
             string str = ((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry;
-            this.parseTlvExecStatus(str);
+            // The event comes on the thread that reads the panel's replies. The status is worked
+            // on another thread, so the replies to the name and rights upload are still read
+            // while the message box waits for the user.
+            System.Threading.Tasks.Task.Run(() => this.parseTlvExecStatus(str));
         }
 
         private bool validateUserCode(string userCode)

@@ -165,7 +165,12 @@ namespace PRiMAtool.Tests
                     {
                         control<TextBox>(a, "textBoxUsername").Text = "Bob";
                         control<MaskedTextBox>(a, "maskedTextBoxCode").Text = "2222";
-                        whenMessage(Resources.UserAddedSuccessfullyTitle);
+                        // Read for a while: the name and rights still reach the panel meanwhile.
+                        whenShown(f => f.Text == Resources.UserAddedSuccessfullyTitle, m =>
+                        {
+                            DateTime shownAt = DateTime.Now;
+                            when(() => DateTime.Now - shownAt > TimeSpan.FromSeconds(12), () => m.Controls.OfType<Button>().First().PerformClick());
+                        });
                         click(a, "buttonAdd");
                     });
                     click(u, "buttonAdd");
