@@ -449,7 +449,7 @@ namespace PRiMAtool
             // "_1" entries.
             if ((tlvExecStatus & 0x1) != 0 & tlvStatusUserId >= 4)
             {
-                // The status comes on the comms thread; the name and rights are read from the
+                // The status is worked off the UI thread; the name and rights are read from the
                 // dialog's controls on its own thread.
                 invokeOnFormThread(() => { setUserNameAndRightsAndCode(tlvStatusUserId, string.Empty); });
 
