@@ -89,8 +89,8 @@ namespace PRiMAtool
         private const int indexOfLogicalOR = 28;
 
         /// <summary>
-        /// This flag, like the two of BraneNexMainWindow.cs, is false by default as a field, so
-        /// updates run until it is set.
+        /// This flag, like the two of PRiMAtoolMainWindow.ChangeTracking.cs, is false by default as a
+        /// field, so updates run until it is set.
         /// </summary>
         private bool doNotUpdatePartColumns;
 
