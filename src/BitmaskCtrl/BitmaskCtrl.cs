@@ -236,17 +236,16 @@ namespace BitmaskCtrl
             if (this.mLastMousePos == e.Location)
                 return;
             int oldIndex = this.mSelectedIndex;
-            // count is cells per line. For 16 bits on 2 lines, count is 8 and each cell is Width/8
-            // wide.
-            int count = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
-            float countPerLineF = (float)this.mBitsDrawRect.Width / (float)count;
-            float linesF = (float)this.mBitsDrawRect.Height / (float)this.mCountLines;
-            // Index is column + row * count. With 20-pixel cells, 8 per line and x = 45 in row 1,
-            // the index is 2 + 8 = 10.
-            int indexXAy = (int)((e.Location.X - this.mBitsDrawRect.Left) / countPerLineF);
-            indexXAy += ((int)((e.Location.Y - this.mBitsDrawRect.Top) / linesF)) * count;
+            // For 16 bits on 2 lines, cellsPerLine is 8 and each cell is Width/8 wide.
+            int cellsPerLine = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
+            float cellWidth = (float)this.mBitsDrawRect.Width / cellsPerLine;
+            float lineHeight = (float)this.mBitsDrawRect.Height / this.mCountLines;
+            // Index is column + row * cellsPerLine. With 20-pixel cells, 8 per line and x = 45 in
+            // row 1, the index is 2 + 8 = 10.
+            int cellIndex = (int)((e.Location.X - this.mBitsDrawRect.Left) / cellWidth);
+            cellIndex += ((int)((e.Location.Y - this.mBitsDrawRect.Top) / lineHeight)) * cellsPerLine;
             
-            this.mSelectedIndex = indexXAy;
+            this.mSelectedIndex = cellIndex;
             // Positions in the margin or past the last cell are clamped to a valid cell.
             if (this.mSelectedIndex < 0)
                 this.mSelectedIndex = 0;
@@ -299,14 +298,14 @@ namespace BitmaskCtrl
                 return;
             using (Brush bkg = new SolidBrush(this.BackColor))
                 e.Graphics.FillRectangle(bkg, this.ClientRectangle);
-            int count = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
-            float countPerLineF = (float)this.mBitsDrawRect.Width / (float)count;
-            float linesF = (float)this.mBitsDrawRect.Height / (float)this.mCountLines;
-            SizeF cellSizeF = new SizeF(countPerLineF, linesF);
+            int cellsPerLine = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
+            float cellWidth = (float)this.mBitsDrawRect.Width / cellsPerLine;
+            float lineHeight = (float)this.mBitsDrawRect.Height / this.mCountLines;
+            SizeF cellSizeF = new SizeF(cellWidth, lineHeight);
             Point drawCellPt = this.mBitsDrawRect.Location;
             // _bit starts at the bit shown in cell 0: the top bit (0x80 for 8 bits) when MSB
             // first, otherwise bit 0. It shifts one place per cell.
-            ulong _bit = this.mBitMSBFirst ? (ulong)((ulong)1 << (this.mBitCount - 1)) : (ulong)1;
+            ulong _bit = this.mBitMSBFirst ? (ulong)1 << (this.mBitCount - 1) : (ulong)1;
             for (int i = 0; i < this.mBitCount; i++)
             {
                 Rectangle drawCellRect = new Rectangle(drawCellPt, cellSizeF.ToSize());
@@ -319,26 +318,26 @@ namespace BitmaskCtrl
                     string drawNumbering = (this.mBitMSBFirst == false)
                         ? (i + this.mBitStartValue).ToString()
                         : (this.mBitCount - i + this.mBitStartValue - 1).ToString();
-                    using (Brush brBlack = new SolidBrush(this.ForeColor))
-                        e.Graphics.DrawString(drawNumbering, this.Font, brBlack, drawCellRect, this.mSF);
+                    using (Brush foreBrush = new SolidBrush(this.ForeColor))
+                        e.Graphics.DrawString(drawNumbering, this.Font, foreBrush, drawCellRect, this.mSF);
                 }
                 if (!this.mReadOnly && this.Focused && this.mSelectedIndex == i)
                 {
                     drawCellRect.Inflate(-2, -2);
                     ControlPaint.DrawFocusRectangle(e.Graphics, drawCellRect);
                 }
-                if (((i + 1) % count) == 0)
+                if (((i + 1) % cellsPerLine) == 0)
                 {
                     drawCellPt.X = this.mBitsDrawRect.Left;
-                    // (i + 1) / count is the next row number, so after cell 7 with 8 per line, Y
-                    // moves down one line height.
-                    drawCellPt.Y = this.mBitsDrawRect.Top + (int)((i + 1) * linesF / count);
+                    // (i + 1) / cellsPerLine is the next row number, so after cell 7 with 8 per
+                    // line, Y moves down one line height.
+                    drawCellPt.Y = this.mBitsDrawRect.Top + (int)((i + 1) * lineHeight / cellsPerLine);
                 }
                 else
                 {
                     // Each column's X is computed from the float cell width rather than added up,
                     // so rounding does not build up along the line.
-                    drawCellPt.X = (int)(this.mBitsDrawRect.Left + ((i + 1) % count) * countPerLineF);
+                    drawCellPt.X = (int)(this.mBitsDrawRect.Left + ((i + 1) % cellsPerLine) * cellWidth);
                 }
                 if (this.mBitMSBFirst)
                     _bit = _bit >> 1;
@@ -352,7 +351,7 @@ namespace BitmaskCtrl
         {
             // Maps the selected cell to its bit. With MSB first, 8 bits and cell 2, the mask is
             // 0x80 >> 2 = 0x20.
-            ulong _bit = (ulong)((this.mBitMSBFirst == false) ? ((ulong)1 << this.mSelectedIndex) : ((ulong)1 << (this.mBitCount - 1)) >> this.mSelectedIndex);
+            ulong _bit = (this.mBitMSBFirst == false) ? ((ulong)1 << this.mSelectedIndex) : ((ulong)1 << (this.mBitCount - 1)) >> this.mSelectedIndex;
             if ((this.mValue & _bit) > 0)
                 this.mValue &= ~_bit;
             else
@@ -370,18 +369,18 @@ namespace BitmaskCtrl
         /// </summary>
         private void RecalculateLayout()
         {
-            Size _sSz;
+            Size labelSize;
             if (this.mAutoLayout == false)
             {
                 this.mCountLines = 1;
             }
             else
             {
-                _sSz = TextRenderer.MeasureText(this.mBitCount.ToString(),
+                labelSize = TextRenderer.MeasureText(this.mBitCount.ToString(),
                     this.Font);
-                _sSz.Width += 2; // Little tweak
+                labelSize.Width += 2; // Little tweak
                 this.mCountLines = 1;
-                while ((_sSz.Width * this.mBitCount / this.mCountLines) > this.mBitsDrawRect.Width &&
+                while ((labelSize.Width * this.mBitCount / this.mCountLines) > this.mBitsDrawRect.Width &&
                     this.mCountLines < this.mBitCount)
                 {
                     this.mCountLines = Math.Min(this.mCountLines << 1, this.mBitCount);
@@ -399,10 +398,10 @@ namespace BitmaskCtrl
             if (null != this.mBrNotSetBit)
                 this.mBrNotSetBit.Dispose();
 
-            int count = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
-            float countPerLineF = (float)this.mBitsDrawRect.Width / (float)count;
-            float linesF = (float)this.mBitsDrawRect.Height / (float)this.mCountLines;
-            SizeF cellSizeF = new SizeF(countPerLineF, linesF);
+            int cellsPerLine = (this.mBitCount + this.mCountLines - 1) / this.mCountLines;
+            float cellWidth = (float)this.mBitsDrawRect.Width / cellsPerLine;
+            float lineHeight = (float)this.mBitsDrawRect.Height / this.mCountLines;
+            SizeF cellSizeF = new SizeF(cellWidth, lineHeight);
             RectangleF cellRectF = new RectangleF(Point.Empty, cellSizeF);
 
             // Equal start and end colours make a solid fill. The brush is sized to one cell.
