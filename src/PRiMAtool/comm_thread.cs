@@ -56,8 +56,7 @@ namespace PRiMAtool
         S_DIFF = 0x00,
 
         /// <summary>
-        /// Success and its aliases are all 1, so checking "== S_OK" also accepts S_TRUE or S_EQUAL;
-        /// code 0 is the only failure-like value grouped with them.
+        /// Success and its aliases are all 1, so checking "== S_OK" also accepts S_TRUE or S_EQUAL.
         /// </summary>
         S_SUCCESS = 0x01,
         S_OK = 0x01,
