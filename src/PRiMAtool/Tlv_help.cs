@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace PRiMAtool
 {
     /// <summary>
-    /// type of data stored in TLV (in TLVEntry class)
+    /// type of data stored in TLV (in TLV class)
     /// </summary>
     public enum TlvDataType
     {
