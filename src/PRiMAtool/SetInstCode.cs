@@ -160,29 +160,28 @@ namespace PRiMAtool
 		private void tlvExecStatusEventHandler(object sender, EventArgs e)
 		{
 			commsTimeoutTimer.Stop();
-			string text = ((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry;
-			parseTlvExecStatus(text);
+			parseTlvExecStatus(((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry);
 		}
 
 		private void verifyAndSetInstallerCode()
 		{
-			string text = maskedTextBoxInstCode.Text.Trim();
-			string text2 = maskedTextBoxInstCodeVerify.Text.Trim();
-			uint num = 0;
+			string instCode = maskedTextBoxInstCode.Text.Trim();
+			string instCodeVerify = maskedTextBoxInstCodeVerify.Text.Trim();
+			uint instCodeValue = 0;
 			// The code must be 4 to 8 characters and parse as a uint. At most 8 digits means
 			// 99999999, which fits in a uint.
-			if (text.Length < 4 || text.Length > 8 || !uint.TryParse(text, out num))
+			if (instCode.Length < 4 || instCode.Length > 8 || !uint.TryParse(instCode, out instCodeValue))
 			{
 				MessageBox.Show(PRiMAtool.Properties.Resources.InstCodeChangeWrongCodeBody, PRiMAtool.Properties.Resources.InstCodeChangeWrongCodeTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			if (!(text == text2))
+			if (instCode != instCodeVerify)
 			{
 				MessageBox.Show(PRiMAtool.Properties.Resources.VerifyInstCodeBody, PRiMAtool.Properties.Resources.VerifyInstCodeTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 
-			newInstCode = text;
+			newInstCode = instCode;
 			// Without a forced update, the code is sent from CommsAuthorizationOkEventHandler once
 			// authorization succeeds.
 			if (!checkBoxForcedUpdate.Checked)
