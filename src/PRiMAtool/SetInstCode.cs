@@ -130,7 +130,7 @@ namespace PRiMAtool
 
 			// Only bit 0 decides the outcome. A value of 1 or 3 means success, and 2 means
 			// failure.
-			if ((tlvStatus & (UInt64)1) != (UInt64)0)
+			if ((tlvStatus & 1) != 0)
 			{
 				invokeOnFormThread(delegate ()
 				{
