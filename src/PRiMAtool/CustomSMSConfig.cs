@@ -69,8 +69,8 @@ namespace PRiMAtool
                         // The control name is built from the field number padded to three digits,
                         // for example 751 gives "textBox_751". Designer names must follow this
                         // pattern or the field is silently skipped.
-                        string str = "textBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
-                        MaskedTextBox textBox = (MaskedTextBox)Controls.Find(str, true).FirstOrDefault();
+                        string ctrlName = "textBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3");
+                        MaskedTextBox textBox = (MaskedTextBox)Controls.Find(ctrlName, true).FirstOrDefault();
                         if(textBox != null)
                         {
                             // Subscribe and Unsubscribe use the same lookup, so both passes touch
@@ -102,54 +102,54 @@ namespace PRiMAtool
             if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
             {
                 // get the TLV value for the control object
-                string str = ((Control)sender).Name;
+                string ctrlName = ((Control)sender).Name;
                 // The field number is read from the control name after the first underscore.
-                int startIndex = str.IndexOf("_") + 1;
+                int startIndex = ctrlName.IndexOf("_") + 1;
                 int len = 0;
 
                 // For "textBox_751" the tail "751" is 3 characters and is taken whole. A tail
                 // longer than 4 characters loses its last two, so "textBox_75101" also yields 751.
-                if ((str.Length - startIndex) <= 4)
+                if ((ctrlName.Length - startIndex) <= 4)
                 {
-                    len = (str.Length - startIndex);
+                    len = (ctrlName.Length - startIndex);
                 }
                 else
                 {
-                    len = (str.Length - startIndex - 2);
+                    len = (ctrlName.Length - startIndex - 2);
                 }
 
                 // Convert.ToInt16 throws if the tail is not numeric or exceeds 32767, so control
                 // names must stay within that range.
-                int num = Convert.ToInt16(str.Substring(startIndex, len));
+                int tField = Convert.ToInt16(ctrlName.Substring(startIndex, len));
 
                 // if this control is on the current screen, post the change back to the TLV array
-                int PRiMAtoolHelpers_index = PRiMAtoolHelpers.findTLV(num, PRiMAtoolHelpers.tlv);
-                if (PRiMAtoolHelpers_index >= 0)
+                int index = PRiMAtoolHelpers.findTLV(tField, PRiMAtoolHelpers.tlv);
+                if (index >= 0)
                 {
                     // get the TLV type information
-                    TlvDataType ft = PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].fieldtype;
+                    TlvDataType fieldType = PRiMAtoolHelpers.tlv[index].fieldtype;
                     MaskedTextBox mtb;
-                    switch (ft)
+                    switch (fieldType)
                     {
                         case TlvDataType.STRING:
-                            mtb = (MaskedTextBox)Controls.Find(str, true).FirstOrDefault();
+                            mtb = (MaskedTextBox)Controls.Find(ctrlName, true).FirstOrDefault();
                             if(mtb != null)
                             {
-                                PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].fieldvalue = mtb.Text;
+                                PRiMAtoolHelpers.tlv[index].fieldvalue = mtb.Text;
                                 
                                 if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                                 {
                                     // The comparison uses the text as typed against tlvcopy, the
                                     // snapshot taken when the configuration was loaded, so undoing
                                     // an edit clears both the flag and the highlight.
-                                    if (mtb.Text == PRiMAtoolHelpers.tlvcopy[PRiMAtoolHelpers_index])
+                                    if (mtb.Text == PRiMAtoolHelpers.tlvcopy[index])
                                     {
-                                        PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].valChangedDB = false;
+                                        PRiMAtoolHelpers.tlv[index].valChangedDB = false;
                                         mtb.BackColor = SystemColors.Window;
                                     }
                                     else
                                     {
-                                        PRiMAtoolHelpers.tlv[PRiMAtoolHelpers_index].valChangedDB = true;
+                                        PRiMAtoolHelpers.tlv[index].valChangedDB = true;
                                         mtb.BackColor = highlightColor;
 
                                     }
