@@ -58,8 +58,8 @@ namespace PRiMAtool
             {
                 if (zonesListView.Items.Count < zone)
                 {
-                    int name = PRiMAtoolHelpers.findTLVbyName("ZONE_NAME_Z" + zone, PRiMAtoolHelpers.tlv);
-                    zonesListView.Items.Add("Z" + zone + (name >= 0 ? " " + PRiMAtoolHelpers.tlv[name].fieldvalue : ""));
+                    int nameIndex = PRiMAtoolHelpers.findTLVbyName("ZONE_NAME_Z" + zone, PRiMAtoolHelpers.tlv);
+                    zonesListView.Items.Add("Z" + zone + (nameIndex >= 0 ? " " + PRiMAtoolHelpers.tlv[nameIndex].fieldvalue : ""));
                 }
                 switch (PRiMAtoolHelpers.zoneStatus[zone - 1])
                 {
