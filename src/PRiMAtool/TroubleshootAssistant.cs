@@ -12,7 +12,6 @@ namespace PRiMAtool
 	/// </summary>
 	public class TroubleshootAssistant : Form
 	{
-		// Methods
 		public TroubleshootAssistant()
 		{
 			this.InitializeComponent();
@@ -138,7 +137,6 @@ namespace PRiMAtool
 		}
 		
 
-		// Fields
 		private IContainer components;
 		private Button buttonCreateLog;
 		private Button buttonRemoteConsole;
