@@ -21,7 +21,6 @@ namespace PRiMAtool
 			PRiMAtoolHelpers.TroubleshootingConsoleRunFailed -= new EventHandler(this.troubleshootConsoleRunFailed);
 			PRiMAtoolHelpers.TroubleshootingConsoleRunOk += new EventHandler(this.troubleshootConsoleRunOk);
 			PRiMAtoolHelpers.TroubleshootingConsoleRunFailed += new EventHandler(this.troubleshootConsoleRunFailed);
-			return;
 		}
 		
 
@@ -29,7 +28,6 @@ namespace PRiMAtool
 		{
 			this.buttonRemoteConsole.Enabled = false;
 			this.pictureBoxSpinner.Visible = true;
-			return;
 		}
 		
 
@@ -37,7 +35,6 @@ namespace PRiMAtool
 		{
 			this.buttonRemoteConsole.Enabled = true;
 			this.pictureBoxSpinner.Visible = false;
-			return;
 		}
 		
 
@@ -47,21 +44,18 @@ namespace PRiMAtool
 			// Queued commands are cleared so the new session starts from an empty transmit queue.
 			PRiMAtoolHelpers.remoteTrblshtConsoleTxQueue.Clear();
 			PRiMAtoolHelpers.troubleshootConsoleConnect();
-			return;
 		}
 		
 
 		private void buttonClose_Click(object sender, EventArgs e)
 		{
 			this.Close();
-			return;
 		}
 		
 
 		private void buttonRemoteConsole_Click(object sender, EventArgs e)
 		{
 			this.troubleShootConsoleConnect();
-			return;
 		}
 		
 
@@ -73,14 +67,12 @@ namespace PRiMAtool
 			PRiMAtoolHelpers.TroubleshootingConsoleRunFailed -= new EventHandler(this.troubleshootConsoleRunFailed);
 			PRiMAtoolHelpers.primaToolProperties.assistanceRemoteConsoleActive = false;
 			PRiMAtoolHelpers.troubleshootConsoleDisconnect();
-			return;
 		}
 		
 
 		private void buttonCreateLog_Click(object sender, EventArgs e)
 		{
 			PRiMAtoolHelpers.troubleshootConsoleDisconnect();
-			return;
 		}
 		
 
@@ -91,7 +83,6 @@ namespace PRiMAtool
 				this.components.Dispose();
 			}
 			base.Dispose(disposing);
-			return;
 		}
 		
 
@@ -133,7 +124,6 @@ namespace PRiMAtool
 			this.Name = "TroubleshootAssistant";
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxSpinner)).EndInit();
 			this.ResumeLayout(false);
-			return;
 		}
 		
 
