@@ -189,10 +189,10 @@ namespace PRiMAtool
                     if (uint.TryParse(PRiMAtoolHelpers.deviceProperties.Version.UID.Replace(":", ""), NumberStyles.HexNumber, null, out UID_int) && UID_int != 0)
                     {
                         // load the stored key from the config field and the one after it
-                        int IndexOf47 = PRiMAtoolHelpers.findTLV(87, PRiMAtoolHelpers.tlv);
-                        if (IndexOf47 >= 0)
+                        int cloudKeyIndex = PRiMAtoolHelpers.findTLV(87, PRiMAtoolHelpers.tlv);
+                        if (cloudKeyIndex >= 0)
                         {
-                            cloudKey = PRiMAtoolHelpers.tlv[IndexOf47].fieldvalue + PRiMAtoolHelpers.tlv[IndexOf47 + 1].fieldvalue;
+                            cloudKey = PRiMAtoolHelpers.tlv[cloudKeyIndex].fieldvalue + PRiMAtoolHelpers.tlv[cloudKeyIndex + 1].fieldvalue;
                         }
 
                         // Only a 16-character key starts a connection; anything else shows the
