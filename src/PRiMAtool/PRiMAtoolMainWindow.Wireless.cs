@@ -220,7 +220,7 @@ namespace PRiMAtool
                 int i = 0;
                 string wlDevName = string.Empty;
                 string wlUID = string.Empty;
-                int fieldval;
+                int tlvIndexHwid;
                 int tlvIndex = -1;
 
                 if (dataGridViewWireless.CurrentRow != null)
@@ -235,10 +235,10 @@ namespace PRiMAtool
                             // Clearing the hardware ID to eight zeros is what unbinds the device.
                             // The new value is stored in the local record and also written to the
                             // panel straight away.
-                            if ((fieldval = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + (PRiMAtoolHelpers.wlDevList[i].wlDevSlot), PRiMAtoolHelpers.tlv)) >= 0)
+                            if ((tlvIndexHwid = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + (PRiMAtoolHelpers.wlDevList[i].wlDevSlot), PRiMAtoolHelpers.tlv)) >= 0)
                             {
-                                PRiMAtoolHelpers.tlv[fieldval].fieldvalue = "00000000";
-                                PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(PRiMAtoolHelpers.tlv[fieldval].tField, PRiMAtoolHelpers.tlv[fieldval].fieldvalue));
+                                PRiMAtoolHelpers.tlv[tlvIndexHwid].fieldvalue = "00000000";
+                                PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(PRiMAtoolHelpers.tlv[tlvIndexHwid].tField, PRiMAtoolHelpers.tlv[tlvIndexHwid].fieldvalue));
                             }
 
                             // Only detectors have their zone line termination reset to 00. Sirens,
