@@ -230,7 +230,7 @@ namespace PRiMAtool
                     {
                         wlDevName = PRiMAtoolHelpers.wlDevList[i].wlDevName;
                         wlUID = PRiMAtoolHelpers.wlDevList[i].wlUID;
-                        if (MessageBox.Show(PRiMAtool.Properties.Resources.WlDevRemoveConfirmBody + "\n\n" + PRiMAtoolHelpers.wlDevList[i].wlDevType.ToString().ToString() + " " + PRiMAtoolHelpers.wlDevList[i].wlDevName + "\nUID: " + PRiMAtoolHelpers.wlDevList[i].wlUID, PRiMAtool.Properties.Resources.WlDevRemoveConfirmTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        if (MessageBox.Show(PRiMAtool.Properties.Resources.WlDevRemoveConfirmBody + "\n\n" + PRiMAtoolHelpers.wlDevList[i].wlDevType.ToString() + " " + PRiMAtoolHelpers.wlDevList[i].wlDevName + "\nUID: " + PRiMAtoolHelpers.wlDevList[i].wlUID, PRiMAtool.Properties.Resources.WlDevRemoveConfirmTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             // Clearing the hardware ID to eight zeros is what unbinds the device.
                             // The new value is stored in the local record and also written to the
