@@ -140,28 +140,28 @@ namespace PRiMAtool
                             // Up to four comma-separated hex bytes. Missing bytes stay 0, and a
                             // byte that fails to parse is written as 0. A fifth entry throws and
                             // ends the load.
-                            byte[] addrArray = new byte[4];
-                            String[] addrByte = nodesVALUE[i].InnerText.Split(',');
-                            for (int j = 0; j < addrByte.Length; j++)
+                            byte[] valueBytes = new byte[4];
+                            String[] byteTexts = nodesVALUE[i].InnerText.Split(',');
+                            for (int j = 0; j < byteTexts.Length; j++)
                             {
-                                Byte.TryParse(addrByte[j].Replace("0x", ""), NumberStyles.HexNumber, null, out addrArray[j]);
+                                Byte.TryParse(byteTexts[j].Replace("0x", ""), NumberStyles.HexNumber, null, out valueBytes[j]);
                             }
                             // The bytes are reversed before formatting. For example,
                             // "0x01,0x02,0x03,0x04" gives "04030201", and "0x01,0x02" gives
                             // "00000201".
-                            Array.Reverse(addrArray);
-                            PRiMAtoolHelpers.tlv[i].fieldvalue = BitConverter.ToString(addrArray).Replace("-", "");
+                            Array.Reverse(valueBytes);
+                            PRiMAtoolHelpers.tlv[i].fieldvalue = BitConverter.ToString(valueBytes).Replace("-", "");
                             break;
                         case TlvDataType.BITMASK64:
                             // Up to eight bytes, kept in the given order with no reversal. For
                             // example, "0x01,0x02" gives "0102000000000000". A ninth entry throws.
-                            byte[] addrArray2 = new byte[8];
-                            String[] addrByte2 = nodesVALUE[i].InnerText.Split(',');
-                            for (int j = 0; j < addrByte2.Length; j++)
+                            byte[] valueBytes64 = new byte[8];
+                            String[] byteTexts64 = nodesVALUE[i].InnerText.Split(',');
+                            for (int j = 0; j < byteTexts64.Length; j++)
                             {
-                                Byte.TryParse(addrByte2[j].Replace("0x", ""), NumberStyles.HexNumber, null, out addrArray2[j]);
+                                Byte.TryParse(byteTexts64[j].Replace("0x", ""), NumberStyles.HexNumber, null, out valueBytes64[j]);
                             }
-                            PRiMAtoolHelpers.tlv[i].fieldvalue = BitConverter.ToString(addrArray2).Replace("-", "").ToUpper();
+                            PRiMAtoolHelpers.tlv[i].fieldvalue = BitConverter.ToString(valueBytes64).Replace("-", "").ToUpper();
                             break;
 
                         case TlvDataType.ARRAY:
@@ -170,7 +170,7 @@ namespace PRiMAtool
                             if (PRiMAtoolHelpers.tlv[i].primatoolform == PRiMAtoolForm.SCHEDULERS)
                             {
                                 string arrayVal = nodesVALUE[i].InnerText;
-                                int hour = 0, minutes = 0, totalminutes = 0;
+                                int hour = 0, minutes = 0, packedTime = 0;
                                 string strHour, strMinutes;
                                 // Expects the form "hour,minutes". Without a comma, IndexOf
                                 // returns -1, Substring throws, and the load ends.
@@ -182,8 +182,8 @@ namespace PRiMAtool
                                 Int32.TryParse(strMinutes, NumberStyles.HexNumber, null, out minutes);
                                 // Hour becomes the high byte and minutes the low byte. For
                                 // example, "0x08,0x1E" gives 8*256+30 = 2078, which is "081E".
-                                totalminutes = hour * 256 + minutes;
-                                arrayVal = totalminutes.ToString("X4").ToUpper();
+                                packedTime = hour * 256 + minutes;
+                                arrayVal = packedTime.ToString("X4").ToUpper();
                                 PRiMAtoolHelpers.tlv[i].fieldvalue = arrayVal;
                             }
                             break;
@@ -494,27 +494,27 @@ namespace PRiMAtool
                     {
                         DataGridViewColumn[] cols = new DataGridViewColumn[] { columnF2Function, columnF3Function, columnF5Function, columnF6Function }; 
                         XmlNodeList nodesLOOKNAMES = xmlfile.GetElementsByTagName(PRiMAtoolHelpers.tlv[i].listreference);
-                        for (int row = 0; row < cols.Length; row++)
+                        for (int col = 0; col < cols.Length; col++)
                         {
-                            populateGridViewComboBoxWithItems(homeControlGridView, cols[row], nodesLOOKNAMES);
+                            populateGridViewComboBoxWithItems(homeControlGridView, cols[col], nodesLOOKNAMES);
                         }
                     }
                     if (PRiMAtoolHelpers.tlv[i].tEnum == PRiMAtoolHelpers.homeControlButtonIconEnum[0] + "1")
                     {
                         DataGridViewColumn[] cols = new DataGridViewColumn[] { columnF2Icon, columnF3Icon, columnF5Icon, columnF6Icon }; 
                         XmlNodeList nodesLOOKNAMES = xmlfile.GetElementsByTagName(PRiMAtoolHelpers.tlv[i].listreference);
-                        for (int row = 0; row < cols.Length; row++)
+                        for (int col = 0; col < cols.Length; col++)
                         {
-                            populateGridViewComboBoxWithItems(homeControlGridView, cols[row], nodesLOOKNAMES);
+                            populateGridViewComboBoxWithItems(homeControlGridView, cols[col], nodesLOOKNAMES);
                         }
                     }
                     if (PRiMAtoolHelpers.tlv[i].tEnum == PRiMAtoolHelpers.homeControlButtonOutputEnum[0] + "1")
                     {
                         DataGridViewColumn[] cols = new DataGridViewColumn[] { columnF2Out, columnF3Out, columnF5Out, columnF6Out }; 
                         XmlNodeList nodesLOOKNAMES = xmlfile.GetElementsByTagName(PRiMAtoolHelpers.tlv[i].listreference);
-                        for (int row = 0; row < cols.Length; row++)
+                        for (int col = 0; col < cols.Length; col++)
                         {
-                            populateGridViewComboBoxWithItems(homeControlGridView, cols[row], nodesLOOKNAMES);
+                            populateGridViewComboBoxWithItems(homeControlGridView, cols[col], nodesLOOKNAMES);
                         }
                     }
                 }
