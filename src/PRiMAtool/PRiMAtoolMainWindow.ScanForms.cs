@@ -25,7 +25,7 @@ namespace PRiMAtool
             {
                 // Holds the value from before the scan so the advanced-mode check at the end of
                 // the loop can compare against it.
-                string temp = PRiMAtoolHelpers.tlv[m].fieldvalue;
+                string valueBeforeScan = PRiMAtoolHelpers.tlv[m].fieldvalue;
 
                 // Grid-backed entries are recognised by the prefix of their tEnum name. Each
                 // branch turns the name into a row index and reads one cell from that row.
@@ -74,7 +74,7 @@ namespace PRiMAtool
                         // Eight check-box columns, starting at zoneAttribBit0, make up one byte.
                         // Column i sets bit i, so the columns must stay next to each other and in
                         // bit order.
-                        int checkBox = 0;
+                        int checkedBits = 0;
 		        byte bitmask = 0x01;
                         
                         for(int i=0; i<8; i++)
@@ -83,13 +83,13 @@ namespace PRiMAtool
 			        // The cast needs the cell to hold a bool. A null value would throw here.
 			        if((bool)cell.Value == true)
 			        {
-				        checkBox += bitmask;
+				        checkedBits += bitmask;
 			        }
                         
 			        bitmask <<= 1;
 		        }
                         // For example, boxes 0, 2 and 7 checked give 0x85, stored as "85".
-                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkBox.ToString("X2");
+                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkedBits.ToString("X2");
                     }
                 }
                 else if(PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[m].tEnum, "WL_SENSITIVITY_Z"))
@@ -183,7 +183,7 @@ namespace PRiMAtool
                     {
                         // Output attributes use the same layout as zone attributes: eight adjacent
                         // check-box columns starting at outputAttribBit0, with bit i in column i.
-                        int checkBox = 0;
+                        int checkedBits = 0;
 		        byte bitmask = 0x01;
                         
                         for(int i=0; i<8; i++)
@@ -191,13 +191,13 @@ namespace PRiMAtool
 			        DataGridViewCheckBoxCell cell = outputsGridView.Rows[row - 1].Cells[outputsGridView.Columns.IndexOf(outputAttribBit0) + i] as DataGridViewCheckBoxCell;
 			        if((bool)cell.Value == true)
 			        {
-				        checkBox += bitmask;
+				        checkedBits += bitmask;
 			        }
                         
 			        bitmask <<= 1;
 		        }
                         
-                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkBox.ToString("X2").ToUpper();
+                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkedBits.ToString("X2").ToUpper();
                     }
                 }
                 else if(PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[m].tEnum, "NAME_OF_MENU_CTRL_"))
@@ -352,7 +352,7 @@ namespace PRiMAtool
                     if(row > 0)
                     {
 		        // SMS event groups form one byte from eight check-box columns starting at SMS_0.
-		        int checkBox = 0;
+		        int checkedBits = 0;
 		        byte bitmask = 0x01;
 
 		        for(int i=0; i<8; i++)
@@ -360,13 +360,13 @@ namespace PRiMAtool
 			        DataGridViewCheckBoxCell cell = numbersGridView.Rows[row - 1].Cells[numbersGridView.Columns.IndexOf(SMS_0) + i] as DataGridViewCheckBoxCell;
 			        if((bool)cell.Value == true)
 			        {
-				        checkBox += bitmask;
+				        checkedBits += bitmask;
 			        }
                         
 			        bitmask <<= 1;
 		        }
                         
-                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkBox.ToString("X2").ToUpper();
+                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkedBits.ToString("X2").ToUpper();
                     }
                 }
                 else if(PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[m].tEnum, "VOICE_EVENT_GROUPS_FOR_TELEPHONE_"))
@@ -377,7 +377,7 @@ namespace PRiMAtool
                     {
 		        // Voice event groups form one byte from eight check-box columns starting at
 		        // VOICE_0.
-		        int checkBox = 0;
+		        int checkedBits = 0;
 		        byte bitmask = 0x01;
 
 		        for(int i=0; i<8; i++)
@@ -385,13 +385,13 @@ namespace PRiMAtool
 			        DataGridViewCheckBoxCell cell = numbersGridView.Rows[row - 1].Cells[numbersGridView.Columns.IndexOf(VOICE_0) + i] as DataGridViewCheckBoxCell;
 			        if((bool)cell.Value == true)
 			        {
-				        checkBox += bitmask;
+				        checkedBits += bitmask;
 			        }
                         
 			        bitmask <<= 1;
 		        }
                         
-                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkBox.ToString("X2").ToUpper();
+                        PRiMAtoolHelpers.tlv[m].fieldvalue = checkedBits.ToString("X2").ToUpper();
                     }
                 }
                 else if(PRiMAtoolHelpers.tlvNameStartsWith(PRiMAtoolHelpers.tlv[m].tEnum, "SMS_COMMAND_"))
@@ -514,7 +514,7 @@ namespace PRiMAtool
 		        }
 		        else if(PRiMAtoolHelpers.tlv[m].fieldtype == TlvDataType.BITMASK)
 		        {
-			        int checkBox = 0;
+			        int checkedBits = 0;
 			        byte bitmask = 0x01;
         
 			        for(int i=0; i<8; i++)
@@ -528,7 +528,7 @@ namespace PRiMAtool
 					{
 						if (control.Checked == true)
 						{
-							checkBox += bitmask;
+							checkedBits += bitmask;
 						}
 					}
                             else
@@ -538,7 +538,7 @@ namespace PRiMAtool
 				        // A missing box still takes its bit's place.
 				        bitmask <<= 1;
 			        }
-			        PRiMAtoolHelpers.tlv[m].fieldvalue = checkBox.ToString("X2");
+			        PRiMAtoolHelpers.tlv[m].fieldvalue = checkedBits.ToString("X2");
 		        }
 		        else if(PRiMAtoolHelpers.tlv[m].fieldtype == TlvDataType.BITMASK32)
 		        {
@@ -592,10 +592,10 @@ namespace PRiMAtool
                 }
                 // Only advanced mode compares values. It logs each entry whose scanned value
                 // differs from the value before the scan, with its tField number.
-                if(PRiMAtool.Properties.Settings.Default.PRiMAtoolAdvancedMode && temp != PRiMAtoolHelpers.tlv[m].fieldvalue)
+                if(PRiMAtool.Properties.Settings.Default.PRiMAtoolAdvancedMode && valueBeforeScan != PRiMAtoolHelpers.tlv[m].fieldvalue)
                 {
                     scanMismatch = true;
-                    Log(LogMsgType.Error, "TLV scan mismatch T=" + PRiMAtoolHelpers.tlv[m].tField.ToString() + "\n CUR=>" + PRiMAtoolHelpers.tlv[m].fieldvalue + "<\n MEM=>" + temp + "<\n");
+                    Log(LogMsgType.Error, "TLV scan mismatch T=" + PRiMAtoolHelpers.tlv[m].tField.ToString() + "\n CUR=>" + PRiMAtoolHelpers.tlv[m].fieldvalue + "<\n MEM=>" + valueBeforeScan + "<\n");
                 }
             }
 
