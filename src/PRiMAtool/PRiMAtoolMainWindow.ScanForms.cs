@@ -486,7 +486,6 @@ namespace PRiMAtool
                             DateTimePicker dt = (DateTimePicker)((Controls.Find(id, true).FirstOrDefault()));
                             if(dt != null)
                             {
-				    string data = "";
 				    int hour = 0, minute = 0;
         
 				    if(dt.Checked)
@@ -504,8 +503,7 @@ namespace PRiMAtool
 				    // Packs the time into four hex digits, hour in the high byte and minute in the
 				    // low byte. For example, 13:05 gives 13*256+5 = 3333 = "0D05". An unchecked
 				    // picker gives 0xFF in both bytes, which is "FFFF".
-				    data = ((hour * 256) + minute).ToString("X4").ToUpper();
-				    PRiMAtoolHelpers.tlv[m].fieldvalue = data;
+				    PRiMAtoolHelpers.tlv[m].fieldvalue = ((hour * 256) + minute).ToString("X4").ToUpper();
                             }
                             else
                             {
@@ -575,12 +573,11 @@ namespace PRiMAtool
 				BitmaskCtrl.BitmaskCtrl control = (BitmaskCtrl.BitmaskCtrl)((Controls.Find(id, true).FirstOrDefault()));
 				if(control != null)
 				{
-					ulong val = control.Value;
 					// Same reversal as the 32-bit case: the eight bytes come out most significant
 					// first, as sixteen hex digits.
-					byte[] bytes = BitConverter.GetBytes(val);
+					byte[] bytes = BitConverter.GetBytes(control.Value);
 					Array.Reverse(bytes);
-					PRiMAtoolHelpers.tlv[m].fieldvalue = BitConverter.ToString(bytes).Replace("-", "");;
+					PRiMAtoolHelpers.tlv[m].fieldvalue = BitConverter.ToString(bytes).Replace("-", "");
 
 				}
 				else
