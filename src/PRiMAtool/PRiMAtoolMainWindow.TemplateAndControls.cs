@@ -13,9 +13,6 @@ using CheckComboBoxControl;
 
 namespace PRiMAtool
 {
-    /// <summary>
-    /// main window logic
-    /// </summary>
     public partial class PRiMAtoolMainWindow : Form
     {
 
