@@ -135,10 +135,8 @@ namespace PRiMAtool
         /// </summary>
         private string TemplateVersionString ()
         {
-            string rc = "";
             PRiMAtoolHelpers.primaToolProperties.templateVersion = PRiMAtoolHelpers.getTemplateVersionForPanelVersion(PRiMAtoolHelpers.deviceProperties.Version);
-            rc = PRiMAtoolHelpers.primaToolProperties.templateVersion.Featureset.ToString("D1") + PRiMAtoolHelpers.primaToolProperties.templateVersion.Build.ToString("D4");
-            return rc;
+            return PRiMAtoolHelpers.primaToolProperties.templateVersion.Featureset.ToString("D1") + PRiMAtoolHelpers.primaToolProperties.templateVersion.Build.ToString("D4");
         }
 
         /// <summary>
