@@ -156,9 +156,9 @@ namespace PRiMAtool
             for (int i = 0; i < itemlist.Count; i++)
             {
                 Font f = gridView.Font;
-                Size tmpsize = TextRenderer.MeasureText(itemlist[i].InnerText, f);
-                if (tmpsize.Width > maxItemSize)
-                    maxItemSize = TextRenderer.MeasureText(itemlist[i].InnerText, f).Width + 0;
+                Size itemSize = TextRenderer.MeasureText(itemlist[i].InnerText, f);
+                if (itemSize.Width > maxItemSize)
+                    maxItemSize = TextRenderer.MeasureText(itemlist[i].InnerText, f).Width;
 
                 comboBox.Items.Add(itemlist[i].InnerText);
             }
