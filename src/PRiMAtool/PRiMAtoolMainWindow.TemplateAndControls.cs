@@ -175,17 +175,17 @@ namespace PRiMAtool
         /// </summary>
         private string getXMLtemplateName()
         {
-            string ExtFileundRest = "_en.xml";
+            string englishSuffix = "_en.xml";
             string CultureStr = string.Empty;
-            string t = string.Empty;
-            string PathTempLocal;
+            string folder = string.Empty;
+            string templateBaseName;
             string ConfigFile = string.Empty;
 
             // Resets the download counter each time a template is chosen.
             PRiMAtoolHelpers.deviceProperties.DownloadTLVCount = 0;
 
-            PathTempLocal = PRiMAtoolHelpers.getPIDbyPanelType(PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType) + "_";
-            PathTempLocal += TemplateVersionString();
+            templateBaseName = PRiMAtoolHelpers.getPIDbyPanelType(PRiMAtoolHelpers.primaToolProperties.templateVersion.panelType) + "_";
+            templateBaseName += TemplateVersionString();
 
             // An empty language setting keeps the operating system culture. Otherwise both the UI
             // culture and the formatting culture are switched on this thread before the suffix is
@@ -218,55 +218,55 @@ namespace PRiMAtool
                     PRiMAtoolHelpers.primatoolCodepage = "ISO-8859-7";
                     break;
                 default:
-                        CultureStr = ExtFileundRest;
+                        CultureStr = englishSuffix;
                     break;
             }
 
-            if (File.Exists(PathTempLocal + CultureStr))
+            if (File.Exists(templateBaseName + CultureStr))
             {
-                ConfigFile = PathTempLocal + CultureStr;
+                ConfigFile = templateBaseName + CultureStr;
             }
             else
             {
-                t = Application.StartupPath + @"\";
-                if (File.Exists(t + PathTempLocal + CultureStr))
+                folder = Application.StartupPath + @"\";
+                if (File.Exists(folder + templateBaseName + CultureStr))
                 {
-                    ConfigFile = t + PathTempLocal + CultureStr;
+                    ConfigFile = folder + templateBaseName + CultureStr;
                 }
                 else
                 {
-                    t = @"x:\PRiMAtoolXML\";
-                    if (File.Exists(t + PathTempLocal + CultureStr))
+                    folder = @"x:\PRiMAtoolXML\";
+                    if (File.Exists(folder + templateBaseName + CultureStr))
                     {
-                        ConfigFile = t + PathTempLocal + CultureStr;
+                        ConfigFile = folder + templateBaseName + CultureStr;
                     }
                     else
                     {
-                        t = string.Empty;
-                        if (File.Exists(PathTempLocal + ExtFileundRest))
+                        folder = string.Empty;
+                        if (File.Exists(templateBaseName + englishSuffix))
                         {
-                            ConfigFile = PathTempLocal + ExtFileundRest;
+                            ConfigFile = templateBaseName + englishSuffix;
                         }
                         else
                         {
-                            t = Application.StartupPath + @"\";
-                            if (File.Exists(t + PathTempLocal + ExtFileundRest))
+                            folder = Application.StartupPath + @"\";
+                            if (File.Exists(folder + templateBaseName + englishSuffix))
                             {
-                                ConfigFile = t + PathTempLocal + ExtFileundRest;
+                                ConfigFile = folder + templateBaseName + englishSuffix;
                             }
                             else
                             {
-                                t = @"x:\PRiMAtoolXML\";
-                                if (File.Exists(t + PathTempLocal + ExtFileundRest))
+                                folder = @"x:\PRiMAtoolXML\";
+                                if (File.Exists(folder + templateBaseName + englishSuffix))
                                 {
-                                    ConfigFile = t + PathTempLocal + ExtFileundRest;
+                                    ConfigFile = folder + templateBaseName + englishSuffix;
                                 }
                                 else
                                 {
                                     // The message shows the localized file name even when the
                                     // English fallback was searched too.
                                     MessageBox.Show(this, Properties.Resources.ConfigFileNotFoundMessagePart1 + '\n'
-                                        + PathTempLocal + CultureStr + '\n' + Properties.Resources.ConfigFileNotFoundMessagePart2,
+                                        + templateBaseName + CultureStr + '\n' + Properties.Resources.ConfigFileNotFoundMessagePart2,
                                         Properties.Resources.ConfigFileNotFoundTitle,
                                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     PRiMAtoolHelpers.RCdeInit();
