@@ -84,7 +84,7 @@ public partial class PRiMAtoolMainWindow: Form
                     // an item index and not the item text.
                     row.Cells[dataGridView.Columns.IndexOf(dataGridViewComboBoxColumn)].Value =
                                                 (row.Cells[dataGridView.Columns.IndexOf(dataGridViewComboBoxColumn)] as DataGridViewComboBoxCell).
-                                                Items[(int) val];
+                                                Items[val];
                     row.Cells[dataGridView.Columns.IndexOf(dataGridViewComboBoxColumn)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(
                                                     (index % 2) == 0, tlvEntry.valChangedDB);
                     row.Cells[dataGridView.Columns.IndexOf(dataGridViewComboBoxColumn)].ReadOnly = false;
@@ -244,7 +244,7 @@ public partial class PRiMAtoolMainWindow: Form
             {
                 // A null cell is stored as an empty string so that the ToUpper comparison below
                 // always has a string to work on.
-                PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = (cell as DataGridViewTextBoxCell).Value.ToString();
+                PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = cell.Value.ToString();
             }
             else
             {
