@@ -344,12 +344,12 @@ public partial class PRiMAtoolMainWindow: Form
         /// valChangedDB compares the whole byte. For example, loaded "05" with bit 1 ticked gives
         /// "07", and the cell is highlighted because bit 1 of "05" is 0.
         /// </summary>
-        private void updateTlvFromGridViewCheckBoxCell(DataGridViewCheckBoxCell cell, int tlvIndex, int rowIndex, int bitWeight)
+        private void updateTlvFromGridViewCheckBoxCell(DataGridViewCheckBoxCell cell, int tlvIndex, int rowIndex, int bitIndex)
         {
             if (PRiMAtoolHelpers.primaToolProperties.DataValidation)
                 notifyUnsavedChanges(true);
             //this could be BITMASK or flag represented with one bit
-            byte[] bitPos = new byte[8] {0x01, 0x02, 0x04, 0x08, 0x10, 0x20, 0x40, 0x80}; // use to mask ON bit if checkbox is ON
+            byte[] bitMasks = new byte[8] {0x01, 0x02, 0x04, 0x08, 0x10, 0x20, 0x40, 0x80}; // use to mask ON bit if checkbox is ON
             // cell.Value must be a bool here, since the cast is unboxed directly.
             if ((bool)cell.Value == true)
             {
@@ -357,15 +357,15 @@ public partial class PRiMAtoolMainWindow: Form
                 // If the stored text does not parse, val stays 0, so the result holds only this
                 // bit.
                 byte.TryParse(PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out val);
-                // bitWeight is used as an index into bitPos, so it must be 0..7.
-                val |= bitPos[bitWeight];
+                // bitIndex is used as an index into bitMasks, so it must be 0..7.
+                val |= bitMasks[bitIndex];
                 PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = val.ToString("X2");
                 if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                 {
                     // val is reused for the loaded copy, masked down to this bit, so the colour
                     // reflects only whether this bit differs from what was loaded.
                     byte.TryParse(PRiMAtoolHelpers.tlvcopy[tlvIndex], NumberStyles.HexNumber, CultureInfo.CurrentCulture, out val);
-                    val &= bitPos[bitWeight];
+                    val &= bitMasks[bitIndex];
                     if (val == 0)
                     {
                         cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
@@ -382,12 +382,12 @@ public partial class PRiMAtoolMainWindow: Form
                 byte.TryParse(PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out val);
                 // ~ widens to int, so the cast back to byte keeps the low eight bits. For bit 2
                 // that gives 0xFB, clearing only that bit.
-                val &= (byte) (~bitPos[bitWeight]);
+                val &= (byte) (~bitMasks[bitIndex]);
                 PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = val.ToString("X2");
                 if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                 {
                     byte.TryParse(PRiMAtoolHelpers.tlvcopy[tlvIndex], NumberStyles.HexNumber, CultureInfo.CurrentCulture, out val);
-                    val &= bitPos[bitWeight];
+                    val &= bitMasks[bitIndex];
                     if (val != 0)
                     {
                         cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
