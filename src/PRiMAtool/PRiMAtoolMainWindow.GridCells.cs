@@ -203,9 +203,9 @@ public partial class PRiMAtoolMainWindow: Form
                     if (PRiMAtoolHelpers.deviceProperties.TrackChanges == true)
                     {
                         // TLV could change only after data is read from DB
-                        int index1 = PRiMAtoolHelpers.findTLVbyName(tlvEntry.tEnum, PRiMAtoolHelpers.tlv);
-                        if ((index1 >= 0) && (PRiMAtoolHelpers.tlv[index1].fieldvalue.ToUpper() !=
-                                            PRiMAtoolHelpers.tlvcopy[index1].ToUpper()))
+                        int tlvIndex = PRiMAtoolHelpers.findTLVbyName(tlvEntry.tEnum, PRiMAtoolHelpers.tlv);
+                        if ((tlvIndex >= 0) && (PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue.ToUpper() !=
+                                            PRiMAtoolHelpers.tlvcopy[tlvIndex].ToUpper()))
                         {
                             // Changed cells use the same colour no matter which stripe they are
                             // on.
