@@ -94,7 +94,7 @@ public partial class PRiMAtoolMainWindow: Form
             return retVal;
         }
         
-        private bool unused_updateDataGridCheckboxCell(DataGridView dataGridView, DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn, PRiMAtoolHelpers.TLV tlvEntry,
+        private bool updateDataGridCheckboxCell(DataGridView dataGridView, DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn, PRiMAtoolHelpers.TLV tlvEntry,
                                                 String tlvEnumBaseStr)
         {
             bool retVal = false;
