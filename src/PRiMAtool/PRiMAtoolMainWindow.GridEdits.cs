@@ -18,10 +18,10 @@ namespace PRiMAtool
             if (e.ColumnIndex == remoteCtrlRightsGridView.Columns.IndexOf(ctrlBitmask))
             {
                 int tlvIdx = 0;
-                DataGridViewCheckBoxCell value = (DataGridViewCheckBoxCell)remoteCtrlRightsGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)remoteCtrlRightsGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
                 // NOTE: The code below is related to the task of displaying appropriate tooltip text.
-                value.ToolTipText = remoteCtrlRightsGridView.Columns[e.ColumnIndex].ToolTipText;
+                cell.ToolTipText = remoteCtrlRightsGridView.Columns[e.ColumnIndex].ToolTipText;
 
                 // Every row of this grid shares this one bitmask TLV, and each row owns one bit of
                 // it.
@@ -31,7 +31,7 @@ namespace PRiMAtool
                     // The TLV bit is written before the comparison below, so the comparison sees
                     // the new state of the bit.
                     PRiMAtoolHelpers.setTlvBitmaskBit(tlvIdx,
-                        (bool)value.Value, rightsRowIndex - 1);
+                        (bool)cell.Value, rightsRowIndex - 1);
 
                     #region Apply changes in one TLV to changes data base
                     // Only with change tracking on is the bit compared with the snapshot in
@@ -54,7 +54,7 @@ namespace PRiMAtool
 
                             // Even slot numbers (2, 4, ...) get the alternate stripe, so the
                             // restored colour matches the zebra pattern of the row.
-                            value.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(
+                            cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(
                                 ((rightsRowIndex % 2) == 0) ? true : false, false);
                             #endregion
                         }
@@ -64,7 +64,7 @@ namespace PRiMAtool
                         {
                             PRiMAtoolHelpers.tlv[tlvIdx].valChangedDB = true;
 
-                            value.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
+                            cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
                         }
                         #endregion
                     }
@@ -121,14 +121,14 @@ namespace PRiMAtool
                 }
                 #endregion
 
-                DataGridViewTextBoxCell value = (DataGridViewTextBoxCell)numbersGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                DataGridViewTextBoxCell cell = (DataGridViewTextBoxCell)numbersGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (tlvIdx >= 0)
                 {
                     // The number is checked before the TLV is written, so the TLV receives the
                     // value as it stands after that check.
-                    sanityCheckTelephoneNumber(value);
+                    sanityCheckTelephoneNumber(cell);
 
-                    updateTlvFromGridViewTextCell(value, tlvIdx, e.RowIndex + 1);
+                    updateTlvFromGridViewTextCell(cell, tlvIdx, e.RowIndex + 1);
 
                     #region Update phone name in 'remoteCtrlRightsGridView'
                     // Only a positive slot number refreshes the matching label in the
@@ -136,7 +136,7 @@ namespace PRiMAtool
                     if (phoneIndex > 0)
                     {
                         updateRemoteCtrlNumbersList(
-                            (string)value.Value,
+                            (string)cell.Value,
                             phoneIndex);
                     }
                     #endregion
@@ -145,8 +145,8 @@ namespace PRiMAtool
             else if (e.ColumnIndex >= numbersGridView.Columns.IndexOf(SMS_0) &&
                 e.ColumnIndex <= numbersGridView.Columns.IndexOf(SMS_7))
             {
-                DataGridViewCheckBoxCell value = (DataGridViewCheckBoxCell)numbersGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                value.ToolTipText = numbersGridView.Columns[e.ColumnIndex].ToolTipText;
+                DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)numbersGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                cell.ToolTipText = numbersGridView.Columns[e.ColumnIndex].ToolTipText;
 
                 int tlvIdx = -1;
                 if (e.RowIndex < PRiMAtoolHelpers.smsEventsEnumList.Count)
@@ -163,7 +163,7 @@ namespace PRiMAtool
                     int position = e.ColumnIndex - numbersGridView.Columns.IndexOf(SMS_0);
 
                     updateTlvFromGridViewCheckBoxCell(
-                        value,
+                        cell,
                         tlvIdx,
                         phoneIndex,
                         position);
@@ -172,9 +172,9 @@ namespace PRiMAtool
             else if (e.ColumnIndex >= numbersGridView.Columns.IndexOf(VOICE_0) &&
                 e.ColumnIndex <= numbersGridView.Columns.IndexOf(VOICE_7))
             {
-                DataGridViewCheckBoxCell value =
+                DataGridViewCheckBoxCell cell =
                     (DataGridViewCheckBoxCell)numbersGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                value.ToolTipText = numbersGridView.Columns[e.ColumnIndex].ToolTipText;
+                cell.ToolTipText = numbersGridView.Columns[e.ColumnIndex].ToolTipText;
 
                 int tlvIdx = -1;
                 if (e.RowIndex < PRiMAtoolHelpers.voiceEventsEnumList.Count && e.RowIndex > -1)
@@ -191,7 +191,7 @@ namespace PRiMAtool
                     int position = e.ColumnIndex - numbersGridView.Columns.IndexOf(VOICE_0);
 
                     updateTlvFromGridViewCheckBoxCell(
-                        value,
+                        cell,
                         tlvIdx,
                         phoneIndex,
                         position);
