@@ -578,7 +578,7 @@ namespace PRiMAtool
                                 {
                                     // The shift is done in ulong so that rows past 31 still land
                                     // in the correct bit.
-                                    bfBin |= (ulong)(((ulong)1) << i);
+                                    bfBin |= ((ulong)1) << i;
                                 }
                             }
                             #endregion
