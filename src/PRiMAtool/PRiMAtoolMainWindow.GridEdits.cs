@@ -588,8 +588,7 @@ namespace PRiMAtool
                             // example "bitmask64_007". The value is written through that control
                             // rather than directly to the TLV.
                             string bfCtrlName = "bitmask64_" + tField.ToString("D3");
-                            Control[] tc = Controls.Find(bfCtrlName, true);
-                            BitmaskCtrl.BitmaskCtrl bfCtrl = (BitmaskCtrl.BitmaskCtrl)tc.FirstOrDefault();
+                            BitmaskCtrl.BitmaskCtrl bfCtrl = (BitmaskCtrl.BitmaskCtrl)Controls.Find(bfCtrlName, true).FirstOrDefault();
                             if (bfCtrl != null)
                             {
                                 #region Update only if the control found
