@@ -8,10 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 
-namespace PRiMAtoolHelpers
-{
-}
-
 namespace PRiMAtool
 {
     /// <summary>

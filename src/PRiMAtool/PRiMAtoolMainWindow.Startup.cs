@@ -1,4 +1,3 @@
-using PRiMAtoolHelpers;
 using System;
 using System.Collections.Generic;
 using System.IO;
