@@ -582,13 +582,13 @@ namespace PRiMAtool
                         {
                             // The timestamp is written day-first in 24-hour format (dd.MM.yyyy
                             // HH:mm), so seconds are dropped.
-                            string num1 = evRecord.eventTimeStamp.ToString("dd.MM.yyyy HH:mm");
-                            string num2 = evRecord.eventDescr;                                                                                                                         
-                            if (num2.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
+                            string timeStamp = evRecord.eventTimeStamp.ToString("dd.MM.yyyy HH:mm");
+                            string description = evRecord.eventDescr;                                                                                                                         
+                            if (description.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
                             {
-                                num2 = "\"" + num2.Replace("\"", "\"\"") + "\"";
+                                description = "\"" + description.Replace("\"", "\"\"") + "\"";
                             }
-                            newLine = string.Format("{0},{1},{2},{3},{4},{5}{6}", num1, num2, PRiMAtoolHelpers.checkStatus(evRecord.commsReport.S1report),
+                            newLine = string.Format("{0},{1},{2},{3},{4},{5}{6}", timeStamp, description, PRiMAtoolHelpers.checkStatus(evRecord.commsReport.S1report),
                                     PRiMAtoolHelpers.checkStatus(evRecord.commsReport.S2report), PRiMAtoolHelpers.checkStatus(evRecord.commsReport.SMSnotif),
                                     PRiMAtoolHelpers.checkStatus(evRecord.commsReport.VoiceNotif), System.Environment.NewLine);
                             csv.Append(newLine);
