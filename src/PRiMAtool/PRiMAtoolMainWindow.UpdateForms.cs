@@ -250,20 +250,20 @@ namespace PRiMAtool
 
                                      // If a parse fails, TryParse leaves the value at 0, so that
                                      // part reads as 00 and still passes the range check.
-                                     Int16 val1;
-                                     Int16 val2 = 0;
+                                     Int16 hours;
+                                     Int16 minutes = 0;
 
-                                     if (!Int16.TryParse(e.fieldvalue.Substring(0, 2), System.Globalization.NumberStyles.HexNumber, null, out val1))
+                                     if (!Int16.TryParse(e.fieldvalue.Substring(0, 2), System.Globalization.NumberStyles.HexNumber, null, out hours))
                                          Log(LogMsgType.Error, "Failed to parse HOUR data, TLV=" + e.tField.ToString() + ",Value=" + e.fieldvalue + "\n");
 
-                                     if (!Int16.TryParse(e.fieldvalue.Substring(2, 2), System.Globalization.NumberStyles.HexNumber, null, out val2))
+                                     if (!Int16.TryParse(e.fieldvalue.Substring(2, 2), System.Globalization.NumberStyles.HexNumber, null, out minutes))
                                          Log(LogMsgType.Error, "Failed to parse MINUTES data, TLV=" + e.tField.ToString() + ",Value=" + e.fieldvalue + "\n");
 
                                      // Hours and minutes come from the first four hex characters,
                                      // e.g. "0A1E" gives 10:30. An hour above 23 or a minute above
                                      // 59 sets the picker to midnight and then unchecks it, so the
                                      // value is shown as unset.
-                                     if (val1 > 23 || val2 > 59)
+                                     if (hours > 23 || minutes > 59)
                                      {
                                          // The picker is checked before Value is assigned and
                                          // unchecked after, so the placeholder time is stored even
@@ -275,7 +275,7 @@ namespace PRiMAtool
                                      else
                                      {
                                          dtp.Checked = true;
-                                         dtp.Value = new DateTime(2014, 1, 1, val1, val2, 0);
+                                         dtp.Value = new DateTime(2014, 1, 1, hours, minutes, 0);
                                      }
                                  }
                                  else
@@ -300,9 +300,9 @@ namespace PRiMAtool
                              }
                              else if (e.fieldtype == TlvDataType.BITMASK)
                              {
-                                 // tmp is the mask for checkbox i. It walks 1, 2, 4 up to 128, so
+                                 // mask holds the bit for checkbox i. It walks 1, 2, 4 up to 128, so
                                  // "A5" checks boxes 0, 2, 5 and 7.
-                                 byte tmp = 1;
+                                 byte mask = 1;
 
                                  for (int i = 0; i < 8; i++)
                                  {
@@ -317,7 +317,7 @@ namespace PRiMAtool
                                          if (!byte.TryParse(e.fieldvalue, System.Globalization.NumberStyles.HexNumber, null, out val))
                                              Log(LogMsgType.Error, "Failed to parse BITMASK data, TLV=" + e.tField.ToString() + ",Value=" + e.fieldvalue + "\n");
 
-                                         if ((val & tmp) > 0)
+                                         if ((val & mask) > 0)
                                              cb.Checked = true;
                                          else
                                              cb.Checked = false;
@@ -328,7 +328,7 @@ namespace PRiMAtool
                                              cb.BackColor = Color.Transparent;
 
                                          // Moves the mask on to the bit for the next checkbox.
-                                         tmp = (byte)(tmp << 1);
+                                         mask = (byte)(mask << 1);
                                      }
                                      else
                                          Log(LogMsgType.Error, "Failed to locate control " + BoxName + "\n");
@@ -424,16 +424,16 @@ namespace PRiMAtool
                      // loaded values.
                      if (outputsGridView.CurrentRow != null)
                      {
-                         DataGridViewCellEventArgs rr = new DataGridViewCellEventArgs(0, outputsGridView.CurrentRow.Index);
+                         DataGridViewCellEventArgs cellArgs = new DataGridViewCellEventArgs(0, outputsGridView.CurrentRow.Index);
                          // The handler receives a placeholder sender and column 0. Only the row
                          // index carries information.
-                         outputRowSelected(new object(), rr);
+                         outputRowSelected(new object(), cellArgs);
                      }
 
                      if (numbersGridView.CurrentRow != null)
                      {
-                         DataGridViewCellEventArgs rr = new DataGridViewCellEventArgs(0, numbersGridView.CurrentRow.Index);
-                         telephoneNumberSelected(new object(), rr);
+                         DataGridViewCellEventArgs cellArgs = new DataGridViewCellEventArgs(0, numbersGridView.CurrentRow.Index);
+                         telephoneNumberSelected(new object(), cellArgs);
                      }
 
                      Cursor.Current = Cursors.Default;
