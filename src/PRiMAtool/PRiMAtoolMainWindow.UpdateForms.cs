@@ -171,7 +171,7 @@ namespace PRiMAtool
                                      // marker instead of a selection. A failed parse leaves val at
                                      // 0, which selects the first item.
                                      if (val < cb.Items.Count)
-                                         cb.SelectedIndex = (int)val;
+                                         cb.SelectedIndex = val;
                                      else
                                          cb.Text = "Out of range!";
 
