@@ -702,23 +702,23 @@ namespace PRiMAtool
 
                         #region BITMASK64
                         case TlvDataType.BITMASK64:
-                            UInt64 value1 = 0;
+                            UInt64 bitmaskValue = 0;
                             UInt64 valueFrom = 0;
                             BitmaskCtrl.BitmaskCtrl bitmaskCtrl = (BitmaskCtrl.BitmaskCtrl)Controls.Find(ctrlName, true).FirstOrDefault();
                             if (bitmaskCtrl != null)
                             {
-                                value1 = bitmaskCtrl.Value;
+                                bitmaskValue = bitmaskCtrl.Value;
 
                                 // Same byte reversal as for BITMASK32, giving 16 big-endian hex
                                 // digits. Bit 0 alone becomes "0000000000000001".
-                                byte[] array1 = BitConverter.GetBytes(value1);
-                                Array.Reverse(array1);
-                                PRiMAtoolHelpers.tlv[index].fieldvalue = BitConverter.ToString(array1).Replace("-", "").ToUpper();
+                                byte[] array = BitConverter.GetBytes(bitmaskValue);
+                                Array.Reverse(array);
+                                PRiMAtoolHelpers.tlv[index].fieldvalue = BitConverter.ToString(array).Replace("-", "").ToUpper();
                                 // The per-column highlighting is only updated when the copy parses
                                 // as hex. The panel highlight below is handled either way.
                                 if (UInt64.TryParse(PRiMAtoolHelpers.tlvcopy[index], System.Globalization.NumberStyles.HexNumber, null, out valueFrom))
                                 {
-                                    setBitmask64colums(PRiMAtoolHelpers.tlv[index].tField, value1, valueFrom);
+                                    setBitmask64colums(PRiMAtoolHelpers.tlv[index].tField, bitmaskValue, valueFrom);
                                 }
 
                                 ctrlName = "panelBitmask64_" + tField.ToString("D3");
