@@ -537,8 +537,7 @@ namespace PRiMAtool
                                 {
                                     if (dtpCtrl.Checked == true)
                                     {
-                                        DateTime Time1 = dtpCtrl.Value;
-                                        hrs = Time1.Hour;
+                                        hrs = dtpCtrl.Value.Hour;
                                         mins = dtpCtrl.Value.Minute;
                                     }
                                     else
