@@ -453,8 +453,8 @@ namespace PRiMAtool
                     // This is the whole seconds from 1970-01-01 to the PC's local time, with no
                     // UTC conversion. The panel receives it as exactly 8 uppercase hex digits, so
                     // 100 seconds would be sent as "00000064".
-                    UInt32 secondsSince2000 = (UInt32)((DateTime.Now - new DateTime(1970, 01, 01)).TotalSeconds);
-                    string encodedRTC = secondsSince2000.ToString("X8");
+                    UInt32 secondsSince1970 = (UInt32)((DateTime.Now - new DateTime(1970, 01, 01)).TotalSeconds);
+                    string encodedRTC = secondsSince1970.ToString("X8");
                     // The clock value goes out as the value of a TLV with tag 0x4B. The
                     // confirmation box below appears as soon as the write call returns, without
                     // waiting for any reply from the panel.
