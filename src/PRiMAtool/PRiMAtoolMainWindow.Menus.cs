@@ -746,23 +746,23 @@ namespace PRiMAtool
             PRiMAtoolHelpers.wlDevList.Clear();
 
             dataGridViewWireless.Rows.Clear();
-            int rowIndex = 0;
+            int slot = 0;
             int tlvIdx = 0;
             // Wireless slots run from 1 to 80. A slot is listed only if it has a WL_HWID setting
             // and a binding, and the RSSI and battery arrays are read at slot-1.
-            for (rowIndex = 1 ; rowIndex  <= 80 ; rowIndex++)
+            for (slot = 1 ; slot  <= 80 ; slot++)
             {
-                tlvIdx = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + rowIndex.ToString(), PRiMAtoolHelpers.tlv);
-                if (tlvIdx >= 0 && PRiMAtoolHelpers.wirelessBindExists(rowIndex))
+                tlvIdx = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + slot.ToString(), PRiMAtoolHelpers.tlv);
+                if (tlvIdx >= 0 && PRiMAtoolHelpers.wirelessBindExists(slot))
                 {
                     PRiMAtoolHelpers.WirelessDevice curDevice = new PRiMAtoolHelpers.WirelessDevice();
-                    curDevice.wlDevSlot = rowIndex;
-                    curDevice.wlDevName = PRiMAtoolHelpers.getWlDevNameBySlotNo(rowIndex);
+                    curDevice.wlDevSlot = slot;
+                    curDevice.wlDevName = PRiMAtoolHelpers.getWlDevNameBySlotNo(slot);
                     curDevice.wlUID = PRiMAtoolHelpers.getDisplayStyleUID(PRiMAtoolHelpers.tlv[tlvIdx].fieldvalue, true);
                     curDevice.wlDevType = PRiMAtoolHelpers.getDevTypeEnumByUID(PRiMAtoolHelpers.getDisplayStyleUID(PRiMAtoolHelpers.tlv[tlvIdx].fieldvalue, true));
                     curDevice.wlDevClass = devClassByDevType(curDevice.wlDevType);
-                    curDevice.wlDevRssi = PRiMAtoolHelpers.deviceProperties.RssiArray[rowIndex - 1];
-                    curDevice.wlDevBatt = PRiMAtoolHelpers.deviceProperties.BattArray[rowIndex - 1];
+                    curDevice.wlDevRssi = PRiMAtoolHelpers.deviceProperties.RssiArray[slot - 1];
+                    curDevice.wlDevBatt = PRiMAtoolHelpers.deviceProperties.BattArray[slot - 1];
                     PRiMAtoolHelpers.wlDevList.Add(curDevice);
                 }
             }
