@@ -132,8 +132,7 @@ namespace PRiMAtool
             {
                 // Only one event log window is allowed at a time. It opens without blocking, so
                 // the main window stays usable.
-                bool opened = Application.OpenForms.OfType<EventLog>().Any();
-                if (opened == false)
+                if (!Application.OpenForms.OfType<EventLog>().Any())
                 {
                     EventLog eventWin = new EventLog();
                     eventWin.Show();
@@ -224,8 +223,7 @@ namespace PRiMAtool
                 {
                     // Only one online view is opened at a time, and it is shown without blocking
                     // the main window.
-                    bool opened = Application.OpenForms.OfType<OnlineView>().Any();
-                    if (opened == false)
+                    if (!Application.OpenForms.OfType<OnlineView>().Any())
                     {
                         OnlineView onlVw = new OnlineView();
                         onlVw.Show();
@@ -509,8 +507,7 @@ namespace PRiMAtool
         {
             try
             {
-                bool opened = Application.OpenForms.OfType<EventLog>().Any();
-                if (opened == false)
+                if (!Application.OpenForms.OfType<EventLog>().Any())
                 {
                     EventLog eventWin = new EventLog();
                     eventWin.Show();
