@@ -473,8 +473,8 @@ namespace PRiMAtool
             {
                 try
                 {
-                    UsersManagement dmw = new UsersManagement();
-                    dmw.ShowDialog();
+                    UsersManagement umw = new UsersManagement();
+                    umw.ShowDialog();
                 }
                 catch { }
             }
