@@ -13,7 +13,6 @@ namespace PRiMAtool
 {
 	public class WirelessBinding : Form
 	{
-		// Methods
 		public WirelessBinding(int bindLineTLV, string zoneName, int zoneIndex, WlDevClass givenDevClass, AddEditMode editMode)
 		{
 			this.bindLineTypeTLV = (uint)bindLineTLV;
@@ -23,7 +22,6 @@ namespace PRiMAtool
 			this.EditMode = editMode;
 			this.InitializeComponent();
 			this.initEvolinkBinding();
-			return;
 		}
 		
 
@@ -159,7 +157,6 @@ namespace PRiMAtool
 				return;
 			}
 			textBox_HWID.Text = PRiMAtoolHelpers.getDisplayStyleUID(tmpUidVal, true);
-			return;
 		}
 		
 
@@ -411,7 +408,6 @@ namespace PRiMAtool
 			{
 				this.abortBinding();
 			}
-			return;
 		}
 		
 
@@ -425,7 +421,6 @@ namespace PRiMAtool
 			u16_val = BitConverter.GetBytes((uint)(BindingOngoingVal)); //if ongoing, continue binding
 			PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(u16_val).Replace("-", ""));
 			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(u16_val).Replace("-", "")));
-			return;
 		}
 		
 
@@ -448,7 +443,6 @@ namespace PRiMAtool
 			{
 				this.DialogResult = DialogResult.Abort;
 			}
-			return;
 		}
 		
 		private void updateConfigAndClose()
@@ -486,12 +480,10 @@ namespace PRiMAtool
 				}
 			}
 			this.Close();
-			return;
 		}
 		private void buttonClose_Click(object sender, EventArgs e)
 		{
 			this.updateConfigAndClose();
-			return;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -501,7 +493,6 @@ namespace PRiMAtool
 				this.components.Dispose();
 			}
 			base.Dispose(disposing);
-			return;
 		}
 		
 
