@@ -243,11 +243,11 @@ namespace PRiMAtool
 			const int BindingBackgroundVal = 10;
 
 			
-			int IDstrFoundIdx;
+			int tlvIndex;
 			string rcvStr = string.Empty;
 			string uidTxt;
-			string sixteenEnumMessage;
-			int sixteenEnumVal;
+			string responseStatusHex;
+			int responseStatus;
 
 			if (((PRiMAtoolHelpers.LogEntryEventArgs)e).messageOrigin == (Int32)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_RESPONSE)
 			{
@@ -258,10 +258,10 @@ namespace PRiMAtool
 					// The response is 16 hex characters. The first two give the status byte, and
 					// characters 8 to 15 give the 8-digit UID. For example, status "01" is Run
 					// (success), "00" is Cancel and "0A" (10) is background.
-					sixteenEnumMessage = rcvStr.Substring(ParseSuccessIdx, MessageOriginByteArrLen);
+					responseStatusHex = rcvStr.Substring(ParseSuccessIdx, MessageOriginByteArrLen);
 					uidTxt = rcvStr.Substring(UidTimestampBeginIdx, UidTimestampByteArrLen);
-					sixteenEnumVal = PRiMAtoolHelpers.hexStringToByteArray(sixteenEnumMessage)[ParseSuccessIdx];
-					if (sixteenEnumVal == (int)BindingAction.Run)
+					responseStatus = PRiMAtoolHelpers.hexStringToByteArray(responseStatusHex)[ParseSuccessIdx];
+					if (responseStatus == (int)BindingAction.Run)
 					{
 						// abortBinding queues its UI reset before the success texts below, and
 						// BeginInvoke runs them in order, so the new HWID and device type are not
@@ -283,20 +283,20 @@ namespace PRiMAtool
 						this.findAndRemoveBindDuplicates(PRiMAtoolHelpers.getDisplayStyleUID(uidTxt, false).Replace(":", ""), this.bindZoneIndex);
 
 
-						IDstrFoundIdx = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + this.bindZoneIndex.ToString(), PRiMAtoolHelpers.tlv);
+						tlvIndex = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + this.bindZoneIndex.ToString(), PRiMAtoolHelpers.tlv);
                         
-						if (IDstrFoundIdx >= 0)
+						if (tlvIndex >= 0)
 						{
-							PRiMAtoolHelpers.tlv[IDstrFoundIdx].fieldvalue = PRiMAtoolHelpers.getDisplayStyleUID(uidTxt, false).Replace(":", "");
+							PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = PRiMAtoolHelpers.getDisplayStyleUID(uidTxt, false).Replace(":", "");
 						}
 						
 						if (this.currentDevClass == WlDevClass.DETECTOR)
 						{
-							IDstrFoundIdx = PRiMAtoolHelpers.findTLVbyName("LINE_TERMINATION_Z" + this.bindZoneIndex.ToString(), PRiMAtoolHelpers.tlv);
-							if (IDstrFoundIdx >= 0)
+							tlvIndex = PRiMAtoolHelpers.findTLVbyName("LINE_TERMINATION_Z" + this.bindZoneIndex.ToString(), PRiMAtoolHelpers.tlv);
+							if (tlvIndex >= 0)
 							{
 								PRiMAtoolHelpers.TLV tmpTLV;
-								tmpTLV = PRiMAtoolHelpers.tlv[IDstrFoundIdx];
+								tmpTLV = PRiMAtoolHelpers.tlv[tlvIndex];
 								// A newly bound detector gets EOLRES_ROLL, while a cleared
 								// duplicate gets EOLRES.
 								tmpTLV.fieldvalue = ((UInt16)LineTermination.EOLRES_ROLL).ToString("X2");
@@ -326,11 +326,11 @@ namespace PRiMAtool
 						}
 						
 					}
-					else if (sixteenEnumVal == (int)BindingAction.Cancel)
+					else if (responseStatus == (int)BindingAction.Cancel)
 					{
 						abortBinding();
 					}
-					else if (sixteenEnumVal == BindingBackgroundVal)
+					else if (responseStatus == BindingBackgroundVal)
 					{
 						this.invokeOnFormThread(new MethodInvoker(
 							() => {bindWaitSpinner.Visible = true ;}
@@ -354,8 +354,8 @@ namespace PRiMAtool
 			const uint LINE_LWL_TYPE_BIT_MASK = 0xFFF;
 			const int DEVICE_TYPE_SHIFT = 4;
 
-			uint tmpVal = 0;
-			byte[] uiSixteenVar;
+			uint bindCommand = 0;
+			byte[] bindCommandBytes;
 			PRiMAtoolHelpers.primaToolProperties.State = PrimaToolState.WirelessBinding;
 			this.bindingState = WirelessBinding.BindingState.Binding;
 			this.buttonBindNew.Text = PRiMAtool.Properties.Resources.EvolinkBindingButtonTextCancel;
@@ -363,14 +363,14 @@ namespace PRiMAtool
 			this.labelBindingStatus.Text = PRiMAtool.Properties.Resources.EvolinkBindingProgressTriggerTamper;
 			this.labelDevType.Text = "...";
 
-			tmpVal = BIND_START_BIT; //set start message
+			bindCommand = BIND_START_BIT; //set start message
 			// Bit 0 starts the bind, and the low 12 bits of the line TLV go from bit 4 upward. For
 			// example, 0x123 gives (0x123 << 4) | 1 = 0x1231. On a little-endian machine that is
 			// sent as "31120000".
-			tmpVal |= (this.bindLineTypeTLV & LINE_LWL_TYPE_BIT_MASK) << DEVICE_TYPE_SHIFT; //set device type
-			uiSixteenVar = BitConverter.GetBytes(tmpVal);
+			bindCommand |= (this.bindLineTypeTLV & LINE_LWL_TYPE_BIT_MASK) << DEVICE_TYPE_SHIFT; //set device type
+			bindCommandBytes = BitConverter.GetBytes(bindCommand);
 
-			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING, BitConverter.ToString(uiSixteenVar).Replace("-", "")));
+			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING, BitConverter.ToString(bindCommandBytes).Replace("-", "")));
 			// One status request is sent at once. Stop then Start restarts the interval, so the
 			// next poll comes one full period later.
 			this.StatusRequestEventHandler(null, new EventArgs());
@@ -415,12 +415,12 @@ namespace PRiMAtool
 		{
 			const uint BindingOngoingVal = 44;
 
-			byte[] u16_val;
+			byte[] statusRequestBytes;
 
 			// Polled with the value 44, which is sent as "2C000000" on a little-endian machine.
-			u16_val = BitConverter.GetBytes((uint)(BindingOngoingVal)); //if ongoing, continue binding
-			PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(u16_val).Replace("-", ""));
-			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(u16_val).Replace("-", "")));
+			statusRequestBytes = BitConverter.GetBytes((uint)(BindingOngoingVal)); //if ongoing, continue binding
+			PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(statusRequestBytes).Replace("-", ""));
+			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(statusRequestBytes).Replace("-", "")));
 		}
 		
 
