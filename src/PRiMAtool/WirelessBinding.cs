@@ -83,14 +83,14 @@ namespace PRiMAtool
 				slotSearchIdx = PRiMAtoolHelpers.findTLV((int)this.bindLineTypeTLV, PRiMAtoolHelpers.tlv);
 				if (slotSearchIdx >= 0)
 				{
-					int tmpOutAval;
+					int outputIndex;
 					// The stored value is a hex index into outputsList, so "0A" selects entry 10.
 					// An unparsable or out-of-range value keeps the default selection.
-					if (int.TryParse(PRiMAtoolHelpers.tlv[slotSearchIdx].fieldvalue, NumberStyles.HexNumber, null, out tmpOutAval))
+					if (int.TryParse(PRiMAtoolHelpers.tlv[slotSearchIdx].fieldvalue, NumberStyles.HexNumber, null, out outputIndex))
 					{
 						try
 						{
-							comboBoxOutAconfig.SelectedIndex = tmpOutAval;
+							comboBoxOutAconfig.SelectedIndex = outputIndex;
 						}
 						catch (Exception e)
 						{
@@ -104,11 +104,11 @@ namespace PRiMAtool
 						slotSearchIdx = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.tlv[slotSearchIdx].tEnum + "B", PRiMAtoolHelpers.tlv);
 						if (slotSearchIdx >= 0)
 						{
-							if (int.TryParse(PRiMAtoolHelpers.tlv[slotSearchIdx].fieldvalue, NumberStyles.HexNumber, null, out tmpOutAval))
+							if (int.TryParse(PRiMAtoolHelpers.tlv[slotSearchIdx].fieldvalue, NumberStyles.HexNumber, null, out outputIndex))
 							{
 								try
 								{
-									comboBoxOutBconfig.SelectedIndex = tmpOutAval;
+									comboBoxOutBconfig.SelectedIndex = outputIndex;
 								}
 								catch (Exception e)
 								{
@@ -125,12 +125,12 @@ namespace PRiMAtool
 				outAconfigTLVIdx = PRiMAtoolHelpers.findTLV((int)this.bindLineTypeTLV, PRiMAtoolHelpers.tlv);
 				if (outAconfigTLVIdx >= 0)
 				{
-					int tmpOutAval;
-					if (int.TryParse(PRiMAtoolHelpers.tlv[outAconfigTLVIdx].fieldvalue, NumberStyles.HexNumber, null, out tmpOutAval))
+					int outputIndex;
+					if (int.TryParse(PRiMAtoolHelpers.tlv[outAconfigTLVIdx].fieldvalue, NumberStyles.HexNumber, null, out outputIndex))
 					{
 						try
 						{
-							comboBoxOutAconfig.SelectedIndex = tmpOutAval;
+							comboBoxOutAconfig.SelectedIndex = outputIndex;
 						}
 						catch (Exception e)
 						{
@@ -192,30 +192,30 @@ namespace PRiMAtool
 
 			}
 			int duplicateFoundIdx = -1;
-			int UIDtlv;
+			int tlvIndex;
 			//check if HWID is present already
 			for (int currentIdx = zoneSiveBeginIdx; currentIdx <= zoneSlotEndIdx; currentIdx++)
 			{
 				//search a HWID having the same value
-				UIDtlv = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
-				if (UIDtlv >= 0 && currentIdx != currentSlot && PRiMAtoolHelpers.tlv[UIDtlv].fieldvalue.ToUpper() == bindUidStr.ToUpper())
+				tlvIndex = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
+				if (tlvIndex >= 0 && currentIdx != currentSlot && PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue.ToUpper() == bindUidStr.ToUpper())
 				{
 					//found the current bind UID at another slot, remove it
-					UIDtlv = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
-					if (UIDtlv >= 0)
+					tlvIndex = PRiMAtoolHelpers.findTLVbyName("WL_HWID_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
+					if (tlvIndex >= 0)
 					{
 						//nullify
-						PRiMAtoolHelpers.tlv[UIDtlv].fieldvalue = "00000000";
+						PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = "00000000";
 					}
 
 					if (this.currentDevClass == WlDevClass.DETECTOR)
 					{
 						//also set detector line termination to EOLRES
-						UIDtlv = PRiMAtoolHelpers.findTLVbyName("LINE_TERMINATION_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
-						if (UIDtlv >= 0)
+						tlvIndex = PRiMAtoolHelpers.findTLVbyName("LINE_TERMINATION_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
+						if (tlvIndex >= 0)
 						{
 							PRiMAtoolHelpers.TLV tmpTLV;
-							tmpTLV = PRiMAtoolHelpers.tlv[UIDtlv];
+							tmpTLV = PRiMAtoolHelpers.tlv[tlvIndex];
 							tmpTLV.fieldvalue = ((UInt16)LineTermination.EOLRES).ToString("X2");
 						}
 					}
