@@ -214,9 +214,7 @@ namespace PRiMAtool
 						tlvIndex = PRiMAtoolHelpers.findTLVbyName("LINE_TERMINATION_Z" + currentIdx.ToString(), PRiMAtoolHelpers.tlv);
 						if (tlvIndex >= 0)
 						{
-							PRiMAtoolHelpers.TLV tmpTLV;
-							tmpTLV = PRiMAtoolHelpers.tlv[tlvIndex];
-							tmpTLV.fieldvalue = ((UInt16)LineTermination.EOLRES).ToString("X2");
+							PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = ((UInt16)LineTermination.EOLRES).ToString("X2");
 						}
 					}
 					// we already found the same UID, quit the for loop and return last removed slot for notification
@@ -295,11 +293,9 @@ namespace PRiMAtool
 							tlvIndex = PRiMAtoolHelpers.findTLVbyName("LINE_TERMINATION_Z" + this.bindZoneIndex.ToString(), PRiMAtoolHelpers.tlv);
 							if (tlvIndex >= 0)
 							{
-								PRiMAtoolHelpers.TLV tmpTLV;
-								tmpTLV = PRiMAtoolHelpers.tlv[tlvIndex];
 								// A newly bound detector gets EOLRES_ROLL, while a cleared
 								// duplicate gets EOLRES.
-								tmpTLV.fieldvalue = ((UInt16)LineTermination.EOLRES_ROLL).ToString("X2");
+								PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = ((UInt16)LineTermination.EOLRES_ROLL).ToString("X2");
 							}
 						}
 
@@ -418,7 +414,7 @@ namespace PRiMAtool
 			byte[] statusRequestBytes;
 
 			// Polled with the value 44, which is sent as "2C000000" on a little-endian machine.
-			statusRequestBytes = BitConverter.GetBytes((uint)(BindingOngoingVal)); //if ongoing, continue binding
+			statusRequestBytes = BitConverter.GetBytes(BindingOngoingVal); //if ongoing, continue binding
 			PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(statusRequestBytes).Replace("-", ""));
 			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV((int)PRiMAtoolHelpers.CommandIDs.AC_LWL_BINDING_STATUS, BitConverter.ToString(statusRequestBytes).Replace("-", "")));
 		}
