@@ -79,7 +79,6 @@ namespace PRiMAtool
 			}
 			if (currentDevClass == WlDevClass.SIREN)
 			{
-				slotSearchIdx = 0;
 				slotSearchIdx = PRiMAtoolHelpers.findTLV((int)this.bindLineTypeTLV, PRiMAtoolHelpers.tlv);
 				if (slotSearchIdx >= 0)
 				{
@@ -121,7 +120,6 @@ namespace PRiMAtool
 			}
 			else if (currentDevClass == WlDevClass.RELAY)
 			{
-				outAconfigTLVIdx = 0;
 				outAconfigTLVIdx = PRiMAtoolHelpers.findTLV((int)this.bindLineTypeTLV, PRiMAtoolHelpers.tlv);
 				if (outAconfigTLVIdx >= 0)
 				{
