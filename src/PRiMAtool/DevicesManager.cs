@@ -203,7 +203,7 @@ namespace PRiMAtool
 
 			foreach (string ext in availableExts)
 			{
-				if (ext != "00000000")
+				if (ext != UID_null)
 				{
 					UIList.Add(PRiMAtoolHelpers.getDisplayStyleUID(ext, true));
 				}
@@ -278,7 +278,7 @@ namespace PRiMAtool
 				if (tlvIndex >= 0)
 				{
 					uidString = PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue.ToUpper();
-					if ((uidString == "00000000") || (uidString == ""))
+					if ((uidString == UID_null) || (uidString == ""))
 					{
 						uidString = Resources.ExtAssignmentNotAssigned;
 					}
@@ -303,7 +303,7 @@ namespace PRiMAtool
 
 			if (uidString == Resources.ExtAssignmentNotAssigned)
 			{
-				uidString = "00000000";
+				uidString = UID_null;
 			}
 
 			PRiMAtoolHelpers.tlv[i].fieldvalue = uidString.ToUpper();
@@ -349,7 +349,7 @@ namespace PRiMAtool
 			if (i >= 0)
 			{
 				uidString = PRiMAtoolHelpers.tlv[i].fieldvalue.ToUpper();
-				if ((uidString == "00000000") || (uidString == ""))
+				if ((uidString == UID_null) || (uidString == ""))
 				{
 					uidString = Resources.ExtAssignmentNotAssigned;
 				}
@@ -686,7 +686,7 @@ namespace PRiMAtool
 
 				foreach (string ext in availableExts)
 				{
-					if (ext != "00000000")
+					if (ext != UID_null)
 					{
 						extPoolGridView.Rows.Add(new object[] { PRiMAtoolHelpers.getDisplayStyleUID(ext, true) });
 					}
