@@ -368,9 +368,8 @@ namespace PRiMAtool
 
 		void requestExtList()
 		{
-			const int maxExtListLength = 7;
 			// The length 7 is sent as a 4-byte little-endian value, giving "07000000".
-			byte[] lengthBytes = BitConverter.GetBytes((uint)maxExtListLength);
+			byte[] lengthBytes = BitConverter.GetBytes((uint)MaxExtListLength);
 			string lengthHexStr = BitConverter.ToString(lengthBytes).Replace("-", "");
 			PRiMAtoolHelpers.panelWrite(PRiMAtoolHelpers.composeTLV(0x3E, lengthHexStr));
 		}
