@@ -299,7 +299,7 @@ namespace PRiMAtool
 			DataGridViewComboBoxCell cb = (DataGridViewComboBoxCell)moduleAssignmentDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
 			// The display colons are stripped so the value matches the stored 8-hex-digit form.
 			// "Not assigned" is stored as 00000000.
-			string uidString = Convert.ToString(cb.FormattedValue.ToString().Replace(":", ""));
+			string uidString = cb.FormattedValue.ToString().Replace(":", "");
 
 			if (uidString == Resources.ExtAssignmentNotAssigned)
 			{
@@ -671,7 +671,6 @@ namespace PRiMAtool
 			if (uint.TryParse(arrayOrderUIDBytes, NumberStyles.HexNumber, null, out arrayOrderUIDUInt32))
 			{
 				byte[] arrayOrderUIDBytesArray = BitConverter.GetBytes(arrayOrderUIDUInt32);
-				uint valOrderUIDUInt32 = BitConverter.ToUInt32(arrayOrderUIDBytesArray, 0);
 				valOrderUIDBytes = BitConverter.ToString(arrayOrderUIDBytesArray).Replace("-", "").ToUpper();
 			}
 			return valOrderUIDBytes;
@@ -737,7 +736,6 @@ namespace PRiMAtool
 				byte[] uidArray = BitConverter.GetBytes(uidUInt32);
 				// In binding tab, the value order UID is required.
 				Array.Reverse(uidArray);
-				uidUInt32 = BitConverter.ToUInt32(uidArray, 0);
 				uidString = BitConverter.ToString(uidArray).Replace("-", "").ToUpper();
 				if (!availableExts.Contains(uidString))
 				{
