@@ -211,8 +211,7 @@ namespace PRiMAtool
 
         private string getUserName(UInt32 internalUserIndex)
         {
-            string username = String.Empty;
-            username = Resources.UsernameDefaultUndef;
+            string username = Resources.UsernameDefaultUndef;
             if (internalUserIndex >= 0x04)
             {
                 // Panel user numbers start at 0x04 (USER_NR_1), so the stored index maps to the
@@ -234,9 +233,7 @@ namespace PRiMAtool
         /// </summary>
         private string getButtonFunc(int buttonAfunc, int buttonBfunc, int buttonCfunc, int buttonDfunc)
         {
-            string btnFn = String.Empty;
-            btnFn = PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonAfunc] + ", " + PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonBfunc] + ", " + PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonCfunc] + ", " + PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonDfunc];
-            return btnFn;
+            return PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonAfunc] + ", " + PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonBfunc] + ", " + PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonCfunc] + ", " + PRiMAtoolHelpers.keyfobButtonFunctionsList[buttonDfunc];
         }
 
         /// <summary>
