@@ -212,13 +212,13 @@ namespace PRiMAtool
         private string getUserName(UInt32 internalUserIndex)
         {
             string username = Resources.UsernameDefaultUndef;
-            if (internalUserIndex >= 0x04)
+            if (internalUserIndex >= (uint)UserTypeEnum.USER_NR_1)
             {
                 // Panel user numbers start at 0x04 (USER_NR_1), so the stored index maps to the
                 // 1-based name tag: 0x04 gives NAME_OF_USER_1 and 0x23 gives NAME_OF_USER_32.
                 // Indices below 0x04 (invalid, any, installer, quick arm) have no name entry and
                 // keep the default undefined label.
-                int tlvIndex = PRiMAtoolHelpers.findTLVbyName("NAME_OF_USER_" + (internalUserIndex - 0x04 + 0x01), PRiMAtoolHelpers.tlv);
+                int tlvIndex = PRiMAtoolHelpers.findTLVbyName("NAME_OF_USER_" + (internalUserIndex - (uint)UserTypeEnum.USER_NR_1 + 0x01), PRiMAtoolHelpers.tlv);
                 if (tlvIndex >= 0)
                 {
                     username = PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue;
