@@ -144,11 +144,7 @@ namespace PRiMAtool
         /// </summary>
         public static uint internal2naturalUserIndex(uint internalUserIndex)
         {
-            uint result = 0;
-
-            result = internalUserIndex - (uint)UserTypeEnum.USER_NR_1 + 1;
-
-            return result;
+            return internalUserIndex - (uint)UserTypeEnum.USER_NR_1 + 1;
         }
 
         private void dataGridViewUsers_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -579,7 +575,7 @@ namespace PRiMAtool
                       buttonDfunc = (int)PRiMAtoolHelpers.btnSinglePressType.NONE,
                       keyfobSlot = PRiMAtoolHelpers.findAvailableKeyfobSlot() }, AddEditMode.ADD_MODE);
 
-                DialogResult result = addKeyfobDialog.ShowDialog();
+                addKeyfobDialog.ShowDialog();
             }
         }
 
