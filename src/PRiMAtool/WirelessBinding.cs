@@ -230,7 +230,6 @@ namespace PRiMAtool
 		/// </summary>
 		private void BindResponseHandler(object sender, EventArgs e)
 		{
-			const Int32 BindResponseStrLength = 16;
 			const int MessageOriginByteArrLen = 2;
 
 			const Byte ParseSuccessIdx = 0;
