@@ -230,7 +230,7 @@ namespace PRiMAtool
 		/// </summary>
 		private void BindResponseHandler(object sender, EventArgs e)
 		{
-			const int MessageOriginByteArrLen = 2;
+			const int StatusHexLength = 2;
 
 			const Byte ParseSuccessIdx = 0;
 			const int UidTimestampBeginIdx = 8;
@@ -253,7 +253,7 @@ namespace PRiMAtool
 					// The response is 16 hex characters. The first two give the status byte, and
 					// characters 8 to 15 give the 8-digit UID. For example, status "01" is Run
 					// (success), "00" is Cancel and "0A" (10) is background.
-					responseStatusHex = rcvStr.Substring(ParseSuccessIdx, MessageOriginByteArrLen);
+					responseStatusHex = rcvStr.Substring(ParseSuccessIdx, StatusHexLength);
 					uidTxt = rcvStr.Substring(UidTimestampBeginIdx, UidTimestampByteArrLen);
 					responseStatus = PRiMAtoolHelpers.hexStringToByteArray(responseStatusHex)[ParseSuccessIdx];
 					if (responseStatus == (int)BindingAction.Run)
