@@ -370,32 +370,28 @@ namespace PRiMAtool
             // Rights, name and code TLVs are named with the panel user index minus 3, so index 4
             // looks up "PRIVIL_OF_USER_1". A negative result means no such TLV, and nothing is
             // written.
-            int index1 = PRiMAtoolHelpers.findTLVbyName("PRIVIL_OF_USER_" + (internalUserIndex - 3U).ToString(), PRiMAtoolHelpers.tlv);
+            int tlvIndex = PRiMAtoolHelpers.findTLVbyName("PRIVIL_OF_USER_" + (internalUserIndex - 3U).ToString(), PRiMAtoolHelpers.tlv);
 
-            if (index1 >= 0)
+            if (tlvIndex >= 0)
             {
-                uint num1 = 0;
-                string str = string.Empty;
+                uint userRightsVal = 0;
 
-                for (int index2 = 0; index2 < this.checkedListBoxRights.Items.Count; ++index2)
+                for (int itemIndex = 0; itemIndex < this.checkedListBoxRights.Items.Count; ++itemIndex)
                 {
-                    if (this.checkedListBoxRights.GetItemChecked(index2))
+                    if (this.checkedListBoxRights.GetItemChecked(itemIndex))
                     {
-                        uint num2 = num1;
                         // The bit is built as a long, and the cast to uint keeps only bits 0 to
                         // 31. The rights value therefore covers at most 32 list items.
-                        long num3 = 1L << index2;
-                        num1 = num2 | (uint)num3;
+                        userRightsVal |= (uint)(1L << itemIndex);
                     }
                 }
 
                 // BitConverter gives the host byte order. Reversing puts the most significant byte
-                // first, so with items 0 and 2 checked, num1 = 5 becomes "00000005".
-                var rights = BitConverter.GetBytes(num1);
+                // first, so with items 0 and 2 checked, userRightsVal = 5 becomes "00000005".
+                var rights = BitConverter.GetBytes(userRightsVal);
                 Array.Reverse(rights);
-                str = BitConverter.ToString(rights).Replace("-", "");
-                PRiMAtoolHelpers.tlv[index1].fieldvalue = str;
-                PRiMAtoolHelpers.uploadSingleTlv(PRiMAtoolHelpers.tlv[index1]);
+                PRiMAtoolHelpers.tlv[tlvIndex].fieldvalue = BitConverter.ToString(rights).Replace("-", "");
+                PRiMAtoolHelpers.uploadSingleTlv(PRiMAtoolHelpers.tlv[tlvIndex]);
             }
         }
 
