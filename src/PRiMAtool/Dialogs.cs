@@ -16,7 +16,7 @@ namespace PRiMAtool
         /// reads it to find the TLV the dialog edits.
         /// </summary>
         private static int TlvIndex;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Label label1;
         private Label labelTelephoneNo;
         private DataGridView editRightsGridView;
@@ -63,7 +63,7 @@ namespace PRiMAtool
             // row index.
             int index = e.RowIndex + 1;
 
-            if (e.ColumnIndex == this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow))
+            if (e.ColumnIndex == this.editRightsGridView.Columns.IndexOf(this.ColumnAllow))
             {
                 DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)this.editRightsGridView.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
@@ -82,7 +82,7 @@ namespace PRiMAtool
                         {
                             PRiMAtoolHelpers.tlv[EditRemoteCtrlRights.TlvIndex].valChangedDB = false;
                             cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 == 0, false);
-                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 == 0, false);
+                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 == 0, false);
                         }
                         else
                         {
@@ -90,7 +90,7 @@ namespace PRiMAtool
                             // Changed rows use the highlight colour in both cells in place of the
                             // zebra stripe.
                             cell.Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
-                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
+                            this.editRightsGridView.Rows[e.RowIndex].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
                         }
                     }
                 }
@@ -105,11 +105,11 @@ namespace PRiMAtool
             {
                 // Each row's checkbox starts from bit n of the TLV bitmask, where n is the row
                 // index, and shows the matching rights description.
-                this.editRightsGridView.Rows.Add(PRiMAtoolHelpers.getBitmaskBitStatus(PRiMAtoolHelpers.tlv[tlvIndex], index), (object)PRiMAtoolHelpers.remoteCtrlRightsList[index]);
+                this.editRightsGridView.Rows.Add(PRiMAtoolHelpers.getBitmaskBitStatus(PRiMAtoolHelpers.tlv[tlvIndex], index), PRiMAtoolHelpers.remoteCtrlRightsList[index]);
                 // Only the checkbox column is editable.
-                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].ReadOnly = true;
-                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 != 0, false);
-                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 != 0, false);
+                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnRightsDescr)].ReadOnly = true;
+                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnAllow)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 != 0, false);
+                this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(index % 2 != 0, false);
 
                 if (PRiMAtoolHelpers.deviceProperties.TrackChanges)
                 {
@@ -117,8 +117,8 @@ namespace PRiMAtool
                     // dialog opens.
                     if (PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlv[EditRemoteCtrlRights.TlvIndex].fieldvalue, index) != PRiMAtoolHelpers.getBitValueFromHexString(PRiMAtoolHelpers.tlvcopy[EditRemoteCtrlRights.TlvIndex], index))
                     {
-                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnAllow)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
-                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf((DataGridViewColumn)this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
+                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnAllow)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
+                        this.editRightsGridView.Rows[index].Cells[this.editRightsGridView.Columns.IndexOf(this.ColumnRightsDescr)].Style.BackColor = PRiMAtoolHelpers.zebraStripesBackColor(false, true);
                     }
                 }
             }
@@ -194,7 +194,7 @@ namespace PRiMAtool
         private const uint minCodeLength = 4;
         private const uint maxCodeLength = 8;
 
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Button buttonCancel;
         private Button buttonAdd;
         private Label label1;
@@ -287,7 +287,7 @@ namespace PRiMAtool
                     // System.Timers.Timer and the TLV status event can fire off the UI thread, so
                     // dialog work is marshalled with Invoke. Exceptions from the call are
                     // swallowed.
-                    this.Invoke((Delegate)new EventHandler((object obj0, EventArgs obj1) => { method(); }));
+                    this.Invoke(new EventHandler((object obj0, EventArgs obj1) => { method(); }));
                 }
                 catch { }
             else try
@@ -302,7 +302,7 @@ namespace PRiMAtool
         /// <summary>
         /// The interval comes from commsTimeout and is read as milliseconds.
         /// </summary>
-        private System.Timers.Timer commsTimeoutTimer = new System.Timers.Timer((double)PRiMAtoolHelpers.commsTimeout);
+        private System.Timers.Timer commsTimeoutTimer = new System.Timers.Timer(PRiMAtoolHelpers.commsTimeout);
 
         public AddUserForm(AddEditMode editModeFromParent, UsersManagement.User currentUserFromParent)
         {
@@ -325,7 +325,7 @@ namespace PRiMAtool
             // Item order must match the bit order of the rights value, since item n is read and
             // written as bit n.
             for (int index = 0; index < PRiMAtoolHelpers.userRightsList.Count; ++index)
-                this.checkedListBoxRights.Items.Add((object)PRiMAtoolHelpers.userRightsList[index]);
+                this.checkedListBoxRights.Items.Add(PRiMAtoolHelpers.userRightsList[index]);
 
             if (editMode == AddEditMode.EDIT_MODE)
             {
@@ -354,7 +354,7 @@ namespace PRiMAtool
 
         private void updateUserRightsSelector(uint userRightsVal)
         {
-            for (int index = 0; (long)index < (long)this.checkedListBoxRights.Items.Count; ++index)
+            for (int index = 0; index < this.checkedListBoxRights.Items.Count; ++index)
             {
                 // Bit n of the rights value drives item n. With value 5, items 0 and 2 are checked
                 // and all others are cleared.
