@@ -287,7 +287,7 @@ namespace PRiMAtool
                     // System.Timers.Timer and the TLV status event can fire off the UI thread, so
                     // dialog work is marshalled with Invoke. Exceptions from the call are
                     // swallowed.
-                    this.Invoke(new EventHandler((object obj0, EventArgs obj1) => { method(); }));
+                    this.Invoke(new EventHandler((object sender, EventArgs e) => { method(); }));
                 }
                 catch { }
             else try
@@ -483,11 +483,11 @@ namespace PRiMAtool
         {
             // A status reply means the panel answered, so the timeout must not fire afterwards.
             commsTimeoutTimer.Stop();
-            string str = ((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry;
+            string tlvExecStatusStr = ((PRiMAtoolHelpers.LogEntryEventArgs)e).logEntry;
             // The event comes on the thread that reads the panel's replies. The status is worked
             // on another thread, so the replies to the name and rights upload are still read
             // while the message box waits for the user.
-            System.Threading.Tasks.Task.Run(() => this.parseTlvExecStatus(str));
+            System.Threading.Tasks.Task.Run(() => this.parseTlvExecStatus(tlvExecStatusStr));
         }
 
         private bool validateUserCode(string userCode)
