@@ -97,11 +97,11 @@ namespace PRiMAtool
 			}
 			string rssiBroadcastString = string.Empty;
 			int currentRssiValue = 0;
-			EvohubRssiTypes rssiCommand = EvohubRssiTypes.NONE;
+			EvohubRssiTypes rssiType = EvohubRssiTypes.NONE;
 			rssiBroadcastString = ((PRiMAtoolHelpers.EvohubSignalEvtArgs)e).rssiValue;
-			rssiCommand = ((PRiMAtoolHelpers.EvohubSignalEvtArgs)e).rssiType;
+			rssiType = ((PRiMAtoolHelpers.EvohubSignalEvtArgs)e).rssiType;
 			currentRssiValue = this.extractRssiValue(rssiBroadcastString);
-			switch (rssiCommand)
+			switch (rssiType)
 			{
 				case EvohubRssiTypes.RSSI_BACKGROUND:
 					// Raw readings are treated as half-dB steps offset by 134, so 0x50 (80) shows
@@ -115,7 +115,7 @@ namespace PRiMAtool
 
 			// The graph plots the raw reading less 20, not the dBm value, so a raw 80 draws as 60
 			// of the 100 scale steps.
-			this.drawNewSample(rssiCommand, currentRssiValue - 20);
+			this.drawNewSample(rssiType, currentRssiValue - 20);
 		}
 
 		private void requestStartRssi()
@@ -161,12 +161,12 @@ namespace PRiMAtool
 			scaleInterval = (this.ClientRectangle.Height - (topMargin + bottomMargin)) / 100f;
 
 			System.Drawing.Drawing2D.LinearGradientBrush redToBlue = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, this.ClientRectangle.Height), Color.FromArgb(255, 255, 0, 0), Color.FromArgb(255, 0, 0, 160));
-			System.Drawing.Drawing2D.LinearGradientBrush greenToLime = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, this.ClientRectangle.Height), Color.FromArgb(255, 0, 255, 0), Color.FromArgb(255, 255, 100, 0));
+			System.Drawing.Drawing2D.LinearGradientBrush greenToOrange = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, this.ClientRectangle.Height), Color.FromArgb(255, 0, 255, 0), Color.FromArgb(255, 255, 100, 0));
 			System.Drawing.Drawing2D.LinearGradientBrush whiteToBlu = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, this.ClientRectangle.Height), Color.FromArgb(255, 255, 255, 255), Color.FromArgb(255, 0, 0, 255));
 			switch (rssiType)
 			{
 				case EvohubRssiTypes.RSSI_DEVICE:
-					rssiBrush = greenToLime;
+					rssiBrush = greenToOrange;
 					break;
 				case EvohubRssiTypes.RSSI_UNREG_DEVICE:
 					rssiBrush = whiteToBlu;
@@ -200,7 +200,7 @@ namespace PRiMAtool
 			{
 			}
 			redToBlue.Dispose();
-			greenToLime.Dispose();
+			greenToOrange.Dispose();
 			whiteToBlu.Dispose();
 			cursorXPos += barWidth;
 			// The cursor wraps back to the left edge a few pixels before the right edge, so the
