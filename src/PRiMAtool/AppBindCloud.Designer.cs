@@ -36,7 +36,7 @@ namespace PRiMAtool
             {
                 try
                 {
-                    this.BeginInvoke((EventHandler)delegate (object e, EventArgs s) { method(); });
+                    this.BeginInvoke((EventHandler)delegate (object sender, EventArgs e) { method(); });
                 }
                 catch { }
             }
@@ -64,9 +64,9 @@ namespace PRiMAtool
                         uint uintStatus = 0;
                         string byteStatus = hwidString.Substring(0, 2);
                         uint.TryParse(byteStatus, System.Globalization.NumberStyles.HexNumber, null, out uintStatus);
-                        System.UInt16 failedToConnectStatus = (System.UInt16)((uintStatus & 0xFF));
+                        System.UInt16 cloudConnectedStatus = (System.UInt16)(uintStatus & 0xFF);
 
-                        if (failedToConnectStatus > 0)
+                        if (cloudConnectedStatus > 0)
                         {
                             string bindCodeStr = hwidString.Substring(8, 18);
                             StringBuilder output = new StringBuilder();
