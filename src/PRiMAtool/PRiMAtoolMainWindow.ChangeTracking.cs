@@ -55,7 +55,7 @@ namespace PRiMAtool
         {
             string str = string.Empty;
             int tlvMatch;
-            byte tmp;
+            byte partitions;
             ulong zones;
             bool zoneListInterrupted = false;
             try
@@ -68,14 +68,14 @@ namespace PRiMAtool
                     {
                         // Parsing fails or yields zero when the value is not one hex byte, and
                         // then no partition part is added.
-                        if (byte.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmp)
-                            && (tmp > 0))
+                        if (byte.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out partitions)
+                            && (partitions > 0))
                         {
                             str = PRiMAtool.Properties.Resources.OutputTriggerPartList + ": ";
                             // Only the low four bits are listed as partitions 1..4; e.g. 0x05
                             // gives "1,3".
                             for (int j = 0; j < 4; j++)
-                                if (((tmp >> j) & 1) != 0)
+                                if (((partitions >> j) & 1) != 0)
                                     str += (j + 1).ToString() + ",";
                             // The trailing comma and space separate the partition list from the
                             // zone list that may follow.
@@ -162,20 +162,20 @@ namespace PRiMAtool
         {
             string str = string.Empty;
             int tlvMatch = -1;
-            byte tmp;
+            byte partitions;
             try
             {
                 if (rowIndex >= 0)
                 {
                     tlvMatch = PRiMAtoolHelpers.findTLVbyName(PRiMAtoolHelpers.telPartAssignEnumList[rowIndex], PRiMAtoolHelpers.tlv);
-                    if ((tlvMatch >= 0) && byte.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out tmp))
+                    if ((tlvMatch >= 0) && byte.TryParse(PRiMAtoolHelpers.tlv[tlvMatch].fieldvalue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out partitions))
                     {
                         // The prefix reuses the label text of the partition selector so the cell
                         // and the panel read alike.
                         str = labelPartsForNumber.Text + " ";
                         // Bits above MaxPartitionNo are ignored; bit j is listed as partition j+1.
                         for (int j = 0; j < PRiMAtoolHelpers.MaxPartitionNo; j++)
-                            if (((tmp >> j) & 1) != 0)
+                            if (((partitions >> j) & 1) != 0)
                                 str += (j + 1).ToString() + ",";
                     }
 
