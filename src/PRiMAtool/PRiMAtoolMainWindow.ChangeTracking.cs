@@ -513,9 +513,9 @@ namespace PRiMAtool
                             {
                                 // Each single-byte bitmask is shown as eight check boxes named
                                 // with the bit index 0..7.
-                                for (int idx2 = 0; idx2 < 8; idx2++)
+                                for (int bit = 0; bit < 8; bit++)
                                 {
-                                    string name = "checkBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3") + "_" + idx2.ToString() + "";
+                                    string name = "checkBox_" + PRiMAtoolHelpers.tlv[i].tField.ToString("D3") + "_" + bit.ToString();
                                     
                                     System.Windows.Forms.CheckBox cb = (System.Windows.Forms.CheckBox)this.Controls.Find(name, true).FirstOrDefault();
                                     if (onChange == onChangeEvent.Subscribe)
